@@ -1,0 +1,13 @@
+using ELLEDEX.Shared.DataModel.Enumerations.Notification;
+
+namespace ELLEDEX.Shared.DataModel.Contracts.Notification
+{
+    /// <summary>
+    /// Carries status and error text only.
+    /// </summary>
+    public interface ICommunicationDeleteResponse
+    {
+        CommunicationDeleteResponseStatus Status { get; set; }
+        string ErrorMessage { get; set; }
+    }
+}

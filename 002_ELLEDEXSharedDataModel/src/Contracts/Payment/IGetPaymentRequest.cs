@@ -1,0 +1,10 @@
+namespace ELLEDEX.Shared.DataModel.Contracts.Payment
+{
+    /// <summary>
+    /// Several accounts can be requested in one call.
+    /// </summary>
+    public interface IGetPaymentRequest
+    {
+        string[] AccountNumbers { get; set; }
+    }
+}

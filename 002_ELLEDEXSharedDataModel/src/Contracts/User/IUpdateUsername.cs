@@ -1,0 +1,11 @@
+namespace ELLEDEX.Shared.DataModel.Contracts.User
+{
+    /// <summary>
+    /// Changing the login email requires the current password.
+    /// </summary>
+    public interface IUpdateUsername
+    {
+        string CurrentPassword { get; set; }
+        string NewEmailAddress { get; set; }
+    }
+}

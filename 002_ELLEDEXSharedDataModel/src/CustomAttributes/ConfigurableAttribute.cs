@@ -1,0 +1,14 @@
+using System;
+
+namespace ELLEDEX.Shared.DataModel.CustomAttributes
+{
+    /// <summary>
+    /// Marker attribute with no data; only its presence on a member matters.
+    /// </summary>
+    public class ConfigurableAttribute : Attribute
+    {
+        public ConfigurableAttribute()
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using ELLEDEX.Shared.DataModel.Contracts;
+using ELLEDEX.Shared.DataModel.Enumerations;
+
+namespace ELLEDEX.Shared.DataModel.Models {
+	/// <summary>
+	/// A registered client device; most fields describe the platform and hardware it reports.
+	/// </summary>
+	public class Device : IDevice {
+		public string DeviceIdentifier { get; set; }
+		public IntegrationType DeviceIntegrationType { get; set; }
+		public string Nickname { get; set; }
+		public string Idiom { get; set; }
+		public string Manufacturer { get; set; }
+		public string Model { get; set; }
+		public string Name { get; set; }
+		public string Platform { get; set; }
+		public string Version { get; set; }
+	}
+}

@@ -1,0 +1,42 @@
+using System.Xml;
+using System.Xml.Serialization;
+using ELLEDEX.Shared.DataModel.CustomAttributes;
+
+
+namespace ELLEDEX.Shared.DataModel.Models.Notification.PrePay
+{
+    /// <summary>
+    /// XML root and namespace must match what the receiving schema expects.
+    /// </summary>
+    [Identifier("DISCONNECT")]
+    [XmlRoot("disconnectEvents", Namespace = "http://events.example/prepay/schema")]
+    public class DisconnectEventLanraRen : XmlNotificationLanraRen<DisconnectEventLanraRen>
+    {
+        /// <summary>
+        /// Binds the "ns" prefix to the schema namespace in the output.
+        /// </summary>
+        [XmlNamespaceDeclarations]
+        public XmlSerializerNamespaces Xmlns => new XmlSerializerNamespaces(
+            new[] {
+                new XmlQualifiedName("ns", "http://events.example/prepay/schema")
+            });
+
+
+        [XmlElement("disconnectEvent")]
+        public DisconnectEvent DisconnectEvent { get; set; }
+    }
+
+    public class DisconnectEvent
+    {
+        [XmlElement("accountNbr")] public string AccountNumber { get; set; }
+
+        /// <summary>
+        /// Written as memberNbr in the XML.
+        /// </summary>
+        [XmlElement("memberNbr")] public long ConsumerId { get; set; }
+
+        [XmlElement("thresholdLimit")] public string LowBalanceThreshold { get; set; }
+
+        [XmlElement("disconnectLimit")] public string DeficientBalanceThreshold { get; set; }
+    }
+}

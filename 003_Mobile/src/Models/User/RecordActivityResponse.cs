@@ -1,0 +1,15 @@
+using ELLEDEX.Shared.DataModel.Contracts.User;
+using ELLEDEX.Shared.DataModel.Enumerations.User;
+
+namespace Mobile.Models.User
+{
+    /// <summary>
+    /// Status gives the outcome, and ErrorMessage holds any accompanying text.
+    /// </summary>
+    public class RecordActivityResponse : IRecordActivityResponse
+    {
+        public RecordActivityResponseStatus Status { get; set; }
+
+        public string ErrorMessage { get; set; }
+    }
+}

@@ -1,0 +1,59 @@
+using ELLEDEX.Shared.DataModel.Contracts.Consumer;
+using ELLEDEX.Shared.DataModel.Contracts.User;
+using ELLEDEX.Shared.DataModel.Enumerations;
+using Mobile.Models.Consumer;
+using Newtonsoft.Json;
+using System.Linq;
+
+namespace Mobile.Models
+{
+    /// <summary>
+    /// Account model. Privilege checks treat holding Representative as holding every privilege.
+    /// </summary>
+    public class UserInfo : IUserInfo
+    {
+        [JsonConstructor]
+        public UserInfo(UserInfo impersonatedUser = null, ConsumerInfo impersonatedConsumerWithoutUser = null)
+        {
+            ImpersonatedUser = impersonatedUser;
+            ImpersonatedConsumerWithoutUser = impersonatedConsumerWithoutUser;
+        }
+
+        public int? UserId { get; set; }
+        public string EmailAddress { get; set; }
+        public string SecretQuestion { get; set; }
+        public Privilege[] Privileges { get; set; }
+
+        public IUserInfo ImpersonatedUser { get; set; }
+        public IConsumerInfo ImpersonatedConsumerWithoutUser { get; set; }
+        public IUserMeterGroupItem[] UserMeterGroups { get; set; }
+
+        public bool SystemMessagingEnabled { get; set; }
+        public bool PasswordExpired { get; set; }
+        public bool DeleteUserAllowed { get; set; }
+
+        /// <summary>
+        /// Any privilege at all marks the user as a CSR. A null or empty array means not.
+        /// </summary>
+        public bool IsCsr()
+        {
+            return Privileges?.Length > 0;
+        }
+
+        /// <summary>
+        /// Representative grants every privilege. A null Privileges array grants none, including
+        /// Representative.
+        /// </summary>
+        public bool HasPrivilege(Privilege privilegeRequested)
+        {
+            return (Privileges?.Contains(Privilege.Representative) ?? false) || (Privileges?.Contains(privilegeRequested) ?? false);
+        }
+
+        public bool HasPrivileges(Privilege[] privilegesRequested)
+        {
+            // True when the user holds Representative, when nothing is requested (null or empty),
+            // or when every requested privilege is held.
+            return (Privileges?.Contains(Privilege.Representative) ?? false) || !(privilegesRequested?.Any() ?? false) || (privilegesRequested?.All(p => Privileges?.Contains(p) ?? false) ?? false);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Mobile.Models.Settings;
+using ELLEDEX.Shared.DataModel.Contracts.Utility;
+using Newtonsoft.Json;
+
+namespace Mobile.Models.Utility
+{
+    public class PaymentArrangementsSettings : BaseSetting, IPaymentArrangementsSettings
+    {
+        /// <summary>
+        /// Defaults to false when absent from the payload.
+        /// </summary>
+        [JsonProperty]
+        public bool PaymentArrangementsEnabled { get; set; }
+    }
+}

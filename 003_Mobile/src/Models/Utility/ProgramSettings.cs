@@ -1,0 +1,16 @@
+using Mobile.Models.Settings;
+using ELLEDEX.Shared.DataModel.Contracts.Utility;
+using Newtonsoft.Json;
+
+namespace Mobile.Models.Utility
+{
+    public class ProgramSettings : BaseSetting, IProgramSettings
+    {
+        /// <summary>
+        /// Defaults to false when absent from the payload.
+        /// </summary>
+        [JsonProperty]
+        public bool ProgramsEnabled { get; set; }
+
+    }
+}

@@ -1,0 +1,22 @@
+using Mobile.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Mobile.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SearchPage : ContentPage
+    {
+        public SearchPage(SearchPageViewModel vm)
+        {
+            InitializeComponent();
+
+            // Read once at construction; later changes to HasNavigationBar do not update the bar.
+            NavigationPage.SetHasNavigationBar(this, vm.HasNavigationBar);
+
+            // Runs after InitializeComponent so the bindings find the layout's elements already
+            // created.
+            vm.BindToPage(this);
+        }
+    }
+}

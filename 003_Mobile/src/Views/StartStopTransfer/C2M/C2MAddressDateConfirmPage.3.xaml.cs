@@ -1,0 +1,10 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Mobile.Views.StartStopTransfer.C2M
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class C2MAddressDateConfirmPage : ContentPage
+    {
+    }
+}
