@@ -92,6 +92,8 @@ namespace Mobile
         public const string CrashSecretAndroid = "<APPCENTER_SECRET_ANDROID>";
         public const string CrashSecretIOS = "<APPCENTER_SECRET_IOS>";
 
+        public static Color SplashScreenBackgroundColor { get; set; }
+
         /// <summary>
         /// Runs on first use of Constants, so the splash colour is set before any page reads it.
         /// </summary>
