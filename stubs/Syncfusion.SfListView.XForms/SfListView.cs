@@ -1,0 +1,137 @@
+// Stand-in for Syncfusion.ListView.XForms.SfListView, GridLayout, SelectionMode and AutoFitMode
+// (Syncfusion Xamarin ListView): a ContentView holding a StackLayout with one child view per item
+// of ItemsSource, made from ItemTemplate (a ViewCell's View is used) or a Label with the item's
+// text. Tapping an item selects it (SelectedItem) and runs TapCommand with the item; the item's
+// own tap gestures come first. Swiping and grouping are not done here.
+using System;
+using System.Collections;
+using System.Collections.Specialized;
+using System.Windows.Input;
+using Xamarin.Forms;
+
+namespace Syncfusion.ListView.XForms
+{
+    public enum SelectionMode
+    {
+        Single,
+        Multiple
+    }
+
+    public enum AutoFitMode
+    {
+        Height,
+        DynamicHeight
+    }
+
+    public class GridLayout
+    {
+        public int SpanCount { get; set; }
+    }
+
+    public class SfListView : ContentView
+    {
+        public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(
+            nameof(ItemsSource), typeof(IEnumerable), typeof(SfListView), null, propertyChanged: OnItemsSourceChanged);
+
+        public static readonly BindableProperty SelectedItemProperty = BindableProperty.Create(
+            nameof(SelectedItem), typeof(object), typeof(SfListView), null, BindingMode.TwoWay);
+
+        public static readonly BindableProperty TapCommandProperty = BindableProperty.Create(
+            nameof(TapCommand), typeof(ICommand), typeof(SfListView), null);
+
+        readonly StackLayout _items = new StackLayout { Spacing = 0 };
+        DataTemplate _itemTemplate;
+
+        public SfListView()
+        {
+            Content = _items;
+        }
+
+        // The stand-in list is not swiped, so its swipe events keep no handlers.
+        public event EventHandler<SwipeStartedEventArgs> SwipeStarted { add { } remove { } }
+
+        public event EventHandler<SwipeEndedEventArgs> SwipeEnded { add { } remove { } }
+
+        public event EventHandler<ResetSwipeEventArgs> SwipeReset { add { } remove { } }
+
+        public IEnumerable ItemsSource
+        {
+            get => (IEnumerable)GetValue(ItemsSourceProperty);
+            set => SetValue(ItemsSourceProperty, value);
+        }
+
+        public object SelectedItem
+        {
+            get => GetValue(SelectedItemProperty);
+            set => SetValue(SelectedItemProperty, value);
+        }
+
+        public ICommand TapCommand
+        {
+            get => (ICommand)GetValue(TapCommandProperty);
+            set => SetValue(TapCommandProperty, value);
+        }
+
+        public DataTemplate ItemTemplate
+        {
+            get => _itemTemplate;
+            set
+            {
+                _itemTemplate = value;
+                Render();
+            }
+        }
+
+        public DataTemplate GroupHeaderTemplate { get; set; }
+
+        public DataTemplate RightSwipeTemplate { get; set; }
+
+        public GridLayout ItemsLayout { get; set; }
+
+        public SelectionMode SelectionMode { get; set; }
+
+        public AutoFitMode AutoFitMode { get; set; }
+
+        public bool AllowSwiping { get; set; }
+
+        public double ItemSize { get; set; }
+
+        public Thickness ItemSpacing { get; set; }
+
+        static void OnItemsSourceChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            var list = (SfListView)bindable;
+            if (oldValue is INotifyCollectionChanged oldCollection)
+                oldCollection.CollectionChanged -= list.OnItemsChanged;
+            if (newValue is INotifyCollectionChanged newCollection)
+                newCollection.CollectionChanged += list.OnItemsChanged;
+            list.Render();
+        }
+
+        void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e) => Render();
+
+        void Render()
+        {
+            _items.Children.Clear();
+            if (ItemsSource == null)
+                return;
+            foreach (var item in ItemsSource)
+            {
+                var content = _itemTemplate?.CreateContent();
+                var view = content as View ?? (content as ViewCell)?.View ?? new Label { Text = item?.ToString() };
+                view.BindingContext = item;
+                var tap = new TapGestureRecognizer();
+                tap.Tapped += (sender, e) => OnItemTapped(item);
+                view.GestureRecognizers.Add(tap);
+                _items.Children.Add(view);
+            }
+        }
+
+        void OnItemTapped(object item)
+        {
+            SelectedItem = item;
+            if (TapCommand?.CanExecute(item) == true)
+                TapCommand.Execute(item);
+        }
+    }
+}
