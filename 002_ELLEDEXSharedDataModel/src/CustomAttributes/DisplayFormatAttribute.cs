@@ -2,7 +2,7 @@ using System;
 
 namespace ELLEDEX.Shared.DataModel.CustomAttributes
 {
-    [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
     public class DisplayFormatAttribute : Attribute
     {
         public string StringFormat { get; set; }

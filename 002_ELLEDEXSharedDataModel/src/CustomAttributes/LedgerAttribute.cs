@@ -3,7 +3,7 @@ using System;
 
 namespace ELLEDEX.Shared.DataModel.CustomAttributes
 {
-    [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
     public class LedgerAttribute : Attribute
     {
         public LedgerType DefaultLedgerType { get; set; }

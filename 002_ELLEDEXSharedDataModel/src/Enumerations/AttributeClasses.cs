@@ -47,6 +47,18 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
 		}
 
 		/// <summary>
+		/// argumentSeparator gives the layout of the pipe- and tilde-separated value, and is kept
+		/// as the description.
+		/// </summary>
+		public ArgumentAllowedAttribute(bool allowMultipleArguments, string argumentSeparator)
+			: this(argumentSeparator)
+		{
+			AllowMultipleArguments = allowMultipleArguments;
+		}
+
+		public bool AllowMultipleArguments { get; private set; }
+
+		/// <summary>
 		/// Zips the three per-argument attributes by position; the longest list sets the count, so
 		/// positions missing from a shorter list get a null Type, a null Description or Required
 		/// false. E.g. 2 types, 3 descriptions, 1 required flag give 3 arguments.

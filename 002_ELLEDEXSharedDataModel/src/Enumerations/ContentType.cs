@@ -37,6 +37,8 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
         [Name("text/plain", null, false)]
         TextPlain,
         [Name("text/xml", null, false)]
-        TextXml
+        TextXml,
+        [Name("application/vnd.ms-excel", null, false)]
+        Excel
     }
 }

@@ -4,8 +4,6 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
 {
     using System.ComponentModel.DataAnnotations;
     using ELLEDEX.Globalization.Resources;
-    using ELLEDEX.Globalization.Resources.Extensions;
-    using ELLEDEX.Shared.DataModel.Attributes;
     using ELLEDEX.Shared.DataModel.CustomAttributes;
 
     /// <summary> A country. </summary>

@@ -1,7 +1,6 @@
 namespace ELLEDEX.Shared.DataModel.Enumerations
 {
     using System;
-    using ELLEDEX.Shared.DataModel.Attributes;
     using ELLEDEX.Shared.DataModel.CustomAttributes;
 
     /// <summary>

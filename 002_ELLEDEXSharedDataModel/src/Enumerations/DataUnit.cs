@@ -19,10 +19,10 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
         Demand = 2,
 
         /// <summary>
-        /// Has no resource key; the attribute is flagged as constant instead.
+        /// Has no resource key; the abbreviation is the culture's currency symbol.
         /// </summary>
         [ProtoEnum]
-        [Abbreviation (isConstant: true)]
+        [Abbreviation (null, displayGlobalizedCurrencySymbol: true)]
         Dollar = 3,
 
         [ProtoEnum]

@@ -482,9 +482,10 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
 		/// <summary>
 		/// ResourceKey is always the name passed in, even when the shown name is the culture's
 		/// currency symbol. When ResourceType is given, it must have a public static property with
-		/// that name, or the lookup throws.
+		/// that name, or the lookup throws. A resource with no text gives the name itself when
+		/// unknownReturnsName is true, and null otherwise.
 		/// </summary>
-		public NameAttribute(String name, Type ResourceType = null, bool displayGlobalizedCurrencySymbol = false)
+		public NameAttribute(String name, Type ResourceType = null, bool displayGlobalizedCurrencySymbol = false, bool unknownReturnsName = true)
 		{
 			ResourceKey = name;
 			if (displayGlobalizedCurrencySymbol)
@@ -493,7 +494,7 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
 			}
 			else if (ResourceType != null)
 			{
-				Name = (String)ResourceType.GetProperty(name, BindingFlags.Public | BindingFlags.Static).GetValue(null, null);
+				Name = (String)ResourceType.GetProperty(name, BindingFlags.Public | BindingFlags.Static).GetValue(null, null) ?? (unknownReturnsName ? name : null);
 			}
 			else
 			{

@@ -9,11 +9,11 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
     {
         private static readonly Dictionary<UsageInterval, int> IntervalMin = new Dictionary<UsageInterval, int>
         {
-            {UsageInterval.Hourly, 1},
-            {UsageInterval.Interval5Min, 5},
-            {UsageInterval.Interval15Min, 15},
-            {UsageInterval.Interval30Min, 30},
-            {UsageInterval.Interval60Min, 60}
+            {UsageInterval.OneMinute, 1},
+            {UsageInterval.FiveMinute, 5},
+            {UsageInterval.FifteenMinute, 15},
+            {UsageInterval.ThirtyMinute, 30},
+            {UsageInterval.Hourly, 60}
         };
 
         /// <summary>

@@ -9,6 +9,9 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
 	/// <summary>Specifies a utility override type.</summary>
 	public enum UtilityOverrideType : short
 	{
+		/// <summary>No override.</summary>
+		None = 0,
+
 		#region UI Display Configuration
 		#region Registration / Login
 

@@ -95,6 +95,11 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
 		///Updated version of 507 CmepSensus that includes TOU and Block usage types
 		///</remarks>
 		Minute15CmepSensusTOU = 516,
+
+		/// <summary>
+		/// For storing 15 minute interval data of Veltebex generation meters
+		/// </summary>
+		Minute15VeltebexGeneration = 517,
         #endregion
 
         #region Hourly Interval Data

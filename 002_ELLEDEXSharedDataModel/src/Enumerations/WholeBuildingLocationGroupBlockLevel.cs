@@ -9,11 +9,11 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
     /// </summary>
     public enum WholeBuildingLocationGroupBlockLevel
     {
-        [Name(Resource.WholeBuilding_LocationGroupBlockLevel_None, typeof(Resource))]
+        [Name(nameof(Resource.WholeBuilding_LocationGroupBlockLevel_None), typeof(Resource))]
         None = 0,
-        [Name(Resource.WholeBuilding_LocationGroupBlockLevel_Individual, typeof(Resource))]
+        [Name(nameof(Resource.WholeBuilding_LocationGroupBlockLevel_Individual), typeof(Resource))]
         Individual=1,
-        [Name(Resource.WholeBuilding_LocationGroupBlockLevel_System, typeof(Resource))]
+        [Name(nameof(Resource.WholeBuilding_LocationGroupBlockLevel_System), typeof(Resource))]
         System=2,
     }
 }

@@ -9,11 +9,11 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
     /// </summary>
     public enum WholeBuildingWhoPayBillType
     {
-        [Name(Resource.WholeBuilding_TimeOfRent_OwnerPaysBill, typeof(Resource))]
+        [Name(nameof(Resource.WholeBuilding_TimeOfRent_OwnerPaysBill), typeof(Resource))]
         OwnerIsResponsible=1,
-        [Name(Resource.WholeBuilding_TimeOfRent_OwnerPaysSomeTenantPaysSome, typeof(Resource))]
+        [Name(nameof(Resource.WholeBuilding_TimeOfRent_OwnerPaysSomeTenantPaysSome), typeof(Resource))]
         OwnerSomeTenantSome=2,
-        [Name(Resource.WholeBuilding_TimeOfRent_TenantPaysBill, typeof(Resource))]
+        [Name(nameof(Resource.WholeBuilding_TimeOfRent_TenantPaysBill), typeof(Resource))]
         TenantIsResponsible = 3
     }
 }

@@ -59,14 +59,14 @@ namespace ELLEDEX.Shared.DataModel.Models
         public LedgerEntrySource? LedgerEntrySource { get; set; }
 
         /// <summary>
-        /// Builds the HTML description for a row that is not Normal; Normal rows return Name alone,
-        /// which may be null.
+        /// Builds the HTML description for a row that is a ledger entry; a normal row (status None)
+        /// returns Name alone, which may be null.
         /// </summary>
         public string GetScheduledPaymentDescription(System.Collections.Generic.Dictionary<string, string> resourceOverrides = null, string wrap = "text-nowrap")
         {
             string description = string.Empty;
 
-            if (LedgerEntryStatus != LedgerEntryStatus.Normal)
+            if (LedgerEntryStatus != LedgerEntryStatus.None)
             {
                 // The auto-pay text is added only when all three payment-link ids are present.
                 if (this.UserPaymentInformationId.HasValue && this.AccountAutoPayHistoryId.HasValue && this.RevenueHistoryId.HasValue)

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using ELLEDEX.Shared.DataModel.Enumerations;
 using ELLEDEX.Shared.DataModel.Models;
-using ELLEDEX.Shared.DataModel.Models.CalculatonUsage;
 
 namespace ELLEDEX.Shared.DataModel.Models
 {

@@ -8,13 +8,12 @@ using ProtoBuf;
 namespace ELLEDEX.Shared.DataModel.Models
 {
     /// <summary>
-    /// Base point type for serialization. ProtoInclude tags 8 and 14 must not clash with the
-    /// ProtoMember numbers of this class or its subclasses.
+    /// Base point type for serialization. ProtoInclude tag 8 here and 14 on DataPoint must not
+    /// clash with the ProtoMember numbers of their class.
     /// </summary>
     [Serializable]
     [ProtoContract]
     [ProtoInclude(8, typeof(DataPoint))]
-    [ProtoInclude(14, typeof(WeatherPoint))]
     public class TimePoint : IComparable<TimePoint>
     {
         /// <summary>
@@ -101,6 +100,7 @@ namespace ELLEDEX.Shared.DataModel.Models
     /// </summary>
     [Serializable]
     [ProtoContract]
+    [ProtoInclude(14, typeof(WeatherPoint))]
     [DebuggerDisplay("{DebuggerDisplay,nq}")]
     public class DataPoint : TimePoint, ICloneable
     {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ELLEDEX.Shared.DataModel.Enumerations;
-using ELLEDEX.Shared.DataModel.Models.CalculatonUsage;
 
 namespace ELLEDEX.Shared.DataModel.Models
 {

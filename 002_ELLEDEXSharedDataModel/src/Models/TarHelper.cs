@@ -55,7 +55,7 @@ namespace ELLEDEX.Shared.DataModel.Models
                                 ContentType =
                                     tarEntry.Name.ToLower().EndsWith(extension)
                                         ? ContentType.Excel
-                                        : ContentType.Pdf
+                                        : ContentType.ApplicationPdf
                             });
                         }
                     }

@@ -9,11 +9,11 @@ namespace ELLEDEX.Shared.DataModel.Enumerations.Account
     /// </summary>
     public enum AccountLookupSearchOption
     {
-        [Name(Resource.Enum_AccountLookupSearchOption_Account, typeof(Resource))]
+        [Name(nameof(Resource.Enum_AccountLookupSearchOption_Account), typeof(Resource))]
         Account = 1,
-        [Name(Resource.Enum_AccountLookupSearchOption_ServiceLocation, typeof(Resource))]
+        [Name(nameof(Resource.Enum_AccountLookupSearchOption_ServiceLocation), typeof(Resource))]
         ServiceLocation,
-        [Name(Resource.Enum_AccountLookupSearchOption_User, typeof(Resource))]
+        [Name(nameof(Resource.Enum_AccountLookupSearchOption_User), typeof(Resource))]
         User
     }
 }

@@ -1,5 +1,4 @@
 using ELLEDEX.Shared.DataModel.CustomAttributes;
-using ELLEDEX.Shared.DataModel.Constants;
 using ELLEDEX.Shared.DataModel.Contracts.Account;
 
 namespace ELLEDEX.Shared.DataModel.Models.Account

@@ -2,7 +2,6 @@ using System;
 using ELLEDEX.Shared.DataModel.CustomAttributes;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
-using ELLEDEX.Shared.DataModel.Enumerations.KeyManagement;
 using ELLEDEX.Shared.DataModel.Contracts;
 
 namespace ELLEDEX.Shared.DataModel.Models.Authentication

@@ -493,7 +493,7 @@ namespace ELLEDEX.Shared.DataModel.Models.GreenButtonConnect
             switch (scopeNamedFrequency)
             {
                 case ScopeNamedFrequency.BillingPeriod:
-                    usageIntervals.Add(UsageInterval.BillingPeriod);
+                    usageIntervals.Add(UsageInterval.Billing);
                     break;
                 case ScopeNamedFrequency.Daily:
                     usageIntervals.Add(UsageInterval.Daily);

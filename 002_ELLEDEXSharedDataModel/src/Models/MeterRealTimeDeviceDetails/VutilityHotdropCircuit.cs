@@ -1,4 +1,3 @@
-using ELLEDEX.Shared.DataModel.Contracts.Meter;
 using ELLEDEX.Shared.DataModel.CustomAttributes;
 
 namespace ELLEDEX.Shared.DataModel.Models.MeterRealTimeDeviceDetails

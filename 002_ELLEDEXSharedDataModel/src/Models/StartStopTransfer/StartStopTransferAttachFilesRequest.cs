@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ELLEDEX.Shared.DataModel.Enumerations;
-using ELLEDEX.Shared.DataModel.Models.File;
 
 namespace ELLEDEX.Shared.DataModel.Models.StartStopTransfer
 {

@@ -1,5 +1,4 @@
 using ELLEDEX.Shared.DataModel.Contracts.StartStopTransfer;
-using ELLEDEX.Shared.DataModel.Models.File;
 
 namespace ELLEDEX.Shared.DataModel.Models.StartStopTransfer
 {

@@ -1,4 +1,3 @@
-using ELLEDEX.Shared.DataModel.Models.Api;
 
 namespace ELLEDEX.Shared.DataModel.Models.DataLoader.Settings
 {

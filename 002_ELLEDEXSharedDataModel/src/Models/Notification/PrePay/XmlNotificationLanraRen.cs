@@ -1,6 +1,5 @@
 using ELLEDEX.Shared.DataModel.CustomAttributes;
 using ELLEDEX.Shared.DataModel.Enumerations;
-using ELLEDEX.Shared.DataModel.Exceptions;
 using System;
 using System.Xml.Schema;
 using System.Xml.Serialization;
