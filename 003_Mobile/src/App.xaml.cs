@@ -5,8 +5,8 @@ using ELLEDEX.Shared.DataModel.Helpers;
 using Mobile.Helpers;
 using Mobile.OnlineOffline;
 using Mobile.Pages.Loading;
-using Mobile.Pages.UtilityRegistration;
 using Mobile.Services;
+using Mobile.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -42,7 +42,7 @@ namespace Mobile
             // Launch reuses the sleep work, so pending offline responses are uploaded and surveys
             // refreshed on start as well.
             OnSleep();
-            BiometricHelper.RegisterPlatformSpecifics();
+            BioMetricHelper.RegisterPlatformSpecifics();
         }
 
         protected override async void OnResume()

@@ -16,7 +16,6 @@ using Mobile.Services;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using static ELLEDEX.Globalization.Resources.Resource;
-using Localization = Mobile.Shared.Resources.DataModel.Localization_Mobile;
 
 namespace Mobile
 {
@@ -363,13 +362,13 @@ namespace Mobile
 
                     // Order matters: setting the utility nulls the settings, so the settings are
                     // applied second.
-                    await Instance.SetSelectedUtility(utilityResponse.UtilityInfo);
-                    await Instance.SetSelectedUtilitySettings(utilityResponse.UtilitySettings);
+                    await Instance.SetSelectedUtility((UtilityInfo)utilityResponse.UtilityInfo);
+                    await Instance.SetSelectedUtilitySettings((UtilitySettings)utilityResponse.UtilitySettings);
 
-                    Dictionary<string, string> overrideDictionary = utilityResponse.UtilitySettings.ResourceOverrides;
+                    Dictionary<string, string> overrideDictionary = ((UtilitySettings)utilityResponse.UtilitySettings).ResourceOverrides;
                     // Text overrides from the utility settings are applied for the current UI
                     // culture.
-                    ResxHelper.SetupResxOverride(resourceType: typeof(Resource), overrideDictionary: overrideDictionary, current: CultureInfo.CurrentUICulture, currentOverride: null);
+                    ResxHelper.SetupResxOverride(resourceType: typeof(Resource), overrideDictionary: overrideDictionary, cultureInfo: CultureInfo.CurrentUICulture, overrideSuffix: null);
 
                 }
                 else

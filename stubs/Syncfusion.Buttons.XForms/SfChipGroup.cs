@@ -135,7 +135,7 @@ namespace Syncfusion.XForms.Buttons
         {
             var group = (SfChipGroup)bindable;
             group.Render();
-            group.SelectionChanged?.Invoke(group, new SelectionChangedEventArgs { AddedItem = newValue, RemovedItem = oldValue });
+            group.RaiseSelectionChanged(newValue, oldValue);
         }
 
         static void OnLookChanged(BindableObject bindable, object oldValue, object newValue) => ((SfChipGroup)bindable).Render();
@@ -172,10 +172,17 @@ namespace Syncfusion.XForms.Buttons
             }
         }
 
-        void OnChipTapped(object item)
+        /// <summary>What a tap on an item's chip does: in a Choice group the item becomes the SelectedItem.</summary>
+        protected virtual void OnChipTapped(object item)
         {
             if (Type == SfChipsType.Choice)
                 SelectedItem = item;
+        }
+
+        /// <summary>Raises SelectionChanged for an item added to or removed from the selection.</summary>
+        protected void RaiseSelectionChanged(object addedItem, object removedItem)
+        {
+            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs { AddedItem = addedItem, RemovedItem = removedItem });
         }
 
         string Display(object item)

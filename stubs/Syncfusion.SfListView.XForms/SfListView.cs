@@ -2,10 +2,16 @@
 // (Syncfusion Xamarin ListView): a ContentView holding a StackLayout with one child view per item
 // of ItemsSource, made from ItemTemplate (a ViewCell's View is used) or a Label with the item's
 // text. Tapping an item selects it (SelectedItem) and runs TapCommand with the item; the item's
-// own tap gestures come first. Swiping and grouping are not done here.
+// own tap gestures come first. With a group descriptor in DataSource the items show under one
+// GroupHeaderTemplate view per group (its context a GroupResult), in the order the groups first
+// appear. A finger can't swipe here: with AllowSwiping, each item's RightSwipeTemplate view (what a
+// swipe would uncover) shows under the item.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Linq;
+using Syncfusion.DataSource.Extensions;
 using System.Windows.Input;
 using Xamarin.Forms;
 
@@ -41,6 +47,7 @@ namespace Syncfusion.ListView.XForms
 
         readonly StackLayout _items = new StackLayout { Spacing = 0 };
         DataTemplate _itemTemplate;
+        Syncfusion.DataSource.DataSource _dataSource;
 
         public SfListView()
         {
@@ -86,6 +93,17 @@ namespace Syncfusion.ListView.XForms
 
         public DataTemplate RightSwipeTemplate { get; set; }
 
+        public Syncfusion.DataSource.DataSource DataSource
+        {
+            get => _dataSource ?? (DataSource = new Syncfusion.DataSource.DataSource());
+            set
+            {
+                _dataSource = value;
+                value.GroupDescriptors.CollectionChanged += OnItemsChanged;
+                Render();
+            }
+        }
+
         public GridLayout ItemsLayout { get; set; }
 
         public SelectionMode SelectionMode { get; set; }
@@ -115,17 +133,39 @@ namespace Syncfusion.ListView.XForms
             _items.Children.Clear();
             if (ItemsSource == null)
                 return;
-            foreach (var item in ItemsSource)
+            var descriptor = _dataSource?.GroupDescriptors.FirstOrDefault();
+            if (descriptor == null)
             {
-                var content = _itemTemplate?.CreateContent();
-                var view = content as View ?? (content as ViewCell)?.View ?? new Label { Text = item?.ToString() };
-                view.BindingContext = item;
-                var tap = new TapGestureRecognizer();
-                tap.Tapped += (sender, e) => OnItemTapped(item);
-                view.GestureRecognizers.Add(tap);
-                _items.Children.Add(view);
+                foreach (var item in ItemsSource)
+                    AddItem(item);
+                return;
+            }
+            foreach (var group in ItemsSource.Cast<object>().GroupBy(descriptor.GetKey))
+            {
+                var header = Make(GroupHeaderTemplate?.CreateContent()) ?? new Label { Text = group.Key?.ToString() };
+                header.BindingContext = new GroupResult { Key = group.Key, Items = group.ToList() };
+                _items.Children.Add(header);
+                foreach (var item in group)
+                    AddItem(item);
             }
         }
+
+        void AddItem(object item)
+        {
+            var view = Make(_itemTemplate?.CreateContent()) ?? new Label { Text = item?.ToString() };
+            view.BindingContext = item;
+            var tap = new TapGestureRecognizer();
+            tap.Tapped += (sender, e) => OnItemTapped(item);
+            view.GestureRecognizers.Add(tap);
+            _items.Children.Add(view);
+            if (AllowSwiping && Make(RightSwipeTemplate?.CreateContent()) is View swipe)
+            {
+                swipe.BindingContext = item;
+                _items.Children.Add(swipe);
+            }
+        }
+
+        static View Make(object content) => content as View ?? (content as ViewCell)?.View;
 
         void OnItemTapped(object item)
         {

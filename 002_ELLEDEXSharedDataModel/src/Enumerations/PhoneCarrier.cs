@@ -11,6 +11,11 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
     public enum PhoneCarrier : short
     {
         /// <summary>
+        /// No carrier: the utility's own SMS configuration sends the texts.
+        /// </summary>
+        SMSConfigurationDefault = 0,
+
+        /// <summary>
         /// Sprint
         /// </summary>
         [Name(nameof(PhoneCarrier.Sprint))]

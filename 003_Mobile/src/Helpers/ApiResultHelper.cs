@@ -1,4 +1,3 @@
-using MM.Services;
 using Mobile.Services;
 using System;
 using System.Diagnostics;
@@ -13,7 +12,7 @@ namespace Mobile.Helpers
     /// </summary>
     public static class ApiResultHelper
     {
-        public static T HandleValue<T>(ApiResult<T> result, [CallerMemberName] string callerMemberName = null)
+        public static T HandleValue<T>(this ApiResult<T> result, [CallerMemberName] string callerMemberName = null)
         {
             if (result.Error == null && result.Exception == null && result.Value != null)
             {
@@ -53,7 +52,7 @@ namespace Mobile.Helpers
                     Debug.WriteLine($"u: {path}");
                     Debug.WriteLine($"v: {query}");
                     Debug.WriteLine($"t: {title} status:{result.Status}, error:{result.Error?.Type}, exception:{result.Exception?.Message}");
-                    Debug.WriteLine($"m:{callerMemberName} array length:{((Array)result.Value).Length}");
+                    Debug.WriteLine($"m:{callerMemberName} array length:{a.Length}");
                     break;
                 default:
                     Debug.WriteLine($"t: {title} status:{result.Status}, val:{result.Value?.ToString()}, error:{result.Error?.Title}, exception:{result.Exception?.Message}");

@@ -8,6 +8,18 @@ namespace Mobile.Helpers
 {
     public class BioMetricHelper
     {
+        /// <summary>
+        /// Run at start: a kept biometric sign-in choice is dropped when the device no longer
+        /// offers biometrics, so sign-in falls back to the password.
+        /// </summary>
+        public static void RegisterPlatformSpecifics()
+        {
+            if (!BioMetricsAvailable().Result)
+            {
+                GlobalSettings.Instance.ClearUseBioMetrics();
+            }
+        }
+
 		public static async Task<string> GetAuthenticationTypeLabelAsync()
 		{
 			// The generic biometrics label stays when the device reports neither face nor

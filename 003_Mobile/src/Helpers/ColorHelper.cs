@@ -5,6 +5,7 @@ using System.Linq;
 using System;
 using System.Collections.Generic;
 using Mobile.Models.Utility;
+using Application = Xamarin.Forms.Application;
 
 namespace Mobile.Helpers
 {

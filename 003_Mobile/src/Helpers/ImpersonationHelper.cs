@@ -18,18 +18,18 @@ namespace Mobile.Helpers
             if (userId > 0)
             {
                 // A different id is appended to an existing header value, not swapped in.
-                HttpClientHelper.EnsureDefaultRequestHeaderExists(HttpHeaderKey.ImpersonatedUserId,
+                HttpClientHelper.EnsureDefaultRequestHeaderExists(HttpHeaderKey.ImpersonateUserId,
                     userId.ToString(), client);
 
-                HttpClientHelper.RemoveDefaultRequestHeader(HttpHeaderKey.ImpersonatedConsumerId, client);
+                HttpClientHelper.RemoveDefaultRequestHeader(HttpHeaderKey.ImpersonateConsumerIdWithoutUserId, client);
             }
 
             // Set for consumer (with no user)
             else
             {
-                HttpClientHelper.RemoveDefaultRequestHeader(HttpHeaderKey.ImpersonatedUserId, client);
+                HttpClientHelper.RemoveDefaultRequestHeader(HttpHeaderKey.ImpersonateUserId, client);
 
-                HttpClientHelper.EnsureDefaultRequestHeaderExists(HttpHeaderKey.ImpersonatedConsumerId,
+                HttpClientHelper.EnsureDefaultRequestHeaderExists(HttpHeaderKey.ImpersonateConsumerIdWithoutUserId,
                     consumerId.ToString(), client);
             }
         }
@@ -39,12 +39,12 @@ namespace Mobile.Helpers
         /// </summary>
         public static bool IsImpersonatingUser(HttpClient client = null)
         {
-            return HttpClientHelper.CheckDefaultRequestHeaderExists(HttpHeaderKey.ImpersonatedUserId, client);
+            return HttpClientHelper.CheckDefaultRequestHeaderExists(HttpHeaderKey.ImpersonateUserId, client);
         }
 
         public static bool IsImpersonatingConsumerWithoutUser(HttpClient client = null)
         {
-            return HttpClientHelper.CheckDefaultRequestHeaderExists(HttpHeaderKey.ImpersonatedConsumerId, client);
+            return HttpClientHelper.CheckDefaultRequestHeaderExists(HttpHeaderKey.ImpersonateConsumerIdWithoutUserId, client);
         }
 
         /// <summary>
@@ -52,8 +52,8 @@ namespace Mobile.Helpers
         /// </summary>
         public static void ClearImpersonationKeys(HttpClient client = null)
         {
-            HttpClientHelper.RemoveDefaultRequestHeader(HttpHeaderKey.ImpersonatedUserId, client);
-            HttpClientHelper.RemoveDefaultRequestHeader(HttpHeaderKey.ImpersonatedConsumerId, client);
+            HttpClientHelper.RemoveDefaultRequestHeader(HttpHeaderKey.ImpersonateUserId, client);
+            HttpClientHelper.RemoveDefaultRequestHeader(HttpHeaderKey.ImpersonateConsumerIdWithoutUserId, client);
         }
 
         #endregion

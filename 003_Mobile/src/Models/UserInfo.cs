@@ -8,7 +8,7 @@ using System.Linq;
 namespace Mobile.Models
 {
     /// <summary>
-    /// Account model. Privilege checks treat holding Representative as holding every privilege.
+    /// Account model. Privilege checks treat holding SuperUser (full access) as holding every privilege.
     /// </summary>
     public class UserInfo : IUserInfo
     {
@@ -41,19 +41,19 @@ namespace Mobile.Models
         }
 
         /// <summary>
-        /// Representative grants every privilege. A null Privileges array grants none, including
-        /// Representative.
+        /// SuperUser grants every privilege. A null Privileges array grants none, including
+        /// SuperUser.
         /// </summary>
         public bool HasPrivilege(Privilege privilegeRequested)
         {
-            return (Privileges?.Contains(Privilege.Representative) ?? false) || (Privileges?.Contains(privilegeRequested) ?? false);
+            return (Privileges?.Contains(Privilege.SuperUser) ?? false) || (Privileges?.Contains(privilegeRequested) ?? false);
         }
 
         public bool HasPrivileges(Privilege[] privilegesRequested)
         {
-            // True when the user holds Representative, when nothing is requested (null or empty),
+            // True when the user holds SuperUser, when nothing is requested (null or empty),
             // or when every requested privilege is held.
-            return (Privileges?.Contains(Privilege.Representative) ?? false) || !(privilegesRequested?.Any() ?? false) || (privilegesRequested?.All(p => Privileges?.Contains(p) ?? false) ?? false);
+            return (Privileges?.Contains(Privilege.SuperUser) ?? false) || !(privilegesRequested?.Any() ?? false) || (privilegesRequested?.All(p => Privileges?.Contains(p) ?? false) ?? false);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Mobile.Models
     public class WeatherResponse: IWeatherResponse
     {
         [JsonConstructor]
-        public WeatherResponse(List<Weather> weather)
+        public WeatherResponse(List<ELLEDEX.Shared.DataModel.Models.Weather> weather)
         {
             Weather = new List<IWeather>(weather);
         }

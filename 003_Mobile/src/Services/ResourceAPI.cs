@@ -8,8 +8,6 @@ using ELLEDEX.Shared.DataModel.Enumerations.Widget;
 using ELLEDEX.Shared.DataModel.Models.Account;
 using ELLEDEX.Shared.DataModel.Models.Application;
 using ELLEDEX.Shared.DataModel.Models.Navigation;
-using ELLEDEX.Shared.DataModel.Models.User;
-using ELLEDEX.Shared.DataModel.Resources;
 using Microsoft.AppCenter.Crashes;
 using Mobile.Extensions;
 using Mobile.Helpers;
@@ -37,6 +35,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
+using PropertyInfo = Mobile.Models.PropertyInfo;
 
 namespace Mobile.Services
 {
@@ -55,7 +54,7 @@ namespace Mobile.Services
         /// that use Constants.ApiUri directly are not scoped to a utility.
         /// </summary>
         string BaseUrl => $"{Constants.ApiUri}/{UtilityId}";
-        public ResourceAPI(UserToken userToken)
+        public ResourceAPI(UserToken userToken = null)
         {
             // With no utility selected the id is 0, so utility-scoped URLs take the form
             // "{ApiUri}/0/...".
@@ -73,6 +72,14 @@ namespace Mobile.Services
             var result = (await _provider.GetAsync<ClientUpgradeCheckResponse>($"{Constants.ApiUri}/Application/ClientUpgradeCheck")).HandleValue(nameof(ClientUpgradeCheck));
 
             return result;
+        }
+
+        /// <summary>
+        /// The version the stores hold; like ClientUpgradeCheck it is not scoped to a utility.
+        /// </summary>
+        public async Task<VersionInfo> GetVersionInfo()
+        {
+            return (await _provider.GetAsync<VersionInfo>($"{Constants.ApiUri}/Application/VersionInfo")).HandleValue(nameof(GetVersionInfo))!;
         }
         #endregion
 
@@ -466,6 +473,14 @@ namespace Mobile.Services
             return response;
         }
 
+        /// <summary>
+        /// Creates an account before sign-in; Success false carries the server's reason.
+        /// </summary>
+        public async Task<RegistrationResponse> Register(RegistrationRequest request)
+        {
+            return (await _provider.PostAsync<RegistrationResponse, RegistrationRequest>(BaseUrl + "/User/Register", request)).HandleValue(nameof(Register))!;
+        }
+
         #endregion
 
         #region Notification endpoints
@@ -619,7 +634,7 @@ namespace Mobile.Services
 
         public async Task<List<TransactionInfo>> GetAccountTransactions(
             string accountNumber,
-            LedgerEntryType ledgerEntryType = LedgerEntryType.Unknown,
+            LedgerEntryType ledgerEntryType = LedgerEntryType.None,
             DateTime? startDate = null,
             DateTime? endDate = null
         )

@@ -62,7 +62,7 @@ namespace Mobile.ViewModels
                         CurrentSettings = CurrentSettings,
                         SelectedAlert = SelectedAlert,
                         OnSubmitTapped = OnSubmitTapped,
-                        NotificationType = NotificationType.Bill
+                        NotificationType = NotificationType.NewBillNotification
                     };
 
                     await Navigation.PushAsync(new AlertRecipientsPage(properties));

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using Microsoft.AppCenter.Crashes;
 using Mobile.Helpers;
 using Mobile.Models.Notification;
-using Mobile.Resx.LocationNames;
 using Mobile.Services;
 using Mobile.ViewModels.Base;
 using Mobile.ViewModels.Items;
@@ -298,11 +297,11 @@ namespace Mobile.ViewModels
 
             var alertHistoryRequest = default(AlertHistoryRequest);
 
-            // For EmailAndPush the request filters by category, so every type in that category
-            // comes back. Any other category filters by the single notification type.
+            // For System (the email and push alerts) the request filters by category, so every type
+            // in that category comes back. Any other category filters by the single notification type.
             switch (notificationCategoryType)
             {
-                case NotificationCategoryType.EmailAndPush:
+                case NotificationCategoryType.System:
                     //special request condition which typically means these are all the Email and Push notifications... phonecalls and sms are excluded...
                     alertHistoryRequest = new AlertHistoryRequest
                     {

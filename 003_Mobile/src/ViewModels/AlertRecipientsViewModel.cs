@@ -23,6 +23,7 @@ using OneSignalSDK.Xamarin;
 using Syncfusion.XForms.Buttons;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Application = Xamarin.Forms.Application;
 
 namespace Mobile.ViewModels;
 
@@ -117,7 +118,7 @@ public class AlertRecipientsViewModel : ViewModelBase
 
             // Acceptance is not stored. Every submit with an enabled SMS recipient shows the
             // prompt again until Agree is tapped.
-            if (ExistingRecipientsCollection.Where(x => x.Enabled && x.NotificationMethod == ELLEDEX.Shared.DataModel.Enumerations.NotificationMethod.Sms).Any())
+            if (ExistingRecipientsCollection.Where(x => x.Enabled && x.NotificationMethod == ELLEDEX.Shared.DataModel.Enumerations.NotificationMethod.SMS).Any())
             {
                 if (!smsTermsAccepted)
                 {
@@ -140,7 +141,7 @@ public class AlertRecipientsViewModel : ViewModelBase
 
             // All four comparison options and SelectedMeter must be set. A null one throws here,
             // and the catch below shows it as an alert.
-            if (NotificationType == NotificationType.UsageThreshold)
+            if (NotificationType == NotificationType.Threshold)
             {
                 var usageThresholdDetails = new UsageThresholdDetails()
                 {
@@ -174,10 +175,7 @@ public class AlertRecipientsViewModel : ViewModelBase
                 settings.Add(setting);
                 
             }
-            else if ( NotificationType == NotificationType.BillSummary ||
-                      NotificationType == NotificationType.AllBills     ||
-                      NotificationType == NotificationType.BillAvailable || 
-                      NotificationType == NotificationType.TierChange )
+            else if (NotificationType.GetAttribute<NotificationCategoryTypeAttribute>()?.NotificationCategoryType == NotificationCategoryType.Billing)
             {
 
                 // One setting is built per bill type and account pair: 2 bill types and 3 accounts
@@ -209,7 +207,7 @@ public class AlertRecipientsViewModel : ViewModelBase
                 }
 
             }
-            else if (NotificationType == NotificationType.ProgramEvent)
+            else if (NotificationType == NotificationType.ProgramEventNotification)
             {
                 // ProgramEvent requires the selected alert to carry ProgramNotificationDetails
                 // with a ProgramId; otherwise this throws and the catch shows it. Only the
@@ -237,14 +235,14 @@ public class AlertRecipientsViewModel : ViewModelBase
 
                 settings.Add(setting);
             }
-            else if (NotificationType == NotificationType.LeakDetection)
+            else if (NotificationType == NotificationType.WaterLeakDetectionAlerts)
             {
 
                 // The alert's existing details are kept. Basic leak details stamped with the
                 // current local time are used only when none exist.
                 var details = SelectedAlert?.Details ?? JsonConvert.SerializeObject(new LeakDetectionDetails()
                 {
-                    ThresholdType = ThresholdType.Basic,
+                    ThresholdType = ThresholdType.LeakDetection,
                     CreatedDate = DateTime.Now
                 });
 
@@ -262,7 +260,7 @@ public class AlertRecipientsViewModel : ViewModelBase
 
                 settings.Add(setting);
             }
-            else if (NotificationType == NotificationType.MonthToDateProjection)
+            else if (NotificationType == NotificationType.CustomNotification)
             {
                 var details = SelectedAlert?.Details;
 
@@ -981,10 +979,7 @@ public class AlertRecipientsViewModel : ViewModelBase
 
         List<string> smsRecipients;
 
-        if ((NotificationType == NotificationType.AllBills ||
-             NotificationType == NotificationType.BillSummary ||
-             NotificationType == NotificationType.BillAvailable ||
-             NotificationType == NotificationType.TierChange) && (selectedOptions.Count != 0))
+        if ((NotificationType.GetAttribute<NotificationCategoryTypeAttribute>()?.NotificationCategoryType == NotificationCategoryType.Billing) && (selectedOptions.Count != 0))
         {
 
             SmsTermsPromptAlertsByName = null;
@@ -1002,7 +997,7 @@ public class AlertRecipientsViewModel : ViewModelBase
         }
 
         smsRecipients = ExistingRecipientsCollection
-            .Where(x => x.Enabled && x.NotificationMethod == ELLEDEX.Shared.DataModel.Enumerations.NotificationMethod.Sms)
+            .Where(x => x.Enabled && x.NotificationMethod == ELLEDEX.Shared.DataModel.Enumerations.NotificationMethod.SMS)
             .Select(x => x.GetDisplay()).ToList();
 
         SmsTermsPromptPhoneNumbers = null;
@@ -1266,7 +1261,7 @@ public class AlertRecipientsViewModel : ViewModelBase
         existingRecipients = EnsureRecipientSupportFieldsUpdated(existingRecipients);
 
         // Collect SMS recipients that are blocked
-        var blockedSmsRecipients = existingRecipients.Where(rec => rec.SmsStatus == ELLEDEX.Shared.DataModel.Enumerations.Notification.SmsStatus.Blocked).ToList();
+        var blockedSmsRecipients = existingRecipients.Where(rec => rec.SmsStatus == ELLEDEX.Shared.DataModel.Enumerations.Notification.SmsStatus.OptOut).ToList();
 
         // Remove SMS Recipients that are blocked
         existingRecipients = existingRecipients.Where(rec => !blockedSmsRecipients.Contains(rec)).ToList();
@@ -1351,7 +1346,7 @@ public class AlertRecipientsViewModel : ViewModelBase
 
         var choiceItemList = new List<SfSegmentItem>();
 
-        if (allowedMethods.HasFlag(ELLEDEX.Shared.DataModel.Enumerations.NotificationMethod.Sms))
+        if (allowedMethods.HasFlag(ELLEDEX.Shared.DataModel.Enumerations.NotificationMethod.SMS))
         {
             choiceItemList.Add(new SfSegmentItem { Text = "\uF4AD" });
         }
@@ -1573,8 +1568,8 @@ public class AlertRecipientsViewModel : ViewModelBase
 
             // Blocked status takes precedence over the method icon. A method other than SMS, Email
             // or Push gets no icon.
-            recipient.RecipientChipIconText = recipient.SmsStatus == ELLEDEX.Shared.DataModel.Enumerations.Notification.SmsStatus.Blocked ? "\uF05E" :
-                                              recipient.NotificationMethod == ELLEDEX.Shared.DataModel.Enumerations.NotificationMethod.Sms ? "\uF4AD" :
+            recipient.RecipientChipIconText = recipient.SmsStatus == ELLEDEX.Shared.DataModel.Enumerations.Notification.SmsStatus.OptOut ? "\uF05E" :
+                                              recipient.NotificationMethod == ELLEDEX.Shared.DataModel.Enumerations.NotificationMethod.SMS ? "\uF4AD" :
                                               recipient.NotificationMethod == ELLEDEX.Shared.DataModel.Enumerations.NotificationMethod.Email ? "\uF0E0" :
                                               recipient.NotificationMethod == ELLEDEX.Shared.DataModel.Enumerations.NotificationMethod.Push ? "\uF3CD" :
                                               null;

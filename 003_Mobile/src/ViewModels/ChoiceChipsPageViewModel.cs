@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using MM.Core;
 using Mobile.ViewModels.Base;
 using Mobile.ViewModels.Items;
 using P42.Utils;
@@ -22,6 +21,8 @@ namespace Mobile.ViewModels
     {
         #region private property
         bool _alreadyRun = false;
+        Color _selectedChipTextColor;
+        Color _unselectedChipTextColor;
         #endregion
 
         #region public properties
@@ -93,7 +94,7 @@ namespace Mobile.ViewModels
         /// <summary>
         /// The getter returns a new Command on every read.
         /// </summary>
-        public ICommand SelectionChangedCommand => new Command<SfChip.SelectionChangedEventArgs>(async item => await SelectionChangedCommandAsync(item));
+        public ICommand SelectionChangedCommand => new Command<Syncfusion.Buttons.XForms.SfChip.SelectionChangedEventArgs>(async item => await SelectionChangedCommandAsync(item));
 
         public string ContinueButtonText
         {
@@ -175,7 +176,7 @@ namespace Mobile.ViewModels
         /// </summary>
         bool _selectAllChipJustProgrammaticallyTurnedOff = false;
 
-        async Task SelectionChangedCommandAsync(SfChip.SelectionChangedEventArgs args)
+        async Task SelectionChangedCommandAsync(Syncfusion.Buttons.XForms.SfChip.SelectionChangedEventArgs args)
         {
             try
             {

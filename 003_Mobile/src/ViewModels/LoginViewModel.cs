@@ -26,6 +26,7 @@ using Mobile.ViewModels.Items;
 using Mobile.ViewModels.StartStopTransfer;
 using Mobile.UITest.Lib.Models;
 using Xamarin.Essentials;
+using Application = Xamarin.Forms.Application;
 
 namespace Mobile.ViewModels
 {
@@ -154,10 +155,10 @@ namespace Mobile.ViewModels
         /// Constructor
         /// </summary>
         /// <param name="selectedUtilityId">DESIGN TIME TESTING ONLY: Used by Design Time Locator to select a particular utility json settings file for previewing</param>
-        public LoginViewModel(int? selectedUtilityId = null, bool logoutRequested = false)
+        public LoginViewModel(int? selectedUtilityId = null, bool doLogout = false)
         {
             _selectedUtilityId = selectedUtilityId;
-            _logoutRequested = logoutRequested;
+            _logoutRequested = doLogout;
 
             _identityService = new IdentityService(new RequestProvider(null));
 
@@ -184,12 +185,13 @@ namespace Mobile.ViewModels
 
                 // The flag is cleared before the first await, so a later appearance of the same
                 // page never records the logout twice. The logout is recorded with the current
-                // token before the session state is reset. The username is kept.
+                // token before the session state is reset. The utility and the
+                // universal preferences are kept.
                 if (_logoutRequested)
                 {
                     _logoutRequested = false;
-                    await new ResourceAPI(GlobalSettings.Instance.UserToken).RecordActivityAsync(new Models.User.RecordActivityRequest { Activity = Activity.UserLogoutSuccess });
-                    GlobalSettings.Instance.ResetSessionState(removeUsername: false);
+                    await new ResourceAPI(GlobalSettings.Instance.UserToken).RecordActivityAsync(new Models.User.RecordActivityRequest { Activity = Activity.MobileLogoutSuccess });
+                    GlobalSettings.Instance.ResetSessionState(keepUtilityState: true, keepUniversalPreferences: true);
                 }
 
                 await RefreshPage();
@@ -388,7 +390,7 @@ namespace Mobile.ViewModels
                 if(authDataReceived)
                 {
                     var userResourceApi = new ResourceAPI(GlobalSettings.Instance.UserToken);
-                    await userResourceApi.RecordActivityAsync(new Models.User.RecordActivityRequest { Activity = Activity.UserLoginSuccess });
+                    await userResourceApi.RecordActivityAsync(new Models.User.RecordActivityRequest { Activity = Activity.MobileLoginSuccess });
                     UserInfo currentUser = await userResourceApi.GetUserAsync();
 
                     // The order of the branches sets precedence: an expired password wins over
@@ -500,7 +502,7 @@ namespace Mobile.ViewModels
                     // Ensure access token is not expired.
                     // Services will not exception if authentication values are expired for Outage reports outside the app.
                     var resourceApi = new ResourceAPI(GlobalSettings.Instance.UserToken);
-                    await resourceApi.RecordActivityAsync(new Models.User.RecordActivityRequest { Activity = Activity.UserLoginBiometricsSuccess });
+                    await resourceApi.RecordActivityAsync(new Models.User.RecordActivityRequest { Activity = Activity.MobileAutoLoginSuccess });
                     UserInfo currentUser = await resourceApi.GetUserAsync();
                     if (currentUser.PasswordExpired)
                     {
@@ -635,8 +637,8 @@ namespace Mobile.ViewModels
                 // the cancel and done callbacks can pop back to the login screen.
                 await Navigation.PushAsync(new CustomNavigationPage(new StartStopTransferPage(new StartStopTransferPageViewModel(
                     Resource.Mobile_LoginPage_StartServiceMenuTitle,
-                    onCancelEvent: NavigateToStartServiceAsync_OnCancelAsync,
-                    onDoneEvent: NavigateToStartServiceAsync_OnDoneAsync))), animated: false);
+                    onCancel: NavigateToStartServiceAsync_OnCancelAsync,
+                    onDone: NavigateToStartServiceAsync_OnDoneAsync))), animated: false);
             }
             catch (Exception ex)
             {

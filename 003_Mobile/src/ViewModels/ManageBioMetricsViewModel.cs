@@ -1,7 +1,6 @@
 using Forms9Patch;
 using Microsoft.AppCenter.Analytics;
 using ELLEDEX.Globalization.Resources;
-using Mobile.Models.Constants;
 using Mobile.ViewModels.Base;
 using System;
 using System.Threading.Tasks;

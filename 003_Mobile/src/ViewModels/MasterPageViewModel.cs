@@ -2,7 +2,6 @@ using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel.Enumerations;
 using ELLEDEX.Shared.DataModel.Helpers;
 using Mobile.Helpers;
-using Mobile.Helpers.Bindables;
 using Mobile.Models.Utility;
 using Mobile.Services;
 using Mobile.ViewModels.Base;
@@ -13,7 +12,6 @@ using Mobile.Views;
 using Mobile.Views.StartStopTransfer;
 using ELLEDEX.Shared.DataModel.Contracts.Navigation;
 using ELLEDEX.Shared.DataModel.Models.Navigation;
-using ELLEDEX.Shared.DataModel.Models.User;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -22,6 +20,7 @@ using System.Net;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Application = Xamarin.Forms.Application;
 
 namespace Mobile.ViewModels
 {
@@ -774,19 +773,19 @@ namespace Mobile.ViewModels
             var manageBiometricsLabel = await BioMetricHelper.GetAuthenticationTypeLabelAsync() + ELLEDEX.Globalization.Resources.Resource.Mobile_MasterPageViewModel_Settings;
 
             // Every condition must hold: configuration enabled, menu item enabled and the
-            // integration type supported on mobile. A secondary user also needs the MANAGE_USER
+            // integration type supported on mobile. A secondary user also needs the EditAccount
             // permission. Null settings count as false.
             var viewStartStopTransferTab = GlobalSettings.Instance.UtilitySettings?.StartStopTransferSettings?.StartStopTransferConfigurationEnabled == true &&
                 GlobalSettings.Instance.UtilitySettings?.StartStopTransferSettings?.ShowStartStopTransferMenuItem == true &&
                 StartStopTransferHelper.IntegrationIsSupportedOnMobile(GlobalSettings.Instance.UtilitySettings?.StartStopTransferSettings?.IntegrationType) &&
-                (!SecondaryUserHelper.IsSecondaryUser() || SecondaryUserHelper.HasSecondaryPermission(SecondaryPermission.MANAGE_USER));
+                (!SecondaryUserHelper.IsSecondaryUser() || SecondaryUserHelper.HasSecondaryPermission(SecondaryPermission.EditAccount));
 
             // Hidden while impersonating a consumer without a user, and for secondary users.
             var viewUserManagementTab = !ImpersonationHelper.IsImpersonatingConsumerWithoutUser() && !SecondaryUserHelper.IsSecondaryUser();
 
-            // Shown only when HasSecondaryPermission(MANAGE_USER) is true, whether or not the user
+            // Shown only when HasSecondaryPermission(EditAccount) is true, whether or not the user
             // is secondary. This differs from the other entries, which test IsSecondaryUser.
-            var viewUserProfileTab = !ImpersonationHelper.IsImpersonatingConsumerWithoutUser() && SecondaryUserHelper.HasSecondaryPermission(SecondaryPermission.MANAGE_USER);
+            var viewUserProfileTab = !ImpersonationHelper.IsImpersonatingConsumerWithoutUser() && SecondaryUserHelper.HasSecondaryPermission(SecondaryPermission.EditAccount);
 
             // The entry is hidden when the contact URL is null or empty. LaunchContactUsAsync
             // checks the same condition.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using ELLEDEX.Globalization.Helpers;
 using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel.Enumerations;
 using ELLEDEX.Shared.DataModel.Enumerations.Account;
@@ -10,6 +9,7 @@ using Mobile.Helpers;
 using Mobile.Validations;
 using Mobile.ViewModels.Base;
 using Xamarin.Forms;
+using Application = Xamarin.Forms.Application;
 
 namespace Mobile.ViewModels
 {

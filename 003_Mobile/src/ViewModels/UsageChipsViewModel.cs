@@ -19,6 +19,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
 
 namespace Mobile.ViewModels
 {
@@ -104,7 +105,7 @@ namespace Mobile.ViewModels
                 // Cost is shown as currency with no unit suffix; other usage types use whole
                 // numbers followed by the service's unit abbreviation.
                 var format = "C";
-                if (this.SelectedUsageTypeComparisonOption.UsageType != UsageType.Cost)
+                if (this.SelectedUsageTypeComparisonOption.UsageType != UsageType.Dollar)
                 {
                     displayUnits = string.Concat(" ", ServiceTypeExtensions.GetAbbreviation(this.SelectedServiceTypeComparisonOption.ServiceType, this.SelectedUsageTypeComparisonOption.UsageType));
                     format = "N0";
@@ -325,7 +326,7 @@ namespace Mobile.ViewModels
                     ThresholdComparisonOption = SelectedThresholdComparisonOption,
                     ThresholdValue = ThresholdValue,
                     ExistingRecipients = ExistingRecipients,
-                    NotificationType = NotificationType.Usage,
+                    NotificationType = NotificationType.Threshold,
                     CurrentSettings = CurrentSettings,
                     SelectedAlert = SelectedAlert,
                     AlertToEditId = AlertToEditId,
@@ -384,12 +385,12 @@ namespace Mobile.ViewModels
                 var thressholdOptions = new List<ThresholdComparisonOption>();
                 // setup the threshold selectdoptions
                 var above = new ThresholdComparisonOption()
-                { ThresholdComparison = ThresholdComparison.GreaterThan, ThresholdComparisonDisplay = Resource.Mobile_UsageChipsViewModel_IsAbove };
+                { ThresholdComparison = ThresholdComparison.Over, ThresholdComparisonDisplay = Resource.Mobile_UsageChipsViewModel_IsAbove };
 
                 thressholdOptions.Add(above);
 
                 var below = new ThresholdComparisonOption()
-                { ThresholdComparison = ThresholdComparison.LessThan, ThresholdComparisonDisplay = Resource.Mobile_UsageChipsViewModel_IsBelow };
+                { ThresholdComparison = ThresholdComparison.Under, ThresholdComparisonDisplay = Resource.Mobile_UsageChipsViewModel_IsBelow };
 
                 thressholdOptions.Add(below);
 
@@ -406,14 +407,14 @@ namespace Mobile.ViewModels
                 new UsageTypeComparisonOption
                 {
                     UsageType = o,
-                    UsageTypeComparisonDisplay = (o != UsageType.Cost) ? ServiceTypeExtensions.GetAbbreviation(SelectedServiceType, o) : UsageType.Cost.ToString() + "s"
+                    UsageTypeComparisonDisplay = (o != UsageType.Dollar) ? ServiceTypeExtensions.GetAbbreviation(SelectedServiceType, o) : UsageType.Dollar.ToString() + "s"
                 }).ToList();
 
                 // Cost is moved to the front only when it sits among other choices; a
                 // single-option list is left as it is.
-                if(usageTypeComparisonOptions?.Count > 1 && usageTypeComparisonOptions?.Any(x => x.UsageType == UsageType.Cost) == true)
+                if(usageTypeComparisonOptions?.Count > 1 && usageTypeComparisonOptions?.Any(x => x.UsageType == UsageType.Dollar) == true)
                 {
-                    var cost = usageTypeComparisonOptions.FirstOrDefault(x => x.UsageType == UsageType.Cost);
+                    var cost = usageTypeComparisonOptions.FirstOrDefault(x => x.UsageType == UsageType.Dollar);
                     usageTypeComparisonOptions.Remove(cost);
                     usageTypeComparisonOptions.Insert(0, cost);
                 }

@@ -1,10 +1,8 @@
 using Microsoft.AppCenter.Crashes;
-using MM.Animate.Constants;
 using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel.Helpers;
 using Mobile.Helpers;
 using Mobile.Models.Utility;
-using Mobile.Resources;
 using Mobile.Services;
 using Mobile.UITest.Lib.Models;
 using Mobile.ViewModels.Base;
@@ -24,7 +22,7 @@ namespace Mobile.ViewModels
     /// Lists utilities for an unbranded app and routes the tapped one to its store app or to login.
     /// A branded app skips the list and goes straight to login.
     /// </summary>
-    public class UtilitySelectViewModel : ViewModelBase
+    public partial class UtilitySelectViewModel : ViewModelBase
     {
         public UtilitySelectViewModel()
         {
@@ -146,7 +144,7 @@ namespace Mobile.ViewModels
                 {
                     // redirect to login page.
                     GlobalSettings.Instance.ResetSessionState();
-                    Application.Current.MainPage = new CustomNavigationPage(new LoginPage(new LoginViewModel(item?.UtilityInfo?.Id)));
+                    OpenLoginPage(item?.UtilityInfo?.Id);
                 }
             }
             catch (Exception ex)
@@ -180,6 +178,11 @@ namespace Mobile.ViewModels
         }
         #endregion
 
+        /// <summary>
+        /// Opens the sign-in page for the utility (UtilitySelectViewModel.Login.cs).
+        /// </summary>
+        partial void OpenLoginPage(int? selectedUtilityId);
+
         private async Task RefreshPage()
         {
             // Clears any earlier error so a successful retry hides it.
@@ -191,7 +194,7 @@ namespace Mobile.ViewModels
             {
                 this.ValdeToTitleViewIsVisible = false;
                 this.ListViewIsVisible = false;
-                Application.Current.MainPage = new CustomNavigationPage(new LoginPage(new LoginViewModel(Constants.BrandUtilityId)));
+                OpenLoginPage(Constants.BrandUtilityId);
             }
             else
             {

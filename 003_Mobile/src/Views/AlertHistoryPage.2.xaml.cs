@@ -11,7 +11,6 @@ using Xamarin.Forms.Xaml;
 namespace Mobile.Views
 {
 	[XamlFilePath("Views/AlertHistoryPage.xaml")]
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class AlertHistoryPage : ContentPage
 	{
 		/// <summary>
@@ -32,7 +31,7 @@ namespace Mobile.Views
 			pageResources.Add("WebNavigatingEventArgsConverter", webNavigatingEventArgsConverter);
 			pageResources.Add("WebNavigatedEventArgsConverter", webNavigatedEventArgsConverter);
 
-			SetBinding(Page.TitleProperty, "Title");
+			this.SetBinding(Page.TitleProperty, "Title");
 			this.SetOnAppTheme<object>(VisualElement.BackgroundColorProperty,
 				appResources["LightPrimaryBackgroundColor"],
 				appResources["DarkPrimaryBackgroundColor"]);
@@ -99,7 +98,7 @@ namespace Mobile.Views
 			alertHistoryList.Behaviors.Add(itemTappedBehavior);
 
 			var alertHistoryItemTemplate = new DataTemplate();
-			var itemTemplateLoader = new AlertHistoryItemTemplateLoader
+			var itemTemplateLoader = new AlertHistoryItemTemplate
 			{
 				parentValues = new object[] { alertHistoryItemTemplate, alertHistoryList, listContainer, grid, this },
 				root = this

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Mobile.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AlertHistoryPage : ContentPage
     {
         /// <summary>

@@ -6,6 +6,9 @@ namespace Mobile.Views
     {
         private sealed partial class AlertHistoryItemTemplate
         {
+            internal object[] parentValues;
+            internal AlertHistoryPage root;
+
             /// <summary>
             /// Builds a new cell and grid on every call, so no view instances are shared between
             /// list items.

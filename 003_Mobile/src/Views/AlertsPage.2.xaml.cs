@@ -7,8 +7,6 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace Mobile.Views {
-	[XamlCompilation (XamlCompilationOptions.Compile)]
-	[XamlFilePath ("Views/AlertsPage.xaml")]
 	public partial class AlertsPage : ContentPage {
 		/// <summary>
 		/// Looks up a resource by key, checking the page's own dictionary before the application's,

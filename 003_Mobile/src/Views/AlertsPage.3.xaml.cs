@@ -8,9 +8,24 @@ namespace Mobile.Views
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class AlertsPage : ContentPage
 	{
-		public AlertsPage()
+		private readonly AlertsPageViewModel _vm;
+
+		/// <summary>
+		/// The alert rows, their group headers and the swipe actions are built by the templates of
+		/// this page's other parts.
+		/// </summary>
+		public AlertsPage(AlertsPageViewModel vm)
 		{
 			InitializeComponent();
+
+			_vm = vm;
+			vm.BindToPage(this);
+
+			CommunicationSettingsList.GroupHeaderTemplate = new DataTemplate(CreateGroupHeaderCell);
+			CommunicationSettingsList.ItemTemplate = new DataTemplate(new bq { parentValues = new object[] { this } }.LoadDataTemplate);
+			CommunicationSettingsList.RightSwipeTemplate = new DataTemplate(DataTemplate);
+			PendingSmsRecipientsList.GroupHeaderTemplate = new DataTemplate(LoadDataTemplate);
+			BlockedSmsRecipientsList.GroupHeaderTemplate = new DataTemplate(new bi { parentValues = new object[] { this } }.LoadDataTemplate);
 		}
 
 		protected override bool OnBackButtonPressed()

@@ -1,5 +1,4 @@
 using Microsoft.AppCenter.Crashes;
-using ELLEDEX.Shared.DataModel.EensyWeensy;
 using Mobile.Behaviors;
 using Mobile.ViewModels;
 using System;
@@ -14,7 +13,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Mobile.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AlertsPage : ContentPage
     {
         /// <summary>
@@ -167,11 +165,6 @@ namespace Mobile.Views
             RootGrid.Children.Add((View)grid7);
             return RootGrid;
         };
-
-        public AlertsPage()
-        {
-            InitializeComponent();
-        }
 
         protected override void OnAppearing()
         {

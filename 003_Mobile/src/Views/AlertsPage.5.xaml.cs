@@ -10,6 +10,8 @@ namespace Mobile.Views
    {
       private sealed partial class bq
       {
+         internal object[] parentValues;
+
          /// <summary>
          /// Builds one alert row: column 0 is an empty gutter, column 1 holds either the system
          /// notification text or the composed alert sentence, chosen by

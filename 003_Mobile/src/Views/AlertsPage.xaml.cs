@@ -8,6 +8,8 @@ namespace Mobile.Views
     {
         private sealed partial class bi
         {
+            internal object[] parentValues;
+
             /// <summary>
             /// Builds one alert group row: icon and bold title on the first row, and a description
             /// on the second row that only shows while the group is expanded.

@@ -14,7 +14,7 @@ namespace Mobile.Views {
 		/// compile time.
 		/// </summary>
 		private View CreatePaymentLayout() {
-			var topWizardBar = new ContentView();
+			var topWizardBar = new Controls.WizardProgressBar();
 			// The top and bottom bars bind to the same WizardBarVm, so any change to it shows in
 			// both.
 			topWizardBar.SetBinding(BindableObject.BindingContextProperty, nameof(BillingPaymentPageViewModel.WizardBarVm));
@@ -28,7 +28,7 @@ namespace Mobile.Views {
 			refreshView.SetBinding(RefreshView.CommandProperty, nameof(BillingPaymentPageViewModel.RefreshViewCommand));
 
 			// Step 1: account selection
-			var accountSelector = new ContentView();
+			var accountSelector = new Controls.AccountSelector();
 			// Bindings inside this view resolve against AccountSelectorVm, not the page view
 			// model.
 			accountSelector.SetBinding(BindableObject.BindingContextProperty, nameof(BillingPaymentPageViewModel.AccountSelectorVm));
@@ -38,13 +38,13 @@ namespace Mobile.Views {
 			accountForm.SetBinding(VisualElement.IsVisibleProperty, nameof(BillingPaymentPageViewModel.AccountFormIsVisible));
 
 			// Step 2: payment source
-			var paymentMethodForm = new ContentView();
+			var paymentMethodForm = new Controls.PaymentMethodForm();
 			paymentMethodForm.SetBinding(BindableObject.BindingContextProperty, nameof(BillingPaymentPageViewModel.PaymentMethodFormVm));
 			var sourceForm = new StackLayout { Children = { paymentMethodForm } };
 			sourceForm.SetBinding(VisualElement.IsVisibleProperty, nameof(BillingPaymentPageViewModel.SourceFormIsVisible));
 
 			// Step 3: confirmation
-			var selectedAccountsList = new ListView();
+			var selectedAccountsList = new ListView { HasUnevenRows = true, ItemTemplate = new DataTemplate(() => new ViewCell { View = (View)new bv().LoadDataTemplate() }) };
 			selectedAccountsList.SetBinding(ListView.ItemsSourceProperty, nameof(BillingPaymentPageViewModel.AccountSelectorItemsSelectedSource));
 
 			var confirmTotalLabel = new Label();
@@ -71,7 +71,7 @@ namespace Mobile.Views {
 			// and disappear together.
 			termsSeparator.SetBinding(VisualElement.IsVisibleProperty, nameof(BillingPaymentPageViewModel.ConfirmTermsIsVisible));
 
-			var termsLinkButton = new Button();
+			var termsLinkButton = new Button { Text = ELLEDEX.Globalization.Resources.Resource.Mobile_BillingPaymentPage_TermsConditions_Short };
 			termsLinkButton.SetBinding(VisualElement.IsVisibleProperty, nameof(BillingPaymentPageViewModel.ConfirmTermsIsVisible));
 			termsLinkButton.SetBinding(Button.CommandProperty, nameof(BillingPaymentPageViewModel.LaunchPaymentTermsAndConditionsCommand));
 
@@ -81,7 +81,7 @@ namespace Mobile.Views {
 			var termsBodyLabel = new Label();
 			termsBodyLabel.SetBinding(Label.TextProperty, nameof(BillingPaymentPageViewModel.ConfirmTermsMessageBody));
 
-			var termsMessageButton = new Button();
+			var termsMessageButton = new Button { Text = ELLEDEX.Globalization.Resources.Resource.Mobile_BillingPaymentPageViewModel_PaymentTermsAndConditions };
 			// This button and the link button run the same command.
 			termsMessageButton.SetBinding(Button.CommandProperty, nameof(BillingPaymentPageViewModel.LaunchPaymentTermsAndConditionsCommand));
 
@@ -104,13 +104,13 @@ namespace Mobile.Views {
 			confirmForm.SetBinding(VisualElement.IsVisibleProperty, nameof(BillingPaymentPageViewModel.ConfirmFormIsVisible));
 
 			// Step 4: results
-			var submitResponseList = new ListView();
+			var submitResponseList = new ListView { HasUnevenRows = true, ItemTemplate = (DataTemplate)Resources["SubmitResponseItemTemplate"] };
 			submitResponseList.SetBinding(ListView.ItemsSourceProperty, nameof(BillingPaymentPageViewModel.SubmitResponseItemsSource));
 
 			var finishTotalLabel = new Label();
 			finishTotalLabel.SetBinding(Label.TextProperty, nameof(BillingPaymentPageViewModel.FinishTotalAmountDisplay));
 
-			var doneButton = new Button();
+			var doneButton = new Button { Text = ELLEDEX.Globalization.Resources.Resource.Mobile_BillingPaymentPage_Done };
 			doneButton.SetBinding(Button.CommandProperty, nameof(BillingPaymentPageViewModel.DoneButtonCommand));
 
 			var finishForm = new StackLayout { Children = { submitResponseList, finishTotalLabel, doneButton } };
@@ -122,7 +122,7 @@ namespace Mobile.Views {
 				Content = new StackLayout { Children = { accountForm, sourceForm, confirmForm, finishForm } }
 			};
 
-			var bottomWizardBar = new ContentView();
+			var bottomWizardBar = new Controls.WizardButtonBar();
 			bottomWizardBar.SetBinding(BindableObject.BindingContextProperty, nameof(BillingPaymentPageViewModel.WizardBarVm));
 
 			var mainLayout = new StackLayout { Children = { topWizardBar, refreshView, bottomWizardBar } };

@@ -19,6 +19,7 @@ namespace Mobile.Views
         public BillingPaymentPage (BillingPaymentPageViewModel vm)
         {
             InitializeComponent ();
+            Content = CreatePaymentLayout();
             // Runs after InitializeComponent so that the loaded layout exists when the view model
             // binds.
             vm.BindToPage(this);

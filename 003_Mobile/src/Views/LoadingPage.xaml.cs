@@ -1,5 +1,6 @@
 using System.CodeDom.Compiler;
 using ELLEDEX.Globalization.Resources;
+using Mobile.Pages.Loading;
 using Mobile.ViewModels;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -10,6 +11,14 @@ namespace Mobile.Views
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class LoadingPage : ContentPage
 	{
+		public LoadingPage () : this(new LoadingPageViewModel())
+		{
+		}
+
+		public LoadingPage (UpdateType updateType) : this(new LoadingPageViewModel(updateType))
+		{
+		}
+
 		public LoadingPage (LoadingPageViewModel vm)
 		{
 			InitializeComponent();

@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using TabbedPageSelectedPos = Xamarin.Forms.PlatformConfiguration.AndroidSpecific.ToolbarPlacement;
@@ -213,7 +214,7 @@ namespace Mobile.Views
             UtilitySettings utilitySettings = GlobalSettings.Instance.UtilitySettings;
 
             //Determine that the tabs should be shown based on feature flag
-            _showBillingTab = utilitySettings?.BillingPaymentSettings?.ShowBillingTab == true && SecondaryUserHelper.HasSecondaryPermission(SecondaryPermission.Bill);
+            _showBillingTab = utilitySettings?.BillingPaymentSettings?.ShowBillingTab == true && SecondaryUserHelper.HasSecondaryPermission(SecondaryPermission.Financial);
             // Usage depends only on the secondary permission. Billing also requires the utility's
             // setting, while outage and actions are hidden for every secondary user.
             bool showUsageTab = SecondaryUserHelper.HasSecondaryPermission(SecondaryPermission.Usage);

@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
 using Mobile.UITest.Lib.Models;
-using Mobile.UITest.Lib.Extensions;
 
 namespace Mobile.Views
 {

@@ -12,7 +12,6 @@ using ELLEDEX.Shared.DataModel;
 
 namespace Mobile.Views 
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RegistrationPage : ContentPage
     {
         // Biometric opt-in, terms and conditions, and the register / login actions.

@@ -1,5 +1,4 @@
 using Mobile.ViewModels;
-using ELLEDEX.Shared.DataModel.Models.Banking;
 using Newtonsoft.Json;
 using System;
 using Xamarin.Essentials;
@@ -18,6 +17,11 @@ namespace Mobile.Views
         public RegistrationPage()
         {
             InitializeComponent();
+        }
+
+        public RegistrationPage(RegistrationViewModel vm) : this()
+        {
+            vm.BindToPage(this);
         }
         #endregion
 
@@ -123,7 +127,8 @@ namespace Mobile.Views
                         secretQuestionPicker,
                         secretAnswerEntry,
                         billDeliveryLayout,
-                        AllowBioMetricsLabel
+                        AllowBioMetricsLabel,
+                        CreateTermsAndActionsSection()
                     }
                 }
             };

@@ -31,7 +31,7 @@ namespace Mobile.Views {
             // Keeps content clear of the iOS notch and status bar.
             On<iOS> ().SetUseSafeArea (true);
 
-            NavigationPage.SetHasNavigationBar (this, false);
+            Xamarin.Forms.NavigationPage.SetHasNavigationBar (this, false);
 
             vm.BindToPage (this);
         }

@@ -288,9 +288,9 @@ namespace Mobile.Models.Billing
         /// <returns></returns>
         public string GetBillingStatusDisplay(AccountBillDeliveryState? state)
         {
-            // A null state, or any state other than AcceptedEmailOnlyBilling, shows the enrol
+            // A null state, or any state other than EBill (email only), shows the enrol
             // prompt.
-            return state == AccountBillDeliveryState.AcceptedEmailOnlyBilling ? Resource.Mobile_AccountInfo_EnrolledInPaperless
+            return state == AccountBillDeliveryState.EBill ? Resource.Mobile_AccountInfo_EnrolledInPaperless
                                                                               : Resource.Mobile_AccountInfo_EnrollInPaperless;
         }
 

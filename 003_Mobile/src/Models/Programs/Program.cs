@@ -1,4 +1,3 @@
-using ELLEDEX.Shared.DataModel.Contracts.Common;
 using ELLEDEX.Shared.DataModel.Contracts.Notification;
 using ELLEDEX.Shared.DataModel.Contracts.Program;
 using ELLEDEX.Shared.DataModel.Enumerations;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ELLEDEX.Shared.DataModel.Enumerations;
 using Newtonsoft.Json;
 
@@ -19,5 +20,8 @@ namespace Mobile.Models.Usage
 
         [JsonProperty("Interval")]
         public UsageInterval Interval { get; set; }
+
+        [JsonProperty("Usage")]
+        public List<ELLEDEX.Shared.DataModel.Models.Usage.Usage> Usage { get; set; }
     }
 }

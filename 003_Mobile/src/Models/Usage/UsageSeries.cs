@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Mobile.Models.Usage
 {
     /// <summary>
@@ -8,5 +10,7 @@ namespace Mobile.Models.Usage
         public string MeterKey { get; set; }
 
         public string RateCodeDescription { get; set; }
+
+        public List<ELLEDEX.Shared.DataModel.Models.Usage.Usage> Usage { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-using Mobile.Core.Security;
 using ELLEDEX.Shared.DataModel.Contracts.User;
 using ELLEDEX.Shared.DataModel.Enumerations;
 

@@ -82,5 +82,10 @@ namespace Mobile.Models.Utility
         /// Null, not empty, when absent from the payload.
         /// </summary>
         public Dictionary<string, string> ResourceOverrides { get; set; }
+
+        /// <summary>
+        /// Whether the app keeps offline responses and surveys for this utility.
+        /// </summary>
+        public bool OfflineEnabled { get; set; }
     }
 }

@@ -39,13 +39,13 @@ namespace Mobile.Models.Widget
         public DateTime CurrentBillingCycleStart { get; set; }
 
         /// <summary>
-        /// Opens the monthly read chart on the first of the month in which the cycle started.
+        /// Opens the monthly usage chart on the first of the month in which the cycle started.
         /// </summary>
         public override UsageNavigationProperties UsageNavigationProperties =>
             new UsageNavigationProperties
             {
                 ServiceType = SelectedServiceType,
-                UsageType = UsageType.Read,
+                UsageType = UsageType.Consumption,
                 Interval = Resource.Global_Text_Month_capital_M,
                 ChartViewStartDate = new DateTime(CurrentBillingCycleStart.Year, CurrentBillingCycleStart.Month, 1)
             };

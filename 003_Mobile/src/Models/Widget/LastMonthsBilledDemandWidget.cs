@@ -29,7 +29,7 @@ namespace Mobile.Models.Widget
         /// <summary>
         /// The unit comes from the selected service type, not from the widget data.
         /// </summary>
-        public string UnitOfMeasure => SelectedServiceType.GetAbbreviation(UsageType.BilledDemand);
+        public string UnitOfMeasure => SelectedServiceType.GetAbbreviation(UsageType.Demand);
 
         public string LastBillLabel => Resource.Mobile_LastMonthsBilledDemandWidget_Last_Bill;
 
@@ -48,14 +48,14 @@ namespace Mobile.Models.Widget
         }
 
         /// <summary>
-        /// Opens the billed-demand chart with billing intervals, starting January 1 of the year in
+        /// Opens the demand chart with billing intervals, starting January 1 of the year in
         /// which the last month begins.
         /// </summary>
         public override UsageNavigationProperties UsageNavigationProperties =>
             new UsageNavigationProperties
             {
                 ServiceType = SelectedServiceType,
-                UsageType = UsageType.BilledDemand,
+                UsageType = UsageType.Demand,
                 Interval = Resource.Mobile_LastMonthsBilledDemandWidget_Billing,
                 ChartViewStartDate = new DateTime(LastMonthStart.Year, 1, 1)
             };

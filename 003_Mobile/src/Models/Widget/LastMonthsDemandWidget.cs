@@ -10,7 +10,7 @@ namespace Mobile.Models.Widget
     /// Tile for last month's demand against the month before. Every cached value is computed from
     /// the properties as they are at first read.
     /// </summary>
-    [WidgetTypeAttribute(WidgetType.LastMonthsDemand)]
+    [WidgetTypeAttribute(WidgetType.LastMonthDemand)]
     public class LastMonthsDemandWidget : BaseWidget
     {
         private string _percentChange;

@@ -10,7 +10,7 @@ namespace Mobile.Models.Widget
     /// Tile for last week's demand against the week before. Derived strings are cached on first
     /// access and are not refreshed afterwards.
     /// </summary>
-    [WidgetTypeAttribute(WidgetType.LastWeeksDemand)]
+    [WidgetTypeAttribute(WidgetType.LastWeekDemand)]
     public class LastWeeksDemandWidget : BaseWidget
     {
         private string _percentChange;

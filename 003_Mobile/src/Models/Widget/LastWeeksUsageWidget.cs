@@ -3,6 +3,7 @@ using Mobile.Models.Usage;
 using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel.Enumerations;
 using ELLEDEX.Shared.DataModel.CustomAttributes;
+using Mobile.Attributes;
 
 namespace Mobile.Models.Widget
 {

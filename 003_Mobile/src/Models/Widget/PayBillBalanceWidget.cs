@@ -9,7 +9,7 @@ namespace Mobile.Models.Widget
     /// <summary>
     /// Tile for the account balance, the past-due amount, the due date and any scheduled payment.
     /// </summary>
-    [WidgetTypeAttribute(WidgetType.PayBill)]
+    [WidgetTypeAttribute(WidgetType.PayBillBalance)]
     public class PayBillBalanceWidget : BaseWidget
     {
         private string _displayBalance;
@@ -71,12 +71,12 @@ namespace Mobile.Models.Widget
         {
             get
             {
-                // The balance view is not tied to a service, so ServiceType is NotSet and no chart
+                // The balance view is not tied to a service, so ServiceType is None and no chart
                 // start date is given.
                 return new UsageNavigationProperties
                 {
-                    ServiceType = ServiceType.NotSet,
-                    UsageType = UsageType.Balance,
+                    ServiceType = ServiceType.None,
+                    UsageType = UsageType.Dollar,
                     Interval = Resource.Global_Text_Month_capital_M
                 };
             }

@@ -11,7 +11,7 @@ namespace Mobile.Models.Widget
     /// Demand figures for several periods. Each display string is built from its nullable decimal
     /// when read.
     /// </summary>
-    [WidgetType(ELLEDEX.Shared.DataModel.Enumerations.WidgetType.PeakDemandEventsView)]
+    [WidgetType(ELLEDEX.Shared.DataModel.Enumerations.WidgetType.PeakDemandEvents)]
     public class PeakDemandEventsWidget : BaseWidget
     {
         private string _yesterdayDemandCheck;

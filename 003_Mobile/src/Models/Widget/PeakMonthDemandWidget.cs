@@ -5,13 +5,12 @@ using ELLEDEX.Shared.DataModel.Enumerations;
 using Mobile.Attributes;
 using Mobile.Extensions;
 using Mobile.Models.Usage;
-using Mobile.Utility;
 using P42.Utils;
 using Xamarin.Forms;
 
 namespace Mobile.Models.Widget
 {
-    [WidgetType(ELLEDEX.Shared.DataModel.Enumerations.WidgetType.PeakMonthDemandView)]
+    [WidgetType(ELLEDEX.Shared.DataModel.Enumerations.WidgetType.PeakMonthDemand)]
     public class PeakMonthDemandWidget : BaseWidget
     {
         private string _displayValues;

@@ -4,14 +4,13 @@ using ELLEDEX.Shared.DataModel.Enumerations;
 using Mobile.Attributes;
 using Mobile.Extensions;
 using Mobile.Models.Usage;
-using Mobile.Utility;
 using P42.Utils;
 using System;
 using Xamarin.Forms;
 
 namespace Mobile.Models.Widget
 {
-    [WidgetType(ELLEDEX.Shared.DataModel.Enumerations.WidgetType.PeakMonthUsageView)]
+    [WidgetType(ELLEDEX.Shared.DataModel.Enumerations.WidgetType.PeakMonthUsage)]
     public class PeakMonthUsageWidget : BaseWidget
     {
         private string _displayValues;
@@ -21,14 +20,14 @@ namespace Mobile.Models.Widget
         /// </summary>
         public decimal PeakUsage { get; set; }
         public DateTime PeakUsageMonth { get; set; }
-        public string UnitOfMeasure => SelectedServiceType.GetAbbreviation(UsageType.Usage);
+        public string UnitOfMeasure => SelectedServiceType.GetAbbreviation(UsageType.Consumption);
         public string HighestBillLabel => Resource.Mobile_PeakMonthUsageWidget_Highest_Bill;
         public string Last12MonthsLabel => Resource.Mobile_PeakMonthUsageWidget_Last_12_Months;
         /// <summary>
         /// The chart starts on 1 January of the year of PeakUsageMonth. An unset month gives 1
         /// January of year 1.
         /// </summary>
-        public override UsageNavigationProperties UsageNavigationProperties => new UsageNavigationProperties { ServiceType = SelectedServiceType, UsageType = UsageType.Usage, Interval =  Resource.Mobile_PeakMonthUsageWidget_Billing, ChartViewStartDate = new DateTime(PeakUsageMonth.Year, 1, 1)  };
+        public override UsageNavigationProperties UsageNavigationProperties => new UsageNavigationProperties { ServiceType = SelectedServiceType, UsageType = UsageType.Consumption, Interval =  Resource.Mobile_PeakMonthUsageWidget_Billing, ChartViewStartDate = new DateTime(PeakUsageMonth.Year, 1, 1)  };
 
         public string DisplayTitle => Resource.Mobile_PeakMonthUsageWidget_DisplayTitle;
 

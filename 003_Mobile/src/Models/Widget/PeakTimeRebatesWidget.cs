@@ -3,7 +3,6 @@ using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel.Contracts.Widget;
 using ELLEDEX.Shared.DataModel.Enumerations;
 using Mobile.Attributes;
-using Mobile.Utility;
 using P42.Utils;
 
 namespace Mobile.Models.Widget
@@ -12,7 +11,7 @@ namespace Mobile.Models.Widget
     /// State for the peak-time rebate tile. Each ShowAs flag is set on its own, and this class does
     /// not keep them mutually exclusive.
     /// </summary>
-    [WidgetType(ELLEDEX.Shared.DataModel.Enumerations.WidgetType.PeakTimeRebatesView)]
+    [WidgetType(ELLEDEX.Shared.DataModel.Enumerations.WidgetType.PeakTimeRebates)]
     public class PeakTimeRebatesWidget : BaseWidget, IPeakTimeRebatesWidget
     {
         public decimal? CreditAmount { get; set; }

@@ -62,6 +62,14 @@ namespace Mobile.ViewModels.Base
             }
         }
 
+        /// <summary>
+        /// Set for the callers that say whether to retain the value: the store keeps every value.
+        /// </summary>
+        protected bool Set<T>(T value, bool retainValue, [CallerMemberName] string propertyName = null)
+        {
+            return Set(value, propertyName: propertyName);
+        }
+
         protected bool Set<T>(T value, Func<T, Task> onChanged = null,  Func<T, Task> onAssigned = null, bool notifyPropertyChangedOnAllAssignments = false, [CallerMemberName] string propertyName = null)
         {
             bool changed = false;

@@ -80,7 +80,7 @@ namespace Mobile.ViewModels.StartStopTransfer
                         await Navigation.PushAsync(new Views.StartStopTransfer.GalvoNia.GalvoNiaMainPage(new GalvoNia.GalvoNiaMainPageViewModel(
                             _processTitle, onCancel: OnGalvoNiaCancelAsync, onDone: OnGalvoNiaDoneAsync)), animated: false);
                         break;
-                    case ELLEDEX.Shared.DataModel.Enumerations.IntegrationType.Cityworks2:
+                    case ELLEDEX.Shared.DataModel.Enumerations.IntegrationType.C2M:
                         await Navigation.PushAsync(new Views.StartStopTransfer.C2M.C2MMainPage(new C2M.C2MMainPageViewModel(
                         _processTitle, onCancel: OnC2MCancelAsync, onDone: OnC2MDoneAsync)), animated: false);
                         break;

@@ -1,12 +1,119 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using ELLEDEX.Shared.DataModel.Enumerations;
+using ELLEDEX.Shared.DataModel.Models.Notification;
+using Mobile.Models.Alerts;
+using Mobile.Models.Notification;
+using Mobile.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Application = Xamarin.Forms.Application;
 
 namespace Mobile.Views.Alerts
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AlertRecipientsPage : ContentPage
     {
+        private readonly AlertRecipientsViewModel _vm;
+        private readonly AlertNavigationProperties _properties;
+        private bool _initialized;
+
+        /// <summary>
+        /// The recipients page of an alert set up on the page before; its submit hands the settings
+        /// built to properties.OnSubmitTapped.
+        /// </summary>
+        public AlertRecipientsPage(AlertNavigationProperties properties)
+        {
+            InitializeComponent();
+
+            _properties = properties;
+            _vm = new AlertRecipientsViewModel { OnSubmitTapped = properties?.OnSubmitTapped };
+            _vm.BindToPage(this);
+
+            RecipientChips.ItemTemplate = CreateRecipientChipTemplate();
+        }
+
+        /// <summary>
+        /// Loads the recipients once. Those the edited alert sends to start selected; the selection
+        /// is what each recipient's Enabled says to the save.
+        /// </summary>
+        protected override async void OnAppearing()
+        {
+            base.OnAppearing();
+
+            if (_initialized)
+                return;
+            _initialized = true;
+
+            await _vm.WrapAsync(async () =>
+            {
+                await _vm.InitializeAsync(_properties);
+
+                foreach (var recipient in _vm.ExistingRecipientsCollection)
+                {
+                    recipient.Enabled = recipient.IsSelected;
+                    _vm.UpdateDisplay(recipient);
+                }
+
+                _vm.SelectedRecipientsCollection = new System.Collections.ObjectModel.ObservableCollection<CommunicationSettingRecipient>(
+                    _vm.ExistingRecipientsCollection.Where(x => x.IsSelected));
+            });
+        }
+
+        private void RecipientChips_OnSelectionChanged(object sender, Syncfusion.Buttons.XForms.SfChip.SelectionChangedEventArgs e)
+        {
+            if (e.AddedItem is CommunicationSettingRecipient added)
+            {
+                added.IsSelected = added.Enabled = true;
+                _vm.UpdateDisplay(added);
+            }
+
+            if (e.RemovedItem is CommunicationSettingRecipient removed)
+            {
+                removed.IsSelected = removed.Enabled = false;
+                _vm.UpdateDisplay(removed);
+            }
+        }
+
+        private void AddEmailButton_Clicked(object sender, EventArgs e)
+        {
+            AddRecipient(NotificationMethod.Email, EmailEntry.Text, "\uF0E0", null);
+            EmailEntry.Text = null;
+        }
+
+        private void AddSmsButton_Clicked(object sender, EventArgs e)
+        {
+            var carrier = _vm.SelectedPhoneCarrierOption?.PhoneCarrier ?? PhoneCarrier.SMSConfigurationDefault;
+            AddRecipient(NotificationMethod.SMS, SmsEntry.Text, "\uF4AD", SmsDeliveryDetails.Create(carrier));
+            SmsEntry.Text = null;
+        }
+
+        /// <summary>
+        /// A recipient typed in joins the list, selected; it is saved with the alert.
+        /// </summary>
+        private void AddRecipient(NotificationMethod method, string value, string iconText, SmsDeliveryDetails details)
+        {
+            if (string.IsNullOrWhiteSpace(value))
+                return;
+
+            var recipient = new CommunicationSettingRecipient
+            {
+                Id = 0,
+                IsNewRecipient = true,
+                IsSelected = true,
+                Enabled = true,
+                NotificationMethod = method,
+                NotificationMethodValue = value.Trim(),
+                RecipientChipIconText = iconText
+            };
+            recipient.SetDetails(details);
+            _vm.UpdateDisplay(recipient);
+
+            _vm.ExistingRecipientsCollection.Add(recipient);
+            _vm.SelectedRecipientsCollection.Add(recipient);
+        }
+
         // Template for a single recipient chip: an icon followed by the recipient's name
         private DataTemplate CreateRecipientChipTemplate()
         {

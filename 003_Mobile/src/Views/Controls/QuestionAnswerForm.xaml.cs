@@ -1,7 +1,6 @@
 namespace Mobile.Views.Controls
 {
     using System.CodeDom.Compiler;
-    using Forms9Patch;
     using Mobile.Models.PropertyInfo;
     using Mobile.ViewModels.Controls;
     using Syncfusion.SfNumericTextBox.XForms;

@@ -6,7 +6,6 @@ using ELLEDEX.Globalization.Resources;
 using Mobile.ViewModels.StartStopTransfer.Controls;
 using Mobile.Models.StartStopTransfer.C2M;
 using ELLEDEX.Shared.DataModel.Enumerations;
-using MM.Extensions;
 using Mobile.ViewModels.Items;
 
 namespace Mobile.ViewModels.StartStopTransfer.C2M

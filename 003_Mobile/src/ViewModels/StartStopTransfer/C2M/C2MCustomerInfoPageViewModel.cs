@@ -827,12 +827,9 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
 
             _onAppearing = onAppearing;
 
-            // The first label is the customer-information text unless the option is
-            // EXTERNAL_TRANSFER without ExternalStartRequest, in which case it is the
-            // start-service-date text. For example, EXTERNAL_TRANSFER with ExternalStartRequest
-            // false gives the date label, and the same option with ExternalStartRequest true gives
-            // the customer-information label.
-            ProgressBarVm = new StartStopTransferProgressBarViewModel(processModel, null, processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.EXTERNAL_TRANSFER || processModel.ExternalStartRequest ? Resource.StartStopPelvelia_Start_Service_Customer_Information : Resource.StartStopPelvelia_Start_Service_Date, Resource.StartStopPelvelia_Moving_Service_Confirmation, Resource.StartStopPelvelia_Stop_Service_Confirmation);
+            // The first label is the customer-information text unless the option is Transfer
+            // without ExternalStartRequest, in which case it is the start-service-date text.
+            ProgressBarVm = new StartStopTransferProgressBarViewModel(processModel, null, processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer || processModel.ExternalStartRequest ? Resource.StartStopPelvelia_Start_Service_Customer_Information : Resource.StartStopPelvelia_Start_Service_Date, Resource.StartStopPelvelia_Moving_Service_Confirmation, Resource.StartStopPelvelia_Stop_Service_Confirmation);
             // The button bar receives this instance, so onCancel, onPrevious and onNext are called
             // with this page model.
             ButtonBarVm = new StartStopTransferButtonBarViewModel<C2MCustomerInfoPageViewModel>(this, null, cancelButtonText, previousButtonText, nextButtonText, null, onCancel, onPrevious, onNext, showCancelButton: showCancelButton, showPreviousButton: showPreviousButton, showNextButton: showNextButton);

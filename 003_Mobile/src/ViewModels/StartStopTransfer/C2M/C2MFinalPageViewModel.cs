@@ -76,15 +76,13 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             // more than once per instance.
             _onAppearing = onAppearing;
 
-            // The progress bar is built with hasNotStartedYet false and no last disposition, and
-            // its start, move and stop titles are replaced by the confirmation headers, so this
-            // final page shows the confirmed stage rather than a pending one.
-            ProgressBarVm = new StartStopTransferProgressBarViewModel(model: processModel,
-                                                                      lastDisposition: null,
-                                                                      startedTitleOverride: Resource.StartStopPelvelia_Confirmation_Start_Header,
-                                                                      statedMovedOverride: Resource.StartStopPelvelia_Confirmation_Move_Header,
-                                                                      stoppedTitleOverride: Resource.StartStopPelvelia_Confirmation_Stop_Header,
-                                                                      hasNotStartedYet: false);
+            // The progress bar's start, move and stop headers are the confirmation headers, so
+            // this final page shows the confirmed stage rather than a pending one.
+            ProgressBarVm = new StartStopTransferProgressBarViewModel(processModel: processModel,
+                                                                      headerText: null,
+                                                                      newHeaderText: Resource.StartStopPelvelia_Confirmation_Start_Header,
+                                                                      transferHeaderText: Resource.StartStopPelvelia_Confirmation_Move_Header,
+                                                                      disconnectHeaderText: Resource.StartStopPelvelia_Confirmation_Stop_Header);
 
             // Passing this means every button handler receives this view model when it runs. All
             // four buttons default to visible, so a caller must pass false to hide any of them; a

@@ -265,11 +265,11 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                             processTitle: _processTitle,
                             pageTitle: Resource.Mobile_StartStopTransfer_C2MServiceOptionPageViewModel_PageTitle,
                             cancelButtonText: _processModel.CancelButtonText,
-                            onAppearingAsync: ServiceOption_OnAppearingAsync,
-                            onCancelAsync: ServiceOption_OnCancelAsync,
-                            onTransferAsync: ServiceOption_OnTransferAsync,
-                            onStopAsync: ServiceOption_OnStopAsync,
-                            onStartAsync: ServiceOption_OnStartAsync
+                            onAppearing: ServiceOption_OnAppearingAsync,
+                            onCancel: ServiceOption_OnCancelAsync,
+                            onTransfer: ServiceOption_OnTransferAsync,
+                            onStop: ServiceOption_OnStopAsync,
+                            onStart: ServiceOption_OnStartAsync
                             )), false);
                         break;
                     case ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.ServiceInfo:
@@ -282,13 +282,13 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                             cancelButtonText: _processModel.CancelButtonText,
                             previousButtonText: Resource.Global_Button_Previous,
                             nextButtonText: _processModel.NextButtonText,
-                            onAppearingAsync: ServiceInfo_OnAppearingAsync,
-                            onCancelAsync: ServiceInfo_OnCancelAsync,
-                            onPreviousAsync: ServiceInfo_OnPreviousAsync,
-                            onNextAsync: ServiceInfo_OnNextAsync,
-                            previousButtonIsVisible: true,
-                            nextButtonIsVisible: !_processModel.ExternalStartRequest,
-                            cancelButtonIsVisible: true,
+                            onAppearing: ServiceInfo_OnAppearingAsync,
+                            onCancel: ServiceInfo_OnCancelAsync,
+                            onPrevious: ServiceInfo_OnPreviousAsync,
+                            onNext: ServiceInfo_OnNextAsync,
+                            showPreviousButton: true,
+                            showNextButton: !_processModel.ExternalStartRequest,
+                            showCancelButton: true,
                             onCustomerClassSelectedItemChanged: ServiceInfo_OnCustomerClassSelectedItemChanged,
                             onSelectedStartServiceLocationTapped: ServiceInfo_OnSelectedStartServiceLocationTapped
                             )), false);
@@ -301,13 +301,13 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                             cancelButtonText: _processModel.CancelButtonText,
                             previousButtonText: Resource.Global_Button_Previous,
                             nextButtonText: _processModel.NextButtonText,
-                            onAppearingAsync: ServiceDate_OnAppearingAsync,
-                            onCancelAsync: ServiceDate_OnCancelAsync,
-                            onPreviousAsync: ServiceDate_OnPreviousAsync,
-                            onNextAsync: ServiceDate_OnNextAsync,
-                            previousButtonIsVisible: true,
-                            nextButtonIsVisible: true,
-                            cancelButtonIsVisible: true
+                            onAppearing: ServiceDate_OnAppearingAsync,
+                            onCancel: ServiceDate_OnCancelAsync,
+                            onPrevious: ServiceDate_OnPreviousAsync,
+                            onNext: ServiceDate_OnNextAsync,
+                            showPreviousButton: true,
+                            showNextButton: true,
+                            showCancelButton: true
                             )), false);
                         break;
                     case ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.BillingAddress:
@@ -318,17 +318,17 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                             cancelButtonText: _processModel.CancelButtonText,
                             previousButtonText: Resource.Global_Button_Previous,
                             nextButtonText: _processModel.NextButtonText,
-                            onAppearingAsync: BillingAddress_OnAppearingAsync,
-                            onCancelAsync: BillingAddress_OnCancelAsync,
-                            onPreviousAsync: BillingAddress_OnPreviousAsync,
-                            onNextAsync: BillingAddress_OnNextAsync,
-                            previousButtonIsVisible: true,
-                            nextButtonIsVisible: true,
-                            cancelButtonIsVisible: true,
+                            onAppearing: BillingAddress_OnAppearingAsync,
+                            onCancel: BillingAddress_OnCancelAsync,
+                            onPrevious: BillingAddress_OnPreviousAsync,
+                            onNext: BillingAddress_OnNextAsync,
+                            showPreviousButton: true,
+                            showNextButton: true,
+                            showCancelButton: true,
                             onIsMailingSameAsServiceLocationChanged: BillingAddress_OnIsMailingSameAsServiceLocationChanged
                             )), false);
                         break;
-                    case ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.AddressDateConfirm:
+                    case ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.AddressAndDateConfirmation:
                         await Navigation.PushAsync(new C2MAddressDateConfirmPage(new C2MAddressDateConfirmPageViewModel(
                             processModel: _processModel,
                             processTitle: _processTitle,
@@ -336,13 +336,13 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                             cancelButtonText: _processModel.CancelButtonText,
                             previousButtonText: Resource.Global_Button_Previous,
                             nextButtonText: _processModel.NextButtonText,
-                            onAppearingAsync: AddressDateConfirm_OnAppearingAsync,
-                            onCancelAsync: AddressDateConfirm_OnCancelAsync,
-                            onPreviousAsync: AddressDateConfirm_OnPreviousAsync,
-                            onNextAsync: AddressDateConfirm_OnNextAsync,
-                            previousButtonIsVisible: true,
-                            nextButtonIsVisible: true,
-                            cancelButtonIsVisible: true
+                            onAppearing: AddressDateConfirm_OnAppearingAsync,
+                            onCancel: AddressDateConfirm_OnCancelAsync,
+                            onPrevious: AddressDateConfirm_OnPreviousAsync,
+                            onNext: AddressDateConfirm_OnNextAsync,
+                            showPreviousButton: true,
+                            showNextButton: true,
+                            showCancelButton: true
                             )), false);
                         break;
                     case ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.CustomerInfo:
@@ -353,13 +353,13 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                             cancelButtonText: _processModel.CancelButtonText,
                             previousButtonText: Resource.Global_Button_Previous,
                             nextButtonText: _processModel.NextButtonText,
-                            onAppearingAsync: CustomerInfo_OnAppearingAsync,
-                            onCancelAsync: CustomerInfo_OnCancelAsync,
-                            onPreviousAsync: CustomerInfo_OnPreviousAsync,
-                            onNextAsync: CustomerInfo_OnNextAsync,
-                            previousButtonIsVisible: true,
-                            nextButtonIsVisible: true,
-                            cancelButtonIsVisible: true,
+                            onAppearing: CustomerInfo_OnAppearingAsync,
+                            onCancel: CustomerInfo_OnCancelAsync,
+                            onPrevious: CustomerInfo_OnPreviousAsync,
+                            onNext: CustomerInfo_OnNextAsync,
+                            showPreviousButton: true,
+                            showNextButton: true,
+                            showCancelButton: true,
                             onResIdTypeSelectedItemChanged: CustomerInfo_OnResIdTypeSelectedItemChanged,
                             onAuthIdTypeSelectedItemChanged: CustomerInfo_OnAuthIdTypeSelectedItemChanged
                             )), false);
@@ -372,13 +372,13 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                             cancelButtonText: _processModel.CancelButtonText,
                             previousButtonText: Resource.Global_Button_Previous,
                             nextButtonText: _processModel.NextButtonText,
-                            onAppearingAsync: Summary_OnAppearingAsync,
-                            onCancelAsync: Summary_OnCancelAsync,
-                            onPreviousAsync: Summary_OnPreviousAsync,
-                            onNextAsync: Summary_OnNextAsync,
-                            previousButtonIsVisible: true,
-                            nextButtonIsVisible: true,
-                            cancelButtonIsVisible: true,
+                            onAppearing: Summary_OnAppearingAsync,
+                            onCancel: Summary_OnCancelAsync,
+                            onPrevious: Summary_OnPreviousAsync,
+                            onNext: Summary_OnNextAsync,
+                            showPreviousButton: true,
+                            showNextButton: true,
+                            showCancelButton: true,
                             onAttachFiles: Summary_OnAttachFiles
                             )), false);
                         break;
@@ -393,15 +393,15 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                             cancelButtonText: _processModel.CancelButtonText,
                             previousButtonText: Resource.Global_Button_Previous,
                             nextButtonText: _processModel.NextButtonText,
-                            onAppearingAsync: Final_OnAppearingAsync,
-                            onDoneAsync: Final_OnDoneAsync,
-                            onCancelAsync: Final_OnCancelAsync,
-                            onPreviousAsync: Final_OnPreviousAsync,
-                            onNextAsync: Final_OnNextAsync,
-                            previousButtonIsVisible: true,
-                            nextButtonIsVisible: false,
-                            cancelButtonIsVisible: false,
-                            doneButtonIsVisible: false
+                            onAppearing: Final_OnAppearingAsync,
+                            onDone: Final_OnDoneAsync,
+                            onCancel: Final_OnCancelAsync,
+                            onPrevious: Final_OnPreviousAsync,
+                            onNext: Final_OnNextAsync,
+                            showPreviousButton: true,
+                            showNextButton: false,
+                            showCancelButton: false,
+                            showDoneButton: false
                             )), false);
                         break;
                     // A step with no page here ends in an alert naming the step, and nothing is
@@ -462,7 +462,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 vm.IsBusy = true;
 
                 await Process(true);
-                _processModel.SelectedServiceOption = ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start;
+                _processModel.SelectedServiceOption = ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New;
                 _processModel.AdvanceStep = true;
                 // The title is renamed before advancing because the next page takes it as a
                 // constructor value.
@@ -510,7 +510,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
 
                 // Same order as for Start: fresh model, then option, title and advance.
                 await Process(true);
-                _processModel.SelectedServiceOption = ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop;
+                _processModel.SelectedServiceOption = ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect;
                 _processModel.AdvanceStep = true;
                 ResetProcessTitle();
                 await ProcessAndAdvance();
@@ -678,11 +678,11 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                         processTitle: _processTitle,
                         pageTitle: Resource.Mobile_StartStopTransfer_C2MServiceInfoSearchPageViewModel_PageTitle,
                         cancelButtonText: _processModel.CancelButtonText,
-                        onAppearingAsync: ServiceInfoSearch_OnAppearing,
-                        onCancelAsync: ServiceInfoSearch_OnCancelAsync,
+                        onAppearing: ServiceInfoSearch_OnAppearing,
+                        onCancel: ServiceInfoSearch_OnCancelAsync,
                         onSearchButtonTapped: ServiceInfoSearch_OnSearchButtonTapped,
                         onSearchItemTapped: ServiceInfoSearch_OnSearchItemTapped,
-                        serviceInfoViewModel: vm
+                        serviceInfoVm: vm
                         ));
                 }
 
@@ -710,11 +710,11 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 vm.AlreadyRunOnce = true;
 
                 // Perform any on first run operations here
-                vm.ServiceOption_IsStart = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start;
+                vm.ServiceOption_IsStart = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New;
                 vm.ServiceOption_IsTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
-                vm.ServiceOption_IsDisconnect = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop;
-                vm.ServiceOption_IsStartOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
-                vm.ServiceOption_IsDisconnectOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+                vm.ServiceOption_IsDisconnect = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect;
+                vm.ServiceOption_IsStartOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+                vm.ServiceOption_IsDisconnectOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
                 // A non-null list shows the section even when the list is empty.
                 vm.ShowDisconnectServiceLocationInfo = _processModel.ServiceLocationList != null;
                 vm.ShowStartServiceInfo = false;
@@ -1344,11 +1344,11 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 // Perform any on refresh operations here
             }
 
-            vm.ServiceOption_IsStart = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start;
+            vm.ServiceOption_IsStart = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New;
             vm.ServiceOption_IsTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
-            vm.ServiceOption_IsDisconnect = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop;
-            vm.ServiceOption_IsStartOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
-            vm.ServiceOption_IsDisconnectOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ServiceOption_IsDisconnect = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect;
+            vm.ServiceOption_IsStartOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ServiceOption_IsDisconnectOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
 
             ServiceDate_SetDisconnectionDateChoice(vm, _processModel.DisconnectionDate);
             ServiceDate_SetConnectionDateChoice(vm, _processModel.ConnectionDate);
@@ -1534,8 +1534,8 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 // Perform any on refresh operations here
             }
 
-            vm.ServiceOption_IsDisconnect = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop;
-            vm.ServiceOption_IsNotDisconnect = !(_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop);
+            vm.ServiceOption_IsDisconnect = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect;
+            vm.ServiceOption_IsNotDisconnect = !(_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect);
             vm.SelectedStopServiceLocationAddress = _processModel.SelectedStopServiceLocationAddress;
             vm.ShowStopBillingCountry = _processModel.EnableCountry;
             BillingAddress_SetStopBillingCountryChoice(vm, _processModel.BillingCountry);
@@ -1544,14 +1544,14 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             vm.StopBillingCity = _processModel.BillingCity;
             // The state list is shown when no country is set or the country is US, CA or MX.
             vm.ShowStopBillingState = !_processModel.BillingCountry.HasValue ||
-                _processModel.BillingCountry == ELLEDEX.Shared.DataModel.Enumerations.Country.US ||
-                _processModel.BillingCountry == ELLEDEX.Shared.DataModel.Enumerations.Country.CA ||
-                _processModel.BillingCountry == ELLEDEX.Shared.DataModel.Enumerations.Country.MX;
+                _processModel.BillingCountry == ELLEDEX.Shared.DataModel.Enumerations.Country.USA ||
+                _processModel.BillingCountry == ELLEDEX.Shared.DataModel.Enumerations.Country.CAN ||
+                _processModel.BillingCountry == ELLEDEX.Shared.DataModel.Enumerations.Country.MEX;
             BillingAddress_SetStopBillingStateChoice(vm, _processModel.BillingState);
             vm.StopBillingZip = _processModel.BillingZip;
 
             // Always false for Stop, whatever the model holds.
-            vm.IsMailingSameAsServiceLocation = !(_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop) && _processModel.IsMailingSameAsServiceLocation;
+            vm.IsMailingSameAsServiceLocation = !(_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect) && _processModel.IsMailingSameAsServiceLocation;
 
             // The header suffix is added only when a start location is chosen and the class is not
             // PORTABLE.
@@ -1595,7 +1595,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         {
             List<ValidationResult> vrs = new List<ValidationResult>();
 
-            if (_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop)
+            if (_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect)
             {
                 if (_processModel.EnableCountry)
                 {
@@ -1626,7 +1626,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     vm, nameof(vm.StopBillingZipValidation));
             }
 
-            if (!(_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop))
+            if (!(_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect))
             {
                 if (!vm.SelectedStartServiceLocationExists_IsMailingSameAsServiceLocation_IsNotPortable)
                 {
@@ -1680,7 +1680,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         private void BillingAddress_UpdateProcess(C2MBillingAddressPageViewModel vm)
         {
             _processModel.IsMailingSameAsServiceLocation = vm.IsMailingSameAsServiceLocation;
-            if (_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop)
+            if (_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect)
             {
                 _processModel.BillingAddressOne = vm.StopBillingAddressOne;
                 _processModel.BillingAddressTwo = vm.StopBillingAddressTwo;
@@ -1697,7 +1697,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 _processModel.CurrentStateAbbreviation = null;
                 _processModel.CurrentZip = null;
             }
-            if (!(_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop))
+            if (!(_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect))
             {
                 _processModel.BillingAddressOne = vm.StartBillingAddressOne;
                 _processModel.BillingAddressTwo = vm.StartBillingAddressTwo;
@@ -1806,7 +1806,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
 
                 if (AddressDateConfirm_Validate(vm))
                 {
-                    _processModel.StartStopTransferServiceStep = ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.AddressDateConfirm;
+                    _processModel.StartStopTransferServiceStep = ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.AddressAndDateConfirmation;
                     _processModel.AdvanceStep = true;
                     // Awaited although it stores nothing; Next on this step only tells the server
                     // the confirmation was seen.
@@ -1882,8 +1882,8 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 //Otherwise, we will populate what the user has entered in the address steps so that they can verify the information that they will be providing us
                 : string.Format("{0} {1}, {2}, {3} {4}", _processModel.BillingAddressOne, _processModel.BillingAddressTwo, _processModel.BillingCity, _processModel.BillingStateAbbreviation, _processModel.BillingZip));
 
-            vm.ServiceOption_IsStartOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
-            vm.ServiceOption_IsDisconnectOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ServiceOption_IsStartOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ServiceOption_IsDisconnectOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
             vm.SelectedStopServiceLocationAddressDisplay = _processModel.SelectedStopServiceLocationAddress;
             vm.DisconnectionDateDisplay = disconnectionDateDisplay;
             vm.MailingAddressDisplay = mailingAddress;
@@ -2057,15 +2057,15 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
 
             // && binds tighter than ||, so this reads as (Start or Transfer, and COM) or PORTABLE.
             // A PORTABLE class sets it for any option.
-            vm.IsNewOrTransfer_And_IsCommercialOrPortable = (_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer) && _processModel.CustomerClass == KEY_COM || _processModel.CustomerClass == KEY_PORTABLE;
+            vm.IsNewOrTransfer_And_IsCommercialOrPortable = (_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer) && _processModel.CustomerClass == KEY_COM || _processModel.CustomerClass == KEY_PORTABLE;
 
             vm.IsCommercial = _processModel.CustomerClass == KEY_COM;
             vm.IsPortable = _processModel.CustomerClass == KEY_PORTABLE;
-            vm.IsNewOrDisconnect = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop;
+            vm.IsNewOrDisconnect = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect;
             vm.IsCommercialOrPortable = _processModel.CustomerClass == KEY_COM || _processModel.CustomerClass == KEY_PORTABLE;
-            vm.IsNew_And_IsResidential = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start && _processModel.CustomerClass == KEY_RES;
+            vm.IsNew_And_IsResidential = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New && _processModel.CustomerClass == KEY_RES;
             vm.IsExternalStartRequest = _processModel.ExternalStartRequest;
-            vm.IsNew_And_IsExternalStartRequest = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start && _processModel.ExternalStartRequest;
+            vm.IsNew_And_IsExternalStartRequest = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New && _processModel.ExternalStartRequest;
 
             vm.CompanyName = _processModel.CompanyName;
             vm.CompanyPhone = _processModel.CompanyPhone;
@@ -2777,10 +2777,10 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         private async Task Summary_AddPendingFile(C2MSummaryPageViewModel vm, AttachFileResult attachFileResult)
         {
             vm.PendingFileItemsSource.Add(new StartStopTransferPendingFileViewModel<C2MSummaryPageViewModel>(
-                viewModel: vm,
-                FileAttachmentData: attachFileResult.FileAttachmentData,
+                parentVm: vm,
+                fileAttachmentData: attachFileResult.FileAttachmentData,
                 errorMessage: attachFileResult.ErrorMessage,
-                onRemoveAsync: Summary_OnRemovePendingFile
+                onRemove: Summary_OnRemovePendingFile
             ));
             await Summary_UpdateProcess(vm);
         }
@@ -2824,17 +2824,17 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 // Perform any on refresh operations here
             }
 
-            vm.IsNewOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
-            vm.IsDisconnectOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
-            vm.IsDisconnect = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop;
+            vm.IsNewOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.IsDisconnectOrTransfer = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.IsDisconnect = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect;
             vm.IsNotResidential = _processModel.CustomerClass != KEY_RES;
             vm.IsPortable = _processModel.CustomerClass == KEY_PORTABLE;
-            vm.IsNotDisconnect_and_IsNotTransfer = _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop && !(_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer);
+            vm.IsNotDisconnect_and_IsNotTransfer = _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect && !(_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer);
             // True when a start address is set and the class is not PORTABLE.
             vm.StartServiceLocationIsSelected_And_CustomerClassIsPortable = !string.IsNullOrEmpty(_processModel.SelectedStartServiceLocationAddress) && _processModel.CustomerClass != KEY_PORTABLE;
             vm.FileAttachmentsEnabled = _processModel.FileAttachmentsEnabled;
-            vm.SummaryHeaderDisplay = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start ? Resource.C2MStartStopTransfer_Start_Service_Request
-                : _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop ? Resource.C2MStartStopTransfer_Stop_Service_Request
+            vm.SummaryHeaderDisplay = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New ? Resource.C2MStartStopTransfer_Start_Service_Request
+                : _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect ? Resource.C2MStartStopTransfer_Stop_Service_Request
                 : _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer ? Resource.C2MStartStopTransfer_Transfer_Service_Request
                 : null;
             vm.ConnectionDateDisplay = _processModel.ConnectionDate.ToLongDateString();
@@ -2867,7 +2867,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             vm.DateOfBirthShortDisplay = _processModel.DateOfBirth?.ToShortDateString();
             vm.CurrentAddressDisplay = !string.IsNullOrEmpty(_processModel.CurrentAddressOne) ? $"{_processModel.CurrentAddressOne}{(!string.IsNullOrEmpty(_processModel.CurrentAddressTwo) ? "\n" + _processModel.CurrentAddressTwo : null)}{("\n" + _processModel.CurrentCity + " " + _processModel.CurrentStateAbbreviation + " " + _processModel.CurrentZip)}" : null;
             vm.BillingAddressDisplay = !string.IsNullOrEmpty(_processModel.BillingAddressOne) ? $"{_processModel.BillingAddressOne}{(!string.IsNullOrEmpty(_processModel.BillingAddressTwo) ? "\n" + _processModel.BillingAddressTwo : null)}{("\n" + _processModel.BillingCity + " " + _processModel.BillingStateAbbreviation + " " + _processModel.BillingZip)}" : null;
-            vm.IsDisconnect_and_BillingCountryHasValue = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop && _processModel.BillingCountry != null;
+            vm.IsDisconnect_and_BillingCountryHasValue = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect && _processModel.BillingCountry != null;
             vm.BillingCountryDisplay = _processModel.BillingCountry != null ? 
                 ((ELLEDEX.Shared.DataModel.Enumerations.Country)_processModel.BillingCountry).GetAttribute<DisplayAttribute>().Name 
                 : null;
@@ -2918,10 +2918,10 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             // value.
             switch (_processModel.SelectedServiceOption)
             {
-                case ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start:
+                case ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New:
                     vm.DocumentAttachmentsText = Resource.SST_DocumentAttachmentsHeadingStart;
                     break;
-                case ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop:
+                case ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect:
                     vm.DocumentAttachmentsText = Resource.SST_DocumentAttachmentsHeadingStop;
                     break;
                 case ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer:
@@ -2946,8 +2946,8 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     foreach (var fad in kvp.Value)
                     {
                         pendingFiles.Add(new StartStopTransferPendingFileViewModel<C2MSummaryPageViewModel>(
-                            viewModel: vm,
-                            FileAttachmentData: fad,
+                            parentVm: vm,
+                            fileAttachmentData: fad,
                             errorMessage: null,
                             Summary_OnRemovePendingFile
                         ));
@@ -3192,11 +3192,11 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         /// </summary>
         private void ResetProcessTitle()
         {
-            _processTitle = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start
+            _processTitle = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New
                 ? Resource.Mobile_StartStopTransfer_StartService
                 : _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer
                     ? Resource.Mobile_StartStopTransfer_TransferService
-                    : _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop
+                    : _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect
                         ? Resource.Mobile_StartStopTransfer_StopService
                         : _processTitle;
         }
@@ -3227,7 +3227,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         private IEnumerable<ChoiceChipItemViewModel> BuildSecretQuestionChoiceChipItems(ELLEDEX.Shared.DataModel.Enumerations.SecretQuestion secretQuestion)
         {
             var secretQuestions = new List<ChoiceChipItemViewModel>() {
-                new ChoiceChipItemViewModel() { Key = null, DisplayText = string.Empty, PreSelected = secretQuestion == ELLEDEX.Shared.DataModel.Enumerations.SecretQuestion.NotSet }
+                new ChoiceChipItemViewModel() { Key = null, DisplayText = string.Empty, PreSelected = secretQuestion == default(ELLEDEX.Shared.DataModel.Enumerations.SecretQuestion) }
             };
             secretQuestions.AddRange((from e in System.Enum.GetValues(typeof(ELLEDEX.Shared.DataModel.Enumerations.SecretQuestion)).OfType<ELLEDEX.Shared.DataModel.Enumerations.SecretQuestion>()
                                       select new ChoiceChipItemViewModel()

@@ -12,7 +12,6 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
     using global::System.Linq;
     using global::System.Collections.ObjectModel;
     using Mobile.ViewModels.Items.StartStopTransfer.Shared;
-    using Mobile.Helpers.StartStopTransfer;
 
     /// <summary>
     /// Screen state for finding service locations by street number and postal code; every action is

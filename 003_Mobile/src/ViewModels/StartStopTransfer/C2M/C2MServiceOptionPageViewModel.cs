@@ -10,7 +10,6 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
 {
     using global::System.Linq;
     using global::System.Collections.ObjectModel;
-    using Mobile.Helpers.StartStopTransfer;
     using Mobile.ViewModels.StartStopTransfer.Controls;
 
     /// <summary>

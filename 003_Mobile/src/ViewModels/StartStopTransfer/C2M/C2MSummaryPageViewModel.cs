@@ -1,11 +1,9 @@
 using Mobile.Models;
-using Mobile.Models.Controls;
 using Mobile.Models.StartStopTransfer.C2M;
 using Mobile.ViewModels.Base;
 using Mobile.ViewModels.StartStopTransfer.Controls;
 using Mobile.Views.Controls;
 using ELLEDEX.Shared.DataModel;
-using ELLEDEX.Shared.DataModel.Domain;
 using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;

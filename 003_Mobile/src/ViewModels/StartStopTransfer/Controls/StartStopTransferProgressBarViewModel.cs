@@ -22,7 +22,7 @@ namespace Mobile.ViewModels.StartStopTransfer.Controls
 
             // An explicit headerText wins. Otherwise the header follows the selected service
             // option (Start, Transfer or Stop). Any other option leaves it null.
-            HeaderDisplayText = headerText ?? (processModel.SelectedServiceOption == ServiceOption.Start ? newHeaderText : processModel.SelectedServiceOption == ServiceOption.Transfer ? transferHeaderText : processModel.SelectedServiceOption == ServiceOption.Stop ? disconnectHeaderText : null);
+            HeaderDisplayText = headerText ?? (processModel.SelectedServiceOption == ServiceOption.New ? newHeaderText : processModel.SelectedServiceOption == ServiceOption.Transfer ? transferHeaderText : processModel.SelectedServiceOption == ServiceOption.Disconnect ? disconnectHeaderText : null);
             // Visible unless the caller passes false.
             ProgressBarIsVisible = showProgressBar ?? true;
 

@@ -3,7 +3,6 @@ using Mobile.Models.Billing;
 using Mobile.Models.StartStopTransfer;
 using Mobile.Models.StartStopTransfer.GalvoNia;
 using Mobile.Services;
-using Mobile.Services.StartStopTransfer.GalvoNia;
 using Mobile.ViewModels.Base;
 using Mobile.ViewModels.Items;
 using Mobile.ViewModels.StartStopTransfer.Controls;
@@ -86,12 +85,12 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
             _onAppearing = onAppearing;
 
             //  Progress Bar
-            ProgressBarVm = new StartStopTransferProgressBarViewModel(processModel, section1CompletedText: ELLEDEX.Globalization.Resources.Resource.StartStopPelvelia_Start_Service_Billing_Address, section2CompletedText: ELLEDEX.Globalization.Resources.Resource.StartStopPelvelia_Service_Billing_Address, section3CompletedText: ELLEDEX.Globalization.Resources.Resource.Mobile_StartStopTransfer_StopServiceForwardingAddress);
+            ProgressBarVm = new StartStopTransferProgressBarViewModel(processModel, newHeaderText: ELLEDEX.Globalization.Resources.Resource.StartStopPelvelia_Start_Service_Billing_Address, transferHeaderText: ELLEDEX.Globalization.Resources.Resource.StartStopPelvelia_Service_Billing_Address, disconnectHeaderText: ELLEDEX.Globalization.Resources.Resource.Mobile_StartStopTransfer_StopServiceForwardingAddress);
 
             //  Button Bar
             ButtonBarVm = new StartStopTransferButtonBarViewModel<GalvoNiaBillingAddressPageViewModel>(this,
-                viewProcessTitle: null, cancelText: cancelButtonText,
-                previousText: previousButtonText, nextText: nextButtonText,
+                doneButtonText: null, cancelButtonText: cancelButtonText,
+                previousButtonText: previousButtonText, nextButtonText: nextButtonText,
                 onCancel: onCancel, onPrevious: onPrevious, onNext: onNext,
                 showCancelButton: showCancelButton, showPreviousButton: showPreviousButton,
                 showNextButton: showNextButton);

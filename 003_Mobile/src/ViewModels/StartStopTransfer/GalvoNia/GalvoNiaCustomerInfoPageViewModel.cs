@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations;
 using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel;
-using ELLEDEX.Shared.DataModel.Enums;
 using Mobile.Attributes;
 using Mobile.Models.StartStopTransfer.GalvoNia;
 using Mobile.ViewModels.Base;
@@ -164,7 +163,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
             // page instead passes separate start, move and stop titles.
             ProgressBarVm = new StartStopTransferProgressBarViewModel(
                     processModel,
-                    progressBarTitle: Resource.StartStopTransfer_Customer_Information);
+                    headerText: Resource.StartStopTransfer_Customer_Information);
 
             // Done is hard-wired off, and no constructor parameter can turn it back on. This page
             // only ever moves the wizard with Cancel, Previous and Next.

@@ -76,13 +76,12 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
             _onAppearing = onAppearing;
 
             // All three headers are handed over at once, one each for start, move and stop, rather
-            // than one fixed title. skipFinalLine is passed explicitly as false.
+            // than one fixed title.
             ProgressBarVm = new StartStopTransferProgressBarViewModel(
                     processModel,
-                    startTitle: Resource.StartStopPelvelia_Confirmation_Start_Header,
-                    moveTitle: Resource.StartStopPelvelia_Confirmation_Move_Header,
-                    stopTitle: Resource.StartStopPelvelia_Confirmation_Stop_Header,
-                    skipFinalLine: false);
+                    newHeaderText: Resource.StartStopPelvelia_Confirmation_Start_Header,
+                    transferHeaderText: Resource.StartStopPelvelia_Confirmation_Move_Header,
+                    disconnectHeaderText: Resource.StartStopPelvelia_Confirmation_Stop_Header);
 
             // Unlike the customer info page, Done here is a parameter and defaults to true. All
             // four buttons show unless the caller hides them.

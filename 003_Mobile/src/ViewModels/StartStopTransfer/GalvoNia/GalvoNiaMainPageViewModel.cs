@@ -1,14 +1,11 @@
-using Mobile.Enumerations;
 using Mobile.Extensions;
 using Mobile.Helpers;
-using Mobile.Models.PageParameters.StartStopTransfer;
 using Mobile.Models.StartStopTransfer.GalvoNia;
 using Mobile.Services;
 using Mobile.ViewModels.Base;
 using Mobile.ViewModels.Items;
 using Mobile.ViewModels.Items.StartStopTransfer.Shared;
 using Mobile.ViewModels.StartStopTransfer.Controls;
-using Mobile.Views.StartStopTransfer.Shared;
 using Mobile.Views.StartStopTransfer.GalvoNia;
 using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel.Contracts.StartStopTransfer.Shared;
@@ -262,7 +259,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
 
 
             // Check status.
-            if (sstResponse.Status != ELLEDEX.Shared.DataModel.Enumerations.StartStopTransfer.ProcessStartStopTransferResponseStatus.Ok)
+            if (sstResponse.Status != ELLEDEX.Shared.DataModel.Enumerations.StartStopTransfer.ProcessStartStopTransferResponseStatus.Success)
             {
                 // A null error message becomes an empty string, so the exception always has a
                 // message.
@@ -310,16 +307,16 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                             (
                                 new GalvoNiaServiceOptionPageViewModel
                                 (
-                                    title: _processTitle,
+                                    processTitle: _processTitle,
 
                                     pageTitle: Resource.Mobile_StartStopTransfer_GalvoNiaServiceOptionPageViewModel_PageTitle,
 
-                                    cancelButtonDisplayText: _processModel.CancelButtonText,
+                                    cancelButtonText: _processModel.CancelButtonText,
 
 
-                                    onAppearingAsync: ServiceOption_OnAppearingAsync,
+                                    onAppearing: ServiceOption_OnAppearingAsync,
 
-                                    onCancelAsync: ServiceOption_OnCancelAsync,
+                                    onCancel: ServiceOption_OnCancelAsync,
 
 
                                     showCancelButton: true,
@@ -329,11 +326,11 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                                     showNextButton: false,
 
 
-                                    onStartAsync: ServiceOption_OnStartAsync,
+                                    onStart: ServiceOption_OnStartAsync,
 
-                                    onTransferAsync: ServiceOption_OnTransferAsync,
+                                    onTransfer: ServiceOption_OnTransferAsync,
 
-                                    onStopAsync: ServiceOption_OnStopAsync
+                                    onStop: ServiceOption_OnStopAsync
                                 )
                             ),
                             false
@@ -353,26 +350,26 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                                     _processModel,
 
 
-                                    title: _processTitle,
+                                    processTitle: _processTitle,
 
 
                                     pageTitle: Resource.Mobile_StartStopTransfer_GalvoNiaServiceInfoPageViewModel_PageTitle,
 
 
-                                    cancelButtonDisplayText: _processModel.CancelButtonText,
+                                    cancelButtonText: _processModel.CancelButtonText,
 
-                                    previousButtonDisplayText: Resource.Global_Button_Previous,
+                                    previousButtonText: Resource.Global_Button_Previous,
 
-                                    nextButtonDisplayText: _processModel.NextButtonText,
+                                    nextButtonText: _processModel.NextButtonText,
 
 
-                                    onAppearingAsync: ServiceInfo_OnAppearingAsync,
+                                    onAppearing: ServiceInfo_OnAppearingAsync,
 
-                                    onCancelAsync: ServiceInfo_OnCancelAsync,
+                                    onCancel: ServiceInfo_OnCancelAsync,
 
-                                    onPreviousAsync: ServiceInfo_OnPreviousAsync,
+                                    onPrevious: ServiceInfo_OnPreviousAsync,
 
-                                    onNextAsync: ServiceInfo_OnNextAsync,
+                                    onNext: ServiceInfo_OnNextAsync,
 
 
                                     showCancelButton: true,
@@ -400,26 +397,26 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                                     _processModel,
 
 
-                                    title: _processTitle,
+                                    processTitle: _processTitle,
 
 
                                     pageTitle: Resource.Mobile_StartStopTransfer_GalvoNiaServiceDatePageViewModel_PageTitle,
 
 
-                                    cancelButtonDisplayText: _processModel.CancelButtonText,
+                                    cancelButtonText: _processModel.CancelButtonText,
 
-                                    previousButtonDisplayText: Resource.Global_Button_Previous,
+                                    previousButtonText: Resource.Global_Button_Previous,
 
-                                    nextButtonDisplayText: _processModel.NextButtonText,
+                                    nextButtonText: _processModel.NextButtonText,
 
 
-                                    onAppearingAsync: ServiceDate_OnAppearingAsync,
+                                    onAppearing: ServiceDate_OnAppearingAsync,
 
-                                    onCancelAsync: ServiceDate_OnCancelAsync,
+                                    onCancel: ServiceDate_OnCancelAsync,
 
-                                    onPreviousAsync: ServiceDate_OnPreviousAsync,
+                                    onPrevious: ServiceDate_OnPreviousAsync,
 
-                                    onNextAsync: ServiceDate_OnNextAsync
+                                    onNext: ServiceDate_OnNextAsync
                                 )
                             ),
                             false
@@ -437,26 +434,26 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                                     _processModel,
 
 
-                                    title: _processTitle,
+                                    processTitle: _processTitle,
 
 
                                     pageTitle: Resource.Mobile_StartStopTransfer_GalvoNiaBillingAddressPageViewModel_PageTitle,
 
 
-                                    cancelButtonDisplayText: _processModel.CancelButtonText,
+                                    cancelButtonText: _processModel.CancelButtonText,
 
-                                    previousButtonDisplayText: Resource.Global_Button_Previous,
+                                    previousButtonText: Resource.Global_Button_Previous,
 
-                                    nextButtonDisplayText: _processModel.NextButtonText,
+                                    nextButtonText: _processModel.NextButtonText,
 
 
-                                    onAppearingAsync: BillingAddress_OnAppearingAsync,
+                                    onAppearing: BillingAddress_OnAppearingAsync,
 
-                                    onCancelAsync: BillingAddress_OnCancelAsync,
+                                    onCancel: BillingAddress_OnCancelAsync,
 
-                                    onPreviousAsync: BillingAddress_OnPreviousAsync,
+                                    onPrevious: BillingAddress_OnPreviousAsync,
 
-                                    onNextAsync: BillingAddress_OnNextAsync,
+                                    onNext: BillingAddress_OnNextAsync,
 
 
                                     onIsMailingSameAsServiceLocationChanged: BillingAddress_OnIsMailingSameAsServiceLocationChanged
@@ -477,33 +474,33 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                                     _processModel,
 
 
-                                    title: _processTitle,
+                                    processTitle: _processTitle,
 
 
                                     pageTitle: Resource.Mobile_StartStopTransfer_GalvoNiaCustomerInfoPageViewModel_PageTitle,
 
 
-                                    cancelButtonDisplayText: _processModel.CancelButtonText,
+                                    cancelButtonText: _processModel.CancelButtonText,
 
-                                    previousButtonDisplayText: Resource.Global_Button_Previous,
+                                    previousButtonText: Resource.Global_Button_Previous,
 
-                                    nextButtonDisplayText: _processModel.NextButtonText,
+                                    nextButtonText: _processModel.NextButtonText,
 
 
-                                    onAppearingAsync: CustomerInfo_OnAppearingAsync,
+                                    onAppearing: CustomerInfo_OnAppearingAsync,
 
-                                    onCancelAsync: CustomerInfo_OnCancelAsync,
+                                    onCancel: CustomerInfo_OnCancelAsync,
 
-                                    onPreviousAsync: CustomerInfo_OnPreviousAsync,
+                                    onPrevious: CustomerInfo_OnPreviousAsync,
 
-                                    onNextAsync: CustomerInfo_OnNextAsync
+                                    onNext: CustomerInfo_OnNextAsync
                                 )
                             ),
                             false
                          );
                         break;
 
-                    case ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.RequestSummary:
+                    case ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.Summary:
 
                         await Navigation.PushAsync
                         (
@@ -514,26 +511,26 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                                     _processModel,
 
 
-                                    title: _processTitle,
+                                    processTitle: _processTitle,
 
 
                                     pageTitle: Resource.Mobile_StartStopTransfer_GalvoNiaRequestSummaryPageViewModel_PageTitle,
 
 
-                                    cancelButtonDisplayText: _processModel.CancelButtonText,
+                                    cancelButtonText: _processModel.CancelButtonText,
 
-                                    previousButtonDisplayText: Resource.Global_Button_Previous,
+                                    previousButtonText: Resource.Global_Button_Previous,
 
-                                    nextButtonDisplayText: _processModel.NextButtonText,
+                                    nextButtonText: _processModel.NextButtonText,
 
 
-                                    onAppearingAsync: RequestSummary_OnAppearingAsync,
+                                    onAppearing: RequestSummary_OnAppearingAsync,
 
-                                    onCancelAsync: RequestSummary_OnCancelAsync,
+                                    onCancel: RequestSummary_OnCancelAsync,
 
-                                    onPreviousAsync: RequestSummary_OnPreviousAsync,
+                                    onPrevious: RequestSummary_OnPreviousAsync,
 
-                                    onNextAsync: RequestSummary_OnNextAsync,
+                                    onNext: RequestSummary_OnNextAsync,
 
 
                                     onAttachFiles: RequestSummary_OnAttachFiles
@@ -556,30 +553,30 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                                     _processModel,
 
 
-                                    title: _processTitle,
+                                    processTitle: _processTitle,
 
 
                                     pageTitle: Resource.Mobile_StartStopTransfer_GalvoNiaFinalPageViewModel_PageTitle,
 
 
-                                    doneButtonDisplayText: Resource.Global_Button_Close,
+                                    doneButtonText: Resource.Global_Button_Close,
 
-                                    cancelButtonDisplayText: _processModel.CancelButtonText,
+                                    cancelButtonText: _processModel.CancelButtonText,
 
-                                    previousButtonDisplayText: Resource.Global_Button_Previous,
+                                    previousButtonText: Resource.Global_Button_Previous,
 
-                                    nextButtonDisplayText: _processModel.NextButtonText,
+                                    nextButtonText: _processModel.NextButtonText,
 
 
-                                    onAppearingAsync: Final_OnAppearingAsync,
+                                    onAppearing: Final_OnAppearingAsync,
 
-                                    onDoneAsync: Final_OnDoneAsync,
+                                    onDone: Final_OnDoneAsync,
 
-                                    onCancelAsync: Final_OnCancelAsync,
+                                    onCancel: Final_OnCancelAsync,
 
-                                    onPreviousAsync: Final_OnPreviousAsync,
+                                    onPrevious: Final_OnPreviousAsync,
 
-                                    onNextAsync: Final_OnNextAsync,
+                                    onNext: Final_OnNextAsync,
 
 
                                     showDoneButton: !_processModel.ExternalStartRequest,
@@ -675,7 +672,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
 
 
                 // Update process.
-                _processModel.SelectedServiceOption = ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start;
+                _processModel.SelectedServiceOption = ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New;
 
                 _processModel.AdvanceStep = true;
 
@@ -753,7 +750,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
 
 
                 // Update process.
-                _processModel.SelectedServiceOption = ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop;
+                _processModel.SelectedServiceOption = ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect;
 
                 _processModel.AdvanceStep = true;
 
@@ -939,17 +936,17 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                     (
                         new GalvoNiaServiceInfoSearchPageViewModel
                         (
-                            title: _processTitle,
+                            processTitle: _processTitle,
 
                             pageTitle: Resource.Mobile_StartStopTransfer_GalvoNiaServiceInfoSearchPageViewModel_PageTitle,
 
 
-                            cancelButtonDisplayText: _processModel.CancelButtonText,
+                            cancelButtonText: _processModel.CancelButtonText,
 
 
-                            onAppearingAsync: ServiceInfoSearch_OnAppearing,
+                            onAppearing: ServiceInfoSearch_OnAppearing,
 
-                            onCancelAsync: ServiceInfoSearch_OnCancelAsync,
+                            onCancel: ServiceInfoSearch_OnCancelAsync,
 
 
                             onSearchButtonTapped: ServiceInfoSearch_OnSearchButtonTapped,
@@ -958,7 +955,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                             onSearchItemTapped: ServiceInfoSearch_OnSearchItemTapped,
 
 
-                            serviceInfoPageViewModel: vm
+                            serviceInfoVm: vm
                         )
                     );
                 }
@@ -994,16 +991,16 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                 // By option: Start shows the start section and the start disclaimer. Stop shows
                 // the disconnect section and its comments disclaimer. Transfer shows both
                 // sections, the transfer disclaimer and the connection date.
-                vm.ShowInitialPageContentInfo = _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop;
+                vm.ShowInitialPageContentInfo = _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect;
 
-                vm.ShowDisconnectTransferServiceInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+                vm.ShowDisconnectTransferServiceInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
 
                 // Shown whenever the server sent a list, even an empty one; only null hides it.
                 vm.ShowDisconnectServiceLocationInfo = _processModel.ServiceLocationList != null;
 
-                vm.ShowDisconnectCommentsDisclaimerInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop;
+                vm.ShowDisconnectCommentsDisclaimerInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect;
 
-                vm.ShowStartTransferServiceInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+                vm.ShowStartTransferServiceInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
 
                 vm.ShowTransferDisclaimerInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
 
@@ -1013,7 +1010,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                 // ServiceInfo_SetSelectedStartServiceLocationItem below.
                 vm.ShowSelectedStartServiceLocationInfo = false;
 
-                vm.ShowStartServiceDisclaimerInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start;
+                vm.ShowStartServiceDisclaimerInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New;
 
 
 
@@ -1692,12 +1689,12 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
 
 
             // Reset on re-appearing.
-            vm.ShowDisconnectionDateInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ShowDisconnectionDateInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
 
             ServiceDate_SetDisconnectionDateChoice(vm, _processModel.DisconnectionDate);
 
 
-            vm.ShowConnectionDateInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ShowConnectionDateInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
 
             ServiceDate_SetConnectionDateChoice(vm, _processModel.ConnectionDate);
 
@@ -1926,12 +1923,12 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
             vm.BillingZip = _processModel.BillingZip;
 
 
-            vm.ShowDisconnectForwardingInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop;
+            vm.ShowDisconnectForwardingInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect;
 
             vm.SelectedStopServiceLocationAddress = _processModel.SelectedStopServiceLocationAddress;
 
 
-            vm.ShowStartServiceLocationInfo = _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop;
+            vm.ShowStartServiceLocationInfo = _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect;
 
 
             vm.MailingAddressHeaderDisplayText = $"{Resource.Mobile_StartStopTransfer_BillingAddress_MailingAddressHeaderPrefix} {(!string.IsNullOrWhiteSpace(_processModel.SelectedStartServiceLocationNumber) ? $" {Resource.Mobile_StartStopTransfer_BillingAddress_MailingAddressHeaderSuffix}" : null)}";
@@ -1943,7 +1940,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
             // The manual billing address is hidden only when a start location is chosen, the
             // option is not Stop, and mailing is the same as the service location. For Stop, or
             // without a start location, it always shows.
-            vm.ShowManualBillingAddressInfo = !(!string.IsNullOrWhiteSpace(_processModel.SelectedStartServiceLocationNumber) && _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop) || !vm.IsMailingSameAsServiceLocation;
+            vm.ShowManualBillingAddressInfo = !(!string.IsNullOrWhiteSpace(_processModel.SelectedStartServiceLocationNumber) && _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect) || !vm.IsMailingSameAsServiceLocation;
 
 
 
@@ -2023,9 +2020,9 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                     new List<string>
                     {
                         // Keys as available
-                        nameof(Country.US),
+                        "US",
 
-                        nameof(Country.CA)
+                        "CA"
                     }
                     .SelectMany
                     (
@@ -2180,8 +2177,8 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
 
             // The name and contact sections show for any of the three options and stay hidden when
             // no option is set.
-            vm.ShowNameInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
-            vm.ShowContactInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ShowNameInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ShowContactInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
             // External start requests use a different contact header text.
             vm.ContactInfoHeaderText = _processModel.ExternalStartRequest ? Resource.StartStopPelvelia_Contact_Information : Resource.C2MStartStop_Contact_Information;
 
@@ -2316,7 +2313,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                 if (RequestSummary_Validate(vm))
                 {
                     // Update process.
-                    _processModel.StartStopTransferServiceStep = ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.RequestSummary;
+                    _processModel.StartStopTransferServiceStep = ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.Summary;
 
                     _processModel.AdvanceStep = true;
 
@@ -2531,10 +2528,10 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
 
                 switch (_processModel.SelectedServiceOption)
                 {
-                    case ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start:
+                    case ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New:
                         vm.DocumentAttachmentsText = $"{Resource.SST_DocumentAttachmentsHeadingStart}"; break;
 
-                    case ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop:
+                    case ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect:
                         vm.DocumentAttachmentsText = $"{Resource.SST_DocumentAttachmentsHeadingStop}"; break;
 
                     case ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer:
@@ -2550,7 +2547,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
             // disclaimer for Stop and Transfer; the mobile line only for options other than Stop
             // and Transfer; the footer for any option but Stop. Text sections such as meter access
             // and comments show only when their value is not empty.
-            vm.ShowServiceStartInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ShowServiceStartInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
 
             vm.ShowServiceLocationInfo = !string.IsNullOrWhiteSpace(_processModel.SelectedStartServiceLocationAddress);
 
@@ -2560,7 +2557,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
 
             vm.ShowCommentsInfo = !string.IsNullOrEmpty(_processModel.Comments);
 
-            vm.ShowStopDateInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ShowStopDateInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
 
             vm.ShowCustomerInfo = !string.IsNullOrEmpty(_processModel.NewCustomerFirstName);
 
@@ -2568,21 +2565,21 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
 
             vm.ShowPrimaryPhoneAndMobileInfo = !string.IsNullOrEmpty(_processModel.PrimaryPhoneNumber);
 
-            vm.ShowMobileInfo = _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop && _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ShowMobileInfo = _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect && _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
 
             vm.ShowEmailAddressInfo = !string.IsNullOrEmpty(_processModel.NewCustomerEmailAddress);
 
-            vm.ShowFileAttachmentsInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ShowFileAttachmentsInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
 
             vm.ShowFileAttachmentsEnabled = _processModel.FileAttachmentsEnabled;
 
-            vm.ShowNeedToMakeChangesDisclaimerInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
+            vm.ShowNeedToMakeChangesDisclaimerInfo = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect || _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer;
 
-            vm.ShowSummaryFooterInfo = _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop;
+            vm.ShowSummaryFooterInfo = _processModel.SelectedServiceOption != ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect;
 
-            vm.SummaryHeaderDisplay = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start
+            vm.SummaryHeaderDisplay = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New
                 ? Resource.C2MStartStopTransfer_Start_Service_Request
-                : _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop
+                : _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect
                     ? Resource.C2MStartStopTransfer_Stop_Service_Request
                     : _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer
                         ? Resource.C2MStartStopTransfer_Transfer_Service_Request
@@ -3022,11 +3019,11 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
         /// </summary>
         private void ResetProcessTitle()
         {
-            _processTitle = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Start 
+            _processTitle = _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.New 
                 ? Resource.Mobile_StartStopTransfer_StartService 
                 : _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Transfer 
                     ? Resource.Mobile_StartStopTransfer_TransferService 
-                    : _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Stop 
+                    : _processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect 
                         ? Resource.Mobile_StartStopTransfer_StopService 
                         : _processTitle;
         }

@@ -80,8 +80,9 @@ public partial class BillAlertDetailsPage : ContentPage
         vm.SelectedAlert = selectedAlert;
         vm.OnSubmitTapped = onSubmitTapped;
 
-        // The order of the blocks below sets the chip order: PastDue, Due3DaysPastDue,
-        // Due1DayPastDue, DueToday, Due1DayIn3Days. Types in availableAlertTypes outside this list
+        // The order of the blocks below sets the chip order: BillPaymentOverdueNotification,
+        // NewBillNotification, BillPaymentAppliedNotification, BillPaymentReminderNotification,
+        // ScheduledPaymentReminderNotification. Types in availableAlertTypes outside this list
         // are never shown.
         var alertTypes = new List<BillTypeAlertOption>();
 
@@ -107,10 +108,10 @@ public partial class BillAlertDetailsPage : ContentPage
         else
         {
             if (availableAlertTypes.Any(
-                x => x.NotificationType == NotificationType.PastDue))
+                x => x.NotificationType == NotificationType.BillPaymentOverdueNotification))
             {
                 var availableOption = availableAlertTypes
-                    .FirstOrDefault(x => x.NotificationType == NotificationType.PastDue);
+                    .FirstOrDefault(x => x.NotificationType == NotificationType.BillPaymentOverdueNotification);
 
                 var userOption = new BillTypeAlertOption
                 {
@@ -121,10 +122,10 @@ public partial class BillAlertDetailsPage : ContentPage
             }
 
             if (availableAlertTypes.Any(
-                x => x.NotificationType == NotificationType.Due3DaysPastDue))
+                x => x.NotificationType == NotificationType.NewBillNotification))
             {
                 var availableOption = availableAlertTypes
-                    .FirstOrDefault(x => x.NotificationType == NotificationType.Due3DaysPastDue);
+                    .FirstOrDefault(x => x.NotificationType == NotificationType.NewBillNotification);
 
                 var userOption = new BillTypeAlertOption
                 {
@@ -135,10 +136,10 @@ public partial class BillAlertDetailsPage : ContentPage
             }
 
             if (availableAlertTypes.Any(
-                x => x.NotificationType == NotificationType.Due1DayPastDue))
+                x => x.NotificationType == NotificationType.BillPaymentAppliedNotification))
             {
                 var availableOption = availableAlertTypes
-                    .FirstOrDefault(x => x.NotificationType == NotificationType.Due1DayPastDue);
+                    .FirstOrDefault(x => x.NotificationType == NotificationType.BillPaymentAppliedNotification);
 
                 var userOption = new BillTypeAlertOption
                 {
@@ -149,10 +150,10 @@ public partial class BillAlertDetailsPage : ContentPage
             }
 
             if (availableAlertTypes.Any(
-                x => x.NotificationType == NotificationType.DueToday))
+                x => x.NotificationType == NotificationType.BillPaymentReminderNotification))
             {
                 var availableOption = availableAlertTypes
-                    .FirstOrDefault(x => x.NotificationType == NotificationType.DueToday);
+                    .FirstOrDefault(x => x.NotificationType == NotificationType.BillPaymentReminderNotification);
 
                 var userOption = new BillTypeAlertOption
                 {
@@ -163,10 +164,10 @@ public partial class BillAlertDetailsPage : ContentPage
             }
 
             if (availableAlertTypes.Any(
-                x => x.NotificationType == NotificationType.Due1DayIn3Days))
+                x => x.NotificationType == NotificationType.ScheduledPaymentReminderNotification))
             {
                 var availableOption = availableAlertTypes
-                    .FirstOrDefault(x => x.NotificationType == NotificationType.Due1DayIn3Days);
+                    .FirstOrDefault(x => x.NotificationType == NotificationType.ScheduledPaymentReminderNotification);
 
                 var userOption = new BillTypeAlertOption
                 {

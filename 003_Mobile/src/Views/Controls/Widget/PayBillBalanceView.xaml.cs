@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using Mobile.Models;
-using Mobile.Models.BillPay;
 using Mobile.Models.Widget;
 using Mobile.Services;
 using Mobile.Helpers;

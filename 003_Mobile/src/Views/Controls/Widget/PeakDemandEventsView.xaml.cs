@@ -3,7 +3,6 @@ using Syncfusion.SfDataGrid.XForms;
 using Syncfusion.Data;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Mobile.Events;
 using Mobile.Models.Widget;
 using Mobile.Models.Contracts.Widget;
 using Mobile.Services;
@@ -77,7 +76,7 @@ namespace Mobile.Views.Controls.Widget {
                     if (loadedWidget == null) {
                         loadedWidget = await _resourceApi.GetWidgetAsync(
                             serviceType: (BindingContext as ExplorePageWidget).ServiceType,
-                            widgetType: (BindingContext as ExplorePageWidget).WidgetType, propertyId: GlobalSettings.Instance.SelectedProperty.Id);
+                            type: (BindingContext as ExplorePageWidget).WidgetType, propertyId: GlobalSettings.Instance.SelectedProperty.Id);
                     }
 
                     (BindingContext as ExplorePageWidget).LoadedWidget = loadedWidget;

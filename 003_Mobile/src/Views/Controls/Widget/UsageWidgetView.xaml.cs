@@ -5,9 +5,7 @@ using Mobile.Services;
 using Microsoft.AppCenter.Crashes;
 
 using Mobile.Models.Contracts.Widget;
-using Mobile.Extensions.Views.Controls.Charts;
 using Mobile.Models;
-using Mobile.Constants;
 
 using Syncfusion.SfChart.XForms;
 using Syncfusion.SfGauge.XForms;

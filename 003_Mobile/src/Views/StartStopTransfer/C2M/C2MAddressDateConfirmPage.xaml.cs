@@ -2,12 +2,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using P42.Utils;
 using Mobile.ViewModels;
-using Mobile.Util;
 using Syncfusion.SfListView.XForms;
-using Syncfusion.ListView.XForms;
 using ELLEDEX.Shared.DataModel;
-using Mobile.Util.SyncfusionCell;
-using Mobile.Util.SyncfusionDataGrid.ConfirmPage;
 using Syncfusion.SfNumericTextBox.XForms;
 
 namespace Mobile.Views.StartStopTransfer.C2M

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 namespace Mobile.Views.StartStopTransfer.C2M
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views/StartStopTransfer/C2M/C2MCustomerInfoPage.xaml")]
     public partial class C2MCustomerInfoPage : ContentPage
     {
         public C2MCustomerInfoPage(C2MCustomerInfoPageViewModel vm)

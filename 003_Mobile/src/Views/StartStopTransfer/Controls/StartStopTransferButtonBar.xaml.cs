@@ -1,5 +1,3 @@
-using Mobile.Controls.Common.Extensions;
-using Mobile.Controls.Common.Pickers;
 using ELLEDEX.Globalization.Resources;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;

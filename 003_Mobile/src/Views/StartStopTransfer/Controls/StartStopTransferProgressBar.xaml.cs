@@ -1,4 +1,3 @@
-using Mobile.Resources;
 using Mobile.ViewModels.StartStopTransfer.Controls;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Xamarin.Forms;
+
+namespace Mobile.Converters
+{
+    /// <summary>
+    /// Turns a ValidatableObject's Errors into the first message, for the label under its entry.
+    /// </summary>
+    public class FirstValidationErrorConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return (value as IEnumerable<string>)?.FirstOrDefault();
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using ELLEDEX.Shared.DataModel.Contracts.ActionChallenge;
+using ELLEDEX.Shared.DataModel.Enumerations.ActionChallenge;
+
+namespace Mobile.Models.ActionChallenge
+{
+    public class AddMeterGroupActionCompleteResponse : IAddMeterGroupActionCompleteResponse
+    {
+        public ActionChallengeResponseStatus Status { get; set; }
+        public string ErrorMessage { get; set; }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using MobileDevice;
+using Xunit;
+
+namespace Mobile.Tests.Harness
+{
+    /// <summary>The tests that run the app: one at a time, sharing one stub server.</summary>
+    [CollectionDefinition(Name, DisableParallelization = true)]
+    public sealed class AppCollection : ICollectionFixture<AppFixture>
+    {
+        public const string Name = "app";
+    }
+
+    /// <summary>
+    /// The phone of stubs/Device with its platform stand-in, pointed at a stub server: Start() runs
+    /// Mobile.App as the device does, Do("tap 3") types a command, Page is the screen as text.
+    /// </summary>
+    public sealed class AppFixture : IDisposable
+    {
+        readonly string _storage = Path.Combine(Path.GetTempPath(), "mobile-tests-" + Guid.NewGuid().ToString("N"));
+
+        public AppFixture()
+        {
+            Server = new StubServer();
+        }
+
+        public StubServer Server { get; }
+
+        public Phone Phone { get; } = new Phone();
+
+        /// <summary>The screen as the device prints it.</summary>
+        public string Page => Phone.Page;
+
+        /// <summary>
+        /// Starts a new Mobile.App against the given server (else the shared one) and waits for it to
+        /// settle; returns the first screen. A fresh device storage unless keepStorage (a restart).
+        /// </summary>
+        public string Start(StubServer server = null, bool keepStorage = false)
+        {
+            Environment.SetEnvironmentVariable("MOBILE_API_URI", (server ?? Server).ApiUri);
+            if (!keepStorage)
+                Environment.SetEnvironmentVariable("DEVICE_STORAGE_DIR", Path.Combine(_storage, Guid.NewGuid().ToString("N")));
+            MobileDevice.Program.ApplySettings();
+            var first = Phone.Start(() => new Mobile.App());
+            Phone.Settle();
+            return first;
+        }
+
+        /// <summary>Runs one device command (tap, type, pick, toggle, answer, back, show, notify) and returns the screen after it.</summary>
+        public string Do(string command) => Phone.Do(command);
+
+        public void Dispose()
+        {
+            Server.Dispose();
+            if (Directory.Exists(_storage))
+                Directory.Delete(_storage, true);
+        }
+    }
+}
