@@ -34,12 +34,16 @@ namespace MobileDevice
             return 0;
         }
 
-        /// <summary>Reads the device's settings from the environment: MOBILE_API_URI.</summary>
+        /// <summary>
+        /// Reads the device's settings from the environment: MOBILE_API_URI, and MOBILE_BRAND_UTILITY_ID (the
+        /// utility a branded build is made for; unset, the phone runs the unbranded build that lists the utilities).
+        /// </summary>
         public static void ApplySettings()
         {
             var apiUri = Environment.GetEnvironmentVariable("MOBILE_API_URI");
             if (!string.IsNullOrWhiteSpace(apiUri))
                 Mobile.Constants.ApiUri = apiUri.TrimEnd('/');
+            Mobile.Constants.BrandUtilityId = int.TryParse(Environment.GetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID"), out var brand) ? brand : (int?)null;
         }
     }
 }
