@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using ELLEDEX.Shared.DataModel.Contracts.Utility;
 using ELLEDEX.Shared.DataModel.Helpers;
 using Mobile.Helpers;
@@ -23,6 +24,12 @@ namespace Mobile
 
 
         public static event EventHandler CodePush;
+
+        /// <summary>
+        /// The main screen's side menu and tabs (MasterTitlePage), the main page itself or the
+        /// newest one on its navigation stack; null before sign-in.
+        /// </summary>
+        public static FlyoutPage MasterDetailPage => Current?.MainPage as FlyoutPage ?? Current?.MainPage?.Navigation.NavigationStack.OfType<FlyoutPage>().LastOrDefault();
 
         public App()
         {

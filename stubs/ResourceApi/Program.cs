@@ -34,9 +34,10 @@ foreach (var path in new[] { "/Application/ClientUpgradeCheck", "/Application/Ve
 
 // Utilities: the list, then one utility with its settings and colours.
 root.Map("GET", "/Utility", r => Store.Arr(Store.Rows("Utilities").Select(x => x["UtilityInfo"])), open: true);
-root.Map("GET", "/Utility/{id:int}", r =>
+// Seeded links to this server's own files ("~/...") go out as full addresses.
+root.Map("GET", "/Utility/{id:int}", r => JsonNode.Parse((
     Store.Rows("Utilities").FirstOrDefault(x => x.O("UtilityInfo").I("Id") == r.RouteInt("id"))
-    ?? throw new ApiError(404, "Utility not found."), open: true);
+    ?? throw new ApiError(404, "Utility not found.")).ToJsonString().Replace("\"~/", $"\"{r.Http.Request.Scheme}://{r.Http.Request.Host}/resourceapi/"), Store.CI), open: true);
 
 // Sign-in server: password grant (and refresh) issue a random token to a seeded user whose
 // password matches; anything else is refused as an invalid grant.

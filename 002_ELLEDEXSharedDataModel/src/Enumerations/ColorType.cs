@@ -7,8 +7,8 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
 {
     /// <summary>
     /// Values start at 1 and follow declaration order, so each role's number depends on every
-    /// member above it. Add new roles at the end only; the last one, MobileNavigationBarTextDark,
-    /// is 23.
+    /// member above it. Add new roles at the end only; the last one, ChartSeriesLowContrastColorBlind,
+    /// is 24.
     /// </summary>
     [Serializable]
     public enum ColorType
@@ -84,6 +84,8 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
         MobileNavigationBarText,
 
         [Name("Enum_ColorType_MobileNavigationBarTextDark", typeof(Resource))]
-        MobileNavigationBarTextDark
+        MobileNavigationBarTextDark,
+
+        ChartSeriesLowContrastColorBlind
     }
 }

@@ -87,5 +87,13 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
         [Name("Enum_UsageType_Temperature", typeof(Resource), false)]
         [Abbreviation("Global_Text_Fahrenheit", typeof(Resource), false)]
         Temperature = 13,
+
+        // The names the mobile app's usage page uses for the same values (the web service takes
+        // them as aliases). Declared in this order, ToString still gives the names above.
+        Usage = Consumption,
+        ReadValue = Demand,
+        Cost = Dollar,
+        _Money = Dollar,
+        None = MeterRead,
     }
 }

@@ -37,9 +37,11 @@ namespace ELLEDEX.Shared.DataModel.Helpers
             if (
                 resourceManField != null)
             {
+                // The base name is the one the generated class's own ResourceManager uses (the
+                // embedded .resources name), which need not be the type's full name.
                 resourceManField.SetValue(null, new ResourceManagerOverride(
                     overrideDictionary,
-                    resourceType.FullName,
+                    ((ResourceManager)resourceType.GetProperty("ResourceManager", BindingFlags.Public | BindingFlags.Static).GetValue(null)).BaseName,
                     resourceType.Assembly,
                     overrideSuffix));
             }

@@ -79,9 +79,9 @@ namespace Mobile.Helpers
             if (utilitySettings?.UtilityColors != null)
             {
                 if (Application.Current.RequestedTheme == OSAppTheme.Dark &&
-                    utilitySettings.UtilityColors.Any(x => x.Type == ColorType.ChartSeriesDarkTheme))
+                    utilitySettings.UtilityColors.Any(x => x.Type == ColorType.MobileChartSeriesDark))
                 {
-                    useColorType = ColorType.ChartSeriesDarkTheme;
+                    useColorType = ColorType.MobileChartSeriesDark;
                 }
 
                 if (useColorType == null &&

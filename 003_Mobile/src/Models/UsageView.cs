@@ -19,12 +19,16 @@ namespace Mobile.Models
 	{
 		public string Label { get; set; }
 		public DateTime? ChartViewStartDate { get; set; }
-		public List<Weather> Weather { get; set; }
+		public List<ELLEDEX.Shared.DataModel.Models.Weather> Weather { get; set; }
 		public string Interval { get; set; }
 		public string SelectedInterval { get; set; }
 		public UsageInterval SelectedUsageInterval { get; set; }
 		public UsageType UsageType { get; set; }
 		public ServiceType ServiceType { get; set; }
+		/// <summary>
+		/// The period's reads of each meter, by meter key, in date order.
+		/// </summary>
+		public Dictionary<string, List<ELLEDEX.Shared.DataModel.Models.Usage.Usage>> UsageDictionary { get; set; }
 		public double Spacing
 		{
 			get

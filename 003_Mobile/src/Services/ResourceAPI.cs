@@ -811,17 +811,17 @@ namespace Mobile.Services
             // Concatenating a null string adds nothing, so a null request or account number calls
             // ".../Program/EligiblePrograms/" with an empty last segment. The same holds for the
             // two program lookups below.
-            return (await _provider.GetAsync<IEligibleProgramsResponse>(BaseUrl + "/Program/EligiblePrograms/" + request?.AccountNumber)).HandleValue(nameof(GetEligiblePrograms))!;
+            return (await _provider.GetAsync<EligibleProgramsResponse>(BaseUrl + "/Program/EligiblePrograms/" + request?.AccountNumber)).HandleValue(nameof(GetEligiblePrograms))!;
         }
 
         public async Task<IEnrolledProgramsResponse> GetEnrolledPrograms(EnrolledProgramsRequest request)
         {
-            return (await _provider.GetAsync<IEnrolledProgramsResponse>(BaseUrl + "/Program/EnrolledPrograms/" + request?.AccountNumber)).HandleValue(nameof(GetEnrolledPrograms))!;
+            return (await _provider.GetAsync<EnrolledProgramsResponse>(BaseUrl + "/Program/EnrolledPrograms/" + request?.AccountNumber)).HandleValue(nameof(GetEnrolledPrograms))!;
         }
 
         public async Task<IEnrolledProgramEventsResponse> GetEnrolledProgramEvents(EnrolledProgramEventsRequest request)
         {
-            return (await _provider.GetAsync<IEnrolledProgramEventsResponse>(BaseUrl + "/Program/EnrolledProgramEvents/" + request?.AccountProgramId)).HandleValue(nameof(GetEnrolledProgramEvents))!;
+            return (await _provider.GetAsync<EnrolledProgramEventsResponse>(BaseUrl + "/Program/EnrolledProgramEvents/" + request?.AccountProgramId)).HandleValue(nameof(GetEnrolledProgramEvents))!;
         }
 
         public async Task<ProgramEnrollResponse> ProgramEnroll(ProgramEnrollRequest request)

@@ -1,4 +1,3 @@
-using Mobile.Models.Bills;
 using Mobile.Models.User;
 using Mobile.Services;
 using Mobile.ViewModels.Base;
@@ -146,7 +145,7 @@ namespace Mobile.ViewModels
                 var response = await _resourceApi.GetUserActivityLog(0, 100);
                 // On any status other than Valid, UserActivities keeps its current list and no
                 // property change is raised.
-                if (response.Status == UserResponseStatus.Valid)
+                if (response.Status == UserResponseStatus.Success)
                     UserActivities = response.UserActivityLogItems;
             }
         }

@@ -181,7 +181,7 @@ namespace Mobile.ViewModels
 
             SelectedPropertyViewModel = new PropertyViewModel(PropertyTappedAsync);
 
-            WizardBarVm = new WizardBarViewModel(this, BackButtonAsync, NextButtonAsync, steps: BuildWizardStepItems());
+            WizardBarVm = new WizardBarViewModel(this, BackButtonAsync, NextButtonAsync, onSubmit: null, wizardStepItems: BuildWizardStepItems());
 
             // The localized header is shown followed by a colon.
             CauseSelectHeader = string.Format("{0}:", Mobile_ActionChallenge_CauseSelectHeader);
@@ -232,7 +232,7 @@ namespace Mobile.ViewModels
             {
                 IsBusy = true;
 
-                await Navigation.PushModalAsync(new PropertySelectPage(new PropertySelectPageViewModel(singleSelectionOnly: false, selectIndividualMeterGroups: true, PropertyTappedAsync_ItemSelected, PropertyTappedAsync_BackTapped)));
+                await Navigation.PushModalAsync(new PropertySelectPage(new PropertySelectPageViewModel(false, true, PropertyTappedAsync_ItemSelected, PropertyTappedAsync_BackTapped)));
             }
             catch (Exception ex) { await DisplayAlert(ex); }
             finally { IsBusy = false; }

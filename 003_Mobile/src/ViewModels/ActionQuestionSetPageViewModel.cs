@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Mobile.Models.PropertyInfo;
-using Mobile.Resx.LocationNames;
 using Mobile.Services;
 using Mobile.ViewModels.Base;
 using Mobile.ViewModels.Items;

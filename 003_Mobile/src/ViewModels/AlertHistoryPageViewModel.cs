@@ -342,8 +342,9 @@ namespace Mobile.ViewModels
                 NotificationCenterMessageIsVisible = !string.IsNullOrWhiteSpace(alertHistoryResponse.NotificationCenterMessage);
                 NotificationCenterMessage = alertHistoryResponse.NotificationCenterMessage;
 
-                // The list is materialised first, so Count matches exactly the rows shown.
-                SearchResultDisplay = string.Format(Resource.Mobile_AlertHistoryPageViewModel_SearchResultDisplayFormat, alertHistoryItemsSource.Count);
+                // The list is materialised first, so Count matches exactly the rows shown. The
+                // format names what was searched (the group) before the count.
+                SearchResultDisplay = string.Format(Resource.Mobile_AlertHistoryPageViewModel_SearchResultDisplayFormat, (string)_groupItem?.Key, alertHistoryItemsSource.Count);
                 AlertHistoryItemsSource = new ObservableCollection<AlertHistoryItemViewModel>(alertHistoryItemsSource);
             }
             else

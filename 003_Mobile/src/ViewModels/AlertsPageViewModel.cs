@@ -139,13 +139,14 @@ namespace Mobile.ViewModels
         }
 
         /// <summary>
-        /// Each text number of the given status once, with the first alert that has it.
+        /// Each text number of the given status that an alert sends to, once, with the first such
+        /// alert.
         /// </summary>
         private static IEnumerable<PendingSmsRecipientItemViewModel> SmsRecipients(IEnumerable<CommunicationSetting> settings, SmsStatus status, string groupName)
         {
             return settings
                 .SelectMany(s => (s.Recipients ?? new CommunicationSettingRecipient[0])
-                    .Where(r => r.NotificationMethod == NotificationMethod.SMS && r.SmsStatus == status)
+                    .Where(r => r.Enabled && r.NotificationMethod == NotificationMethod.SMS && r.SmsStatus == status)
                     .Select(r => new PendingSmsRecipientItemViewModel
                     {
                         CommunicationSetting = s,

@@ -1,3 +1,4 @@
+using System;
 using Mobile.Views;
 using Xamarin.Forms;
 
@@ -9,9 +10,21 @@ namespace Mobile.ViewModels
     /// </summary>
     public partial class LoadingPageViewModel
     {
-        partial void OpenLoginPage(bool validateBioMetrics)
+        async partial void OpenLoginPage(bool validateBioMetrics)
         {
-            Application.Current.MainPage = new CustomNavigationPage(new LoginPage(new LoginViewModel(), validateBioMetrics));
+            try
+            {
+                // The fingerprint sign-in starts as the page opens, before the page loads the kept
+                // utility itself, and it needs the utility: load it first.
+                if (validateBioMetrics)
+                    await GlobalSettings.Instance.RefreshUtilityInfoAndSettings();
+
+                Application.Current.MainPage = new CustomNavigationPage(new LoginPage(new LoginViewModel(), validateBioMetrics));
+            }
+            catch (Exception ex)
+            {
+                await DisplayAlert(ex);
+            }
         }
     }
 }

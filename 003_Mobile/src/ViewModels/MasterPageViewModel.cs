@@ -671,7 +671,7 @@ namespace Mobile.ViewModels
 
                 // While impersonating, the profile shows the impersonated user, not the signed-in
                 // identity.
-                var userInfo = ImpersonationHelper.IsImpersonatingUser() ? identityUser.ImpersonatedUser : identityUser;
+                var userInfo = ImpersonationHelper.IsImpersonatingUser() ? (Models.UserInfo)identityUser.ImpersonatedUser : identityUser;
 
                 await Application.Current.MainPage.Navigation.PushAsync(new UserProfilePage(new UserProfilePageViewModel(userInfo)));
             }

@@ -238,7 +238,7 @@ namespace Mobile.ViewModels
                     
                     await DisplayAlert(
                         Resource.Mobile_ProgramsPageViewModel_EnrollSuccessPromptTitle,
-                        itemVm.Program.NotificationStatus == NotificationStatus.CustomDisabled
+                        itemVm.Program.NotificationStatus == NotificationStatus.Required
                             ? Resource.Mobile_ProgramsPageViewModel_EnrollSuccessNotificationsRequiredPromptMessage
                             : itemVm.Program.NotificationStatus == NotificationStatus.Enabled
                                 ? Resource.Mobile_ProgramsPageViewModel_EnrollSuccessNotificationsEnabledPromptMessage
@@ -271,7 +271,7 @@ namespace Mobile.ViewModels
                     var alerttype = firstFoundProgramCommunicationSetting ??
                                     new CommunicationSetting(null, null)
                                     {
-                                        NotificationType = NotificationType.Programs,
+                                        NotificationType = NotificationType.ProgramEventNotification,
                                         Details = JsonConvert.SerializeObject(details),
                                         DisplayName = itemVm.Title
                                     };
@@ -383,7 +383,7 @@ namespace Mobile.ViewModels
                     : null;
                 var alerttype = firstFoundProgramCommunicationSetting ?? new CommunicationSetting(null, null)
                 {
-                    NotificationType = NotificationType.Programs,
+                    NotificationType = NotificationType.ProgramEventNotification,
                     Details = JsonConvert.SerializeObject(details),
                 };
 

@@ -105,7 +105,7 @@ namespace Mobile.ViewModels
                 // Cost is shown as currency with no unit suffix; other usage types use whole
                 // numbers followed by the service's unit abbreviation.
                 var format = "C";
-                if (this.SelectedUsageTypeComparisonOption.UsageType != UsageType.Dollar)
+                if (this.SelectedUsageTypeComparisonOption.UsageType != UsageType.Cost)
                 {
                     displayUnits = string.Concat(" ", ServiceTypeExtensions.GetAbbreviation(this.SelectedServiceTypeComparisonOption.ServiceType, this.SelectedUsageTypeComparisonOption.UsageType));
                     format = "N0";
@@ -407,14 +407,14 @@ namespace Mobile.ViewModels
                 new UsageTypeComparisonOption
                 {
                     UsageType = o,
-                    UsageTypeComparisonDisplay = (o != UsageType.Dollar) ? ServiceTypeExtensions.GetAbbreviation(SelectedServiceType, o) : UsageType.Dollar.ToString() + "s"
+                    UsageTypeComparisonDisplay = (o != UsageType.Cost) ? ServiceTypeExtensions.GetAbbreviation(SelectedServiceType, o) : UsageType.Cost.ToString() + "s"
                 }).ToList();
 
                 // Cost is moved to the front only when it sits among other choices; a
                 // single-option list is left as it is.
-                if(usageTypeComparisonOptions?.Count > 1 && usageTypeComparisonOptions?.Any(x => x.UsageType == UsageType.Dollar) == true)
+                if(usageTypeComparisonOptions?.Count > 1 && usageTypeComparisonOptions?.Any(x => x.UsageType == UsageType.Cost) == true)
                 {
-                    var cost = usageTypeComparisonOptions.FirstOrDefault(x => x.UsageType == UsageType.Dollar);
+                    var cost = usageTypeComparisonOptions.FirstOrDefault(x => x.UsageType == UsageType.Cost);
                     usageTypeComparisonOptions.Remove(cost);
                     usageTypeComparisonOptions.Insert(0, cost);
                 }

@@ -14,7 +14,6 @@ using Mobile.ViewModels.Items;
 using Mobile.ViewModels.Controls;
 using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel.Contracts;
-using ELLEDEX.Shared.DataModel.Models.User;
 using ELLEDEX.Shared.DataModel.Contracts.User;
 using ELLEDEX.Shared.DataModel.Enumerations;
 using ELLEDEX.Shared.DataModel.Enumerations.User;
@@ -225,13 +224,13 @@ namespace Mobile.ViewModels
                 // Grab choices from resource API
                 var getUserPreferencesResponse = await _resourceApi.GetUserPreferences(new GetUserPreferencesRequest());
 
-                // Only choices whose method is Notification are shown, and so only those can be
+                // Only choices whose method is Push are shown, and so only those can be
                 // submitted. Each choice must be a UserPreferenceItem, or the cast throws.
                 if (getUserPreferencesResponse?.Status == GetUserPreferencesResponseStatus.Success)
                 {
                     // Check for Notification Type choices
                     var notificationTypeChoices = (getUserPreferencesResponse.NotificationTypeChoices ?? Array.Empty<IUserPreferenceItem>())
-                        .Where(x => GetNotificationMethod(x.Value) == NotificationMethod.Notification)
+                        .Where(x => GetNotificationMethod(x.Value) == NotificationMethod.Push)
                         .Select(x => new UserPreferenceItemViewModel(OnToggledAsync, OnManualToggleAsync)
                         {
                             UserPreferenceItem = (UserPreferenceItem)x,
@@ -243,7 +242,7 @@ namespace Mobile.ViewModels
 
                     // Check for Notification Custom Type choices
                     var notificationCustomTypeChoices = (getUserPreferencesResponse.NotificationCustomTypeChoices ?? Array.Empty<IUserPreferenceItem>())
-                        .Where(x => GetNotificationMethod(x.Value) == NotificationMethod.Notification)
+                        .Where(x => GetNotificationMethod(x.Value) == NotificationMethod.Push)
                         .Select(x => new UserPreferenceItemViewModel(OnToggledAsync, OnManualToggleAsync)
                         {
                             UserPreferenceItem = (UserPreferenceItem)x,
@@ -309,8 +308,8 @@ namespace Mobile.ViewModels
             // Will allow us to craft general UI while providing scale for toggles
             var valueComponents = value.Split(new[] { "_" }, StringSplitOptions.RemoveEmptyEntries);
             // Value is split on underscores with empty parts removed, and the second part is
-            // parsed as the method. For example, "A_Notification_B" gives Notification, and
-            // "A__Notification" does too. A value with fewer than two parts gives null. This
+            // parsed as the method. For example, "A_Push_B" gives Push, and
+            // "A__Push" does too. A value with fewer than two parts gives null. This
             // TryParse overload is case-sensitive and also accepts numeric text.
             if (valueComponents.Length > 1 && Enum.TryParse(valueComponents[1], out NotificationMethod notificationMethod))
             {

@@ -13,15 +13,14 @@ using Mobile.Views;
 using Xamarin.Forms;
 using Mobile.Validations;
 using Mobile.Models.User;
-using MM.Animate.Helpers;
 using Mobile.Helpers;
 using Microsoft.AppCenter.Analytics;
 using ELLEDEX.Shared.DataModel.Enumerations;
 using ELLEDEX.Shared.DataModel.Enumerations.User;
-using ELLEDEX.Shared.DataModel.Constants;
 using P42.Utils;
 using ELLEDEX.Shared.DataModel.Contracts.Utility;
 using System.Windows.Input;
+using Application = Xamarin.Forms.Application;
 
 namespace Mobile.ViewModels
 {

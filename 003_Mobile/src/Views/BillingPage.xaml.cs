@@ -2,7 +2,6 @@ using ELLEDEX.Shared.Constants;
 using Mobile.Services;
 using Mobile.Services.Interfaces;
 using Mobile.UITest.Lib.Models;
-using Mobile.Utilities;
 using Mobile.ViewModels;
 using System;
 using Xamarin.Forms;
@@ -16,6 +15,7 @@ namespace Mobile.Views
         public BillingPage()
         {
             InitializeComponent();
+            ((BillingPageViewModel)BindingContext).BindToPage(this);
 
             SetAppThemePageStyling();
 

@@ -6,7 +6,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace Mobile.Views {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class BillingPaymentPage : ContentPage {
 		/// <summary>
 		/// Every binding path here resolves against the page's BindingContext, which is expected to

@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using Mobile.ViewModels;
-using Mobile.MobileServices;
 using ELLEDEX.Shared;
 using Mobile.Models;
 using P42.Utils;

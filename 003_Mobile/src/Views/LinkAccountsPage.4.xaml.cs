@@ -8,8 +8,6 @@ using ELLEDEX.Globalization.Resources;
 
 namespace Mobile.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views/LinkAccountsPage.xaml")]
     public partial class LinkAccountsPage : ContentPage
     {
         public LinkAccountsPage()

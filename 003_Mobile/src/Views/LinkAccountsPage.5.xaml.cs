@@ -7,14 +7,8 @@ using Xamarin.Forms.Xaml;
 
 namespace Mobile.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class LinkAccountsPage : ContentPage
 	{
-		public LinkAccountsPage()
-		{
-			InitializeComponent();
-		}
-
 		private object FindStaticResource(string key)
 		{
 			// Page-level resources shadow application-wide ones; the application lookup throws if

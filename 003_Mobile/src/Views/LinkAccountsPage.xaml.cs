@@ -13,6 +13,7 @@ namespace Mobile.Views
 		public LinkAccountsPage (LinkAccountsPageViewModel vm)
 		{
 			InitializeComponent ();
+			BindableLayout.SetItemTemplate(LinkedAccountsList, CreateLinkedAccountTemplate());
             // Runs after InitializeComponent so the view model binds to an already built layout.
             vm.BindToPage(this);
 		}

@@ -6,14 +6,8 @@ using Xamarin.Forms.Internals;
 
 namespace Mobile.Views
 {
-    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class TransactionsPage : ContentPage
     {
-        public TransactionsPage()
-        {
-            InitializeComponent();
-        }
-
         private sealed partial class TransactionAmountTemplate
         {
             internal object LoadDataTemplate()

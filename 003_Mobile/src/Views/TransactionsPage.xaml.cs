@@ -19,6 +19,7 @@ namespace Mobile.Views
         private IUXPrivilegeService _uxPrivilegeService;
         private TransactionsPage TransactionsPageData;
         private ActivityIndicator _activityIndicator;
+        private Mobile.Views.Controls.AccountHeader AccountHeader;
 
         public TransactionsPage()
         {
@@ -31,6 +32,7 @@ namespace Mobile.Views
         private void InitializeComponent()
         {
             TransactionsPageData = this;
+            ClassId = nameof(TransactionsPageData);
 
             Resources = new ResourceDictionary
             {
@@ -51,7 +53,7 @@ namespace Mobile.Views
             grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
             grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
 
-            var accountHeader = new Mobile.Views.Controls.AccountHeader();
+            var accountHeader = AccountHeader = new Mobile.Views.Controls.AccountHeader();
             Grid.SetRow(accountHeader, 0);
             accountHeader.SetBinding(Mobile.Views.Controls.AccountHeader.ShowPayOptionsProperty, "ShowPayOptions");
             grid.Children.Add(accountHeader);
@@ -125,6 +127,57 @@ namespace Mobile.Views
             grid.Children.Add(_activityIndicator);
 
             Content = grid;
+        }
+
+        /// <summary>
+        /// A payment's amount cell: the amount and a link to its details.
+        /// </summary>
+        private object CreatePaymentCell() => CreateTransactionTemplate().CreateContent();
+
+        /// <summary>
+        /// A bill's amount cell: the amount and a link that opens the bill. Its template finds this
+        /// page by the name TransactionsPageData.
+        /// </summary>
+        private object CreateBillCell()
+        {
+            if (Xamarin.Forms.Internals.NameScope.GetNameScope(this) == null)
+            {
+                var scope = new Xamarin.Forms.Internals.NameScope();
+                ((Xamarin.Forms.Internals.INameScope)scope).RegisterName(nameof(TransactionsPageData), this);
+                Xamarin.Forms.Internals.NameScope.SetNameScope(this, scope);
+            }
+            return new TransactionAmountTemplate { parentValues = new object[] { this } }.LoadDataTemplate();
+        }
+
+        /// <summary>
+        /// A scheduled payment's amount cell: the amount and a link that cancels the payment.
+        /// </summary>
+        private object CreateScheduledPaymentCell()
+        {
+            var cell = new StackLayout { HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.Center, Spacing = 0 };
+            var tap = new TapGestureRecognizer();
+            tap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.CancelScheduledPaymentCommand", source: TransactionsPageData));
+            tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+            cell.GestureRecognizers.Add(tap);
+
+            var amount = new Label { FontSize = FindAppResource<double>("ExtraSmallSize"), HorizontalTextAlignment = TextAlignment.Center };
+            amount.SetAppThemeColor(Label.TextColorProperty, FindAppResource<Color>("LightPrimaryTextColor"), FindAppResource<Color>("DarkPrimaryTextColor"));
+            amount.SetBinding(Label.TextProperty, "Amount");
+            cell.Children.Add(amount);
+
+            var cancel = new Label { FontSize = FindAppResource<double>("ExtraSmallSize"), HorizontalTextAlignment = TextAlignment.Center, TextDecorations = TextDecorations.Underline, Text = Resource.Global_Button_Cancel };
+            cancel.SetAppThemeColor(Label.TextColorProperty, FindAppResource<Color>("LightPrimaryTextColor"), FindAppResource<Color>("DarkPrimaryTextColor"));
+            cancel.SetBinding(IsVisibleProperty, "ShowCancelScheduledPaymentButton");
+            cell.Children.Add(cancel);
+            return cell;
+        }
+
+        private sealed partial class TransactionAmountTemplate
+        {
+            /// <summary>
+            /// The elements the template's names and resources are looked up in, nearest first.
+            /// </summary>
+            internal object[] parentValues;
         }
 
         private static T FindAppResource<T>(string key)

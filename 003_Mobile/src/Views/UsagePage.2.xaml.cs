@@ -6,14 +6,8 @@ using Xamarin.Forms.Xaml;
 
 namespace Mobile.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class UsagePage : ContentPage
 	{
-		public UsagePage()
-		{
-			InitializeComponent();
-		}
-
 		private DataTemplate CreateWeatherMeasureItemTemplate()
 		{
 			return new DataTemplate(() =>

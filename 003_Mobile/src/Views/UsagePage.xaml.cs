@@ -8,7 +8,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
-using UsageBoolDisplay = ELLEDEX.Shared.DataModel.UsageTypeDisplay;
 
 namespace Mobile.Views
 {
@@ -26,6 +25,17 @@ namespace Mobile.Views
 		{
 			Title = Resource.Mobile_UsagePage_TitleText;
 			InitializeComponent();
+		}
+
+		/// <summary>
+		/// The usage tab's page; navigationData (a widget's UsageNavigationProperties, or null) says
+		/// which chart to open at.
+		/// </summary>
+		public UsagePage(object navigationData) : this()
+		{
+			var vm = (UsagePageViewModel)BindingContext;
+			vm.NavigationData = navigationData;
+			vm.BindToPage(this);
 		}
 
 		private void InitializeComponent()
@@ -158,6 +168,7 @@ namespace Mobile.Views
 				Loop = false
 			};
 			Grid.SetRow(Carousel, 2);
+			Carousel.SetBinding(ItemsView.ItemsSourceProperty, "UsageViews");
 			var chartItemLoader = new ChartItemTemplateLoader { root = this };
 			var chartItemTemplate = new DataTemplate(chartItemLoader.LoadDataTemplate);
 			chartItemLoader.parentValues = new object[] { chartItemTemplate, Carousel, contentGrid, rootGrid, this };
@@ -257,7 +268,7 @@ namespace Mobile.Views
 			Carousel.StyleId = "Carousel";
 			_activityIndicator.StyleId = "_activityIndicator";
 
-			var nameScope = new NameScope();
+			INameScope nameScope = new NameScope();
 			NameScope.SetNameScope(this, nameScope);
 			nameScope.RegisterName("WeatherSwitch", WeatherSwitch);
 			nameScope.RegisterName("UsageTypePicker", UsageTypePicker);

@@ -53,20 +53,27 @@ public static class Alerts
         var recipients = setting.A("Recipients")?.OfType<JsonObject>().ToList() ?? [];
         if (recipients.Count == 0) return "Add at least one recipient.";
         if (recipients.Select(Problem).FirstOrDefault(p => p != null) is string problem) return problem;
-        var property = setting.I("MeterGroupId") is int g ? Users.Property(r, g) : null;
+        // An account's alert comes with MeterGroupId 0 (no property).
+        var property = setting.I("MeterGroupId") is int g and > 0 ? Users.Property(r, g) : null;
         var account = setting.S("AccountNumber") is { Length: > 0 } n ? Users.Account(r, n) : property != null ? Users.Account(r, property.S("AccountNumber")) : null;
         var existing = setting.I("Id") is int id and > 0 ? Settings(r).FirstOrDefault(s => s.I("Id") == id) ?? throw new ApiError(404, "Alert not found.") : null;
-        var before = existing?.A("Recipients")?.OfType<JsonObject>().ToList() ?? [];
+        // A recipient is the user's, whichever alerts send to it: the same address keeps its id
+        // (and a text number its confirmation) in every alert.
+        var before = Settings(r).SelectMany(s => s.A("Recipients")?.OfType<JsonObject>() ?? []).ToList();
         var nextId = Store.Rows("CommunicationSettings").SelectMany(s => s.A("Recipients")?.OfType<JsonObject>() ?? []).Select(x => x.I("Id") ?? 0).DefaultIfEmpty(9500).Max();
         var kept = new JsonArray();
         foreach (var x in recipients)
         {
             var copy = (JsonObject)x.DeepClone();
-            var old = before.FirstOrDefault(b => b.I("NotificationMethod") == x.I("NotificationMethod") && Store.Eq(b.S("NotificationMethodValue"), x.S("NotificationMethodValue")));
+            var old = before.Concat(kept.OfType<JsonObject>()).FirstOrDefault(b => b.I("NotificationMethod") == x.I("NotificationMethod") && Store.Eq(b.S("NotificationMethodValue"), x.S("NotificationMethodValue")));
             copy["Id"] = old?.I("Id") ?? ++nextId;
             copy["SmsStatus"] = old?.I("SmsStatus") ?? (x.I("NotificationMethod") == 2 ? 3 : 0);
             copy["Enabled"] = x["Enabled"] == null || x.B("Enabled");
-            kept.Add(copy);
+            // An address given twice is kept once, enabled if either asks for it.
+            if (kept.OfType<JsonObject>().FirstOrDefault(k => k.I("Id") == copy.I("Id")) is JsonObject twin)
+                twin["Enabled"] = twin.B("Enabled") || copy.B("Enabled");
+            else
+                kept.Add(copy);
         }
         var saved = existing ?? new JsonObject { ["Id"] = Store.NextId("CommunicationSettings", "Id"), ["_UtilityId"] = r.UtilityId, ["UserId"] = r.User.I("UserId") };
         foreach (var (k, v) in setting) if (k is not ("Id" or "UserId" or "Recipients") && !k.StartsWith('_')) saved[k] = v?.DeepClone();

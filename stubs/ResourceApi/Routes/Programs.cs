@@ -107,7 +107,12 @@ public static class Programs
         item["HighestMeterGroupPointValue"] = byGroup.Count == 0 ? 0 : byGroup.Values.Max();
         var causes = Store.Rows("MeterGroupCauses").Where(x => x.I("MeterGroupId") == meterGroup).Select(x => x.I("ActionChallengeCauseId")).ToList();
         item["SelectedActionChallengeCauseId"] = causes.LastOrDefault() ?? 0;
-        item["CauseDictionary"] = new JsonObject();
+        // Each cause's completes: those of the properties whose latest chosen cause it is.
+        var causeOf = Store.Rows("MeterGroupCauses").GroupBy(x => x.I("MeterGroupId")).ToDictionary(g => g.Key, g => g.OrderBy(x => x.Dt("CreatedDate")).Last().I("ActionChallengeCauseId"));
+        var dictionary = new JsonObject();
+        foreach (var cause in Store.Rows("ActionChallengeCauses").Where(x => x.I("ActionChallengeId") == c.I("Id")))
+            dictionary[cause.I("Id").ToString()] = Store.Arr(Store.Rows("ActionCompletes").Where(x => ids.Contains(x.L("ActionId")) && causeOf.GetValueOrDefault(x.I("MeterGroupId")) == cause.I("Id")));
+        item["CauseDictionary"] = dictionary;
         return item;
     }
 
@@ -186,6 +191,8 @@ public static class Programs
             return Users.Ok();
         });
 
+        // The challenge's banner image (the utility's ActionChallengeSettings.ImageUrl): a blank placeholder.
+        u.Map("GET", "/ActionChallenge/Image", r => Results.Bytes(Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAQAAAC1HAwCAAAAC0lEQVR42mNkYAAAAAYAAjCB0C8AAAAASUVORK5CYII="), "image/png"), open: true);
         u.Map("GET", "/ActionChallenge", r => Challenges(r, null, null));
         u.Map("GET", "/ActionChallenge/{id:int}", r => Challenges(r, r.RouteInt("id"), null));
         u.Map("GET", "/ActionChallenge/{id:int}/Actions", r =>

@@ -382,14 +382,17 @@ public static class Users
             ((JsonArray)(user["_AccountNumbers"] ??= new JsonArray())).Add(number);
             return Links(r, Ok());
         });
+        // By account number, or (as the app sends it) every account of one customer (ConsumerId).
         u.Map("POST", "/Account/Unlink", r =>
         {
             var user = Person(r);
             var list = user.A("_AccountNumbers");
-            var item = list?.FirstOrDefault(x => x?.GetValue<string>() == r.S("AccountNumber")?.Trim());
-            if (item == null) return Links(r, Fail("That account is not linked."));
-            if (list.Count == 1) return Links(r, Fail("The last account can't be unlinked."));
-            list.Remove(item);
+            var consumer = r.L("ConsumerId");
+            var items = list?.Where(x => x?.GetValue<string>() is string n && (consumer == null ? n == r.S("AccountNumber")?.Trim()
+                : Store.Rows("Accounts").Any(a => a.I("_UtilityId") == r.UtilityId && a.S("AccountNumber") == n && a.L("ConsumerId") == consumer))).ToList() ?? [];
+            if (items.Count == 0) return Links(r, Fail("That account is not linked."));
+            if (items.Count == list.Count) return Links(r, Fail("The last account can't be unlinked."));
+            foreach (var item in items) list.Remove(item);
             return Links(r, Ok());
         });
 

@@ -25,7 +25,15 @@ namespace ELLEDEX.Shared.DataModel.Enumerations.Payment
         None = 0,
         Embedded = 1,
         Integrated = 2,
-        ExternalBrowser = 3
+        ExternalBrowser = 3,
+        // The modes the mobile app switches on: Access and OneStep show the portal in the app,
+        // Launch offers it in the browser; Optional, Required and RequiredView send payments there.
+        Access = 4,
+        OneStep = 5,
+        Launch = 6,
+        Optional = 7,
+        Required = 8,
+        RequiredView = 9
     }
 
     public enum PaymentDetailsResponseStatus
@@ -39,7 +47,10 @@ namespace ELLEDEX.Shared.DataModel.Enumerations.Payment
     {
         Unspecified = 0,
         Success,
-        Failed
+        Failed,
+        // Every payment item went through (the same as Success), or only some of them did.
+        AllSucceeded = Success,
+        SomeSucceededSomeFailed = 3
     }
 
     public enum ServiceChargeResponseStatus

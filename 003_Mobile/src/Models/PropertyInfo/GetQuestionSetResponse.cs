@@ -11,9 +11,9 @@ namespace Mobile.Models.PropertyInfo
         /// interface-typed; null stays null.
         /// </summary>
         [JsonConstructor]
-        public GetQuestionSetResponse(QuestionSetItem questionSetResponseItem)
+        public GetQuestionSetResponse(QuestionSetItem questionSetItem)
         {
-            QuestionSetItem = questionSetResponseItem;
+            QuestionSetItem = questionSetItem;
         }
 
         public IQuestionSetItem QuestionSetItem { get;set; }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ELLEDEX.Shared.DataModel.Contracts.User;
 using ELLEDEX.Shared.DataModel.Enumerations.User;
 
@@ -10,6 +11,15 @@ namespace Mobile.Models.User
     /// </summary>
     public class RegisteredUserResponse : IRegisteredUserResponse
     {
+        /// <summary>
+        /// The concrete parameter type lets Newtonsoft.Json build the interface-typed list.
+        /// </summary>
+        [Newtonsoft.Json.JsonConstructor]
+        public RegisteredUserResponse(List<RegisteredUserInfo> registeredUsers)
+        {
+            RegisteredUsers = registeredUsers?.Cast<IRegisteredUserInfo>().ToList();
+        }
+
         public RegisteredUserResponseStatus Status { get; set; }
         public string ErrorMessage { get; set; }
         public List<IRegisteredUserInfo> RegisteredUsers { get; set; }

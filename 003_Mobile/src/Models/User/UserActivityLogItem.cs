@@ -6,6 +6,15 @@ namespace Mobile.Models.User
 {
     public class UserActivityLogItem : IUserActivityLogItem
     {
+        /// <summary>
+        /// The concrete parameter type lets Newtonsoft.Json build the interface-typed user.
+        /// </summary>
+        [Newtonsoft.Json.JsonConstructor]
+        public UserActivityLogItem(UserItem userItem)
+        {
+            UserItem = userItem;
+        }
+
         public int Id { get; set; }
         /// <summary>
         /// ConsumerId is nullable, so an entry may have none.

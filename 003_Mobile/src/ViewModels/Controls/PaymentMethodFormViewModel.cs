@@ -13,6 +13,8 @@ using Mobile.Models.Payment;
 using Mobile.ViewModels.Base;
 using Mobile.ViewModels.Items;
 using Xamarin.Forms;
+using AccountInfo = Mobile.Models.Billing.AccountInfo;
+using PaymentInfo = Mobile.Models.Payment.PaymentInfo;
 
 namespace Mobile.ViewModels.Controls
 {

@@ -211,7 +211,7 @@ namespace Mobile.ViewModels.Controls
             }
         }
 
-        public override async Task InitializeAsync(object navigationData)
+        public override async Task InitializeAsync(object navigationData = null)
         {
             var resourceAPI = new ResourceAPI(GlobalSettings.Instance.UserToken);
 

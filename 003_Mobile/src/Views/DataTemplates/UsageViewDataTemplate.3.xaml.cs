@@ -8,6 +8,7 @@ using Syncfusion.SfDataGrid.XForms;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Application = Xamarin.Forms.Application;
 
 using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel.Enumerations;
@@ -24,7 +25,6 @@ using Mobile.ViewModels.Items;
 
 namespace Mobile.Views.DataTemplates
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class UsageViewDataTemplate : ContentView
     {
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ELLEDEX.Globalization.Resources;
 using Mobile.ViewModels;
 using Mobile.Views.Controls;
@@ -12,6 +13,22 @@ namespace Mobile.Views.DataTemplates
     public partial class UsageViewDataTemplate : ContentView
     {
         #region UsageViewDataTemplate
+
+        private UsageViewDataTemplate UsageViewDataTemplateData;
+        private BottomSheet bottomsheet;
+        private SfChart usageChart;
+        private ChartTooltipBehavior usageChartTooltipBehavior;
+        private StackLayout highlightDrawer;
+        private Grid grdHighLights;
+        private SfTabView TabView;
+        private SfChart ProjectionChart;
+        private SfChart TrendChart;
+        private SfDataGrid dgUsageDetails;
+
+        /// <summary>
+        /// The shown period's reads of all meters, for the data tab.
+        /// </summary>
+        private readonly List<ELLEDEX.Shared.DataModel.Models.Usage.Usage> usageList;
 
         /// <summary>
         /// Builds the whole view in code. The refresh view's enabled state, refreshing flag and

@@ -186,15 +186,15 @@ namespace Mobile.Views.Alerts.Thresholds
 			var usageTypeComparison = usageTypeOptionVales?.Select(o => new UsageTypeComparisonOption
 			{
 				UsageType = o,
-				UsageTypeComparisonDisplay = (o == UsageType.Dollar) ?
-					UsageType.Dollar.ToString() + "s" : selectedServiceType.ServiceType.GetAbbreviation(o)
+				UsageTypeComparisonDisplay = (o == UsageType.Cost) ?
+					UsageType.Cost.ToString() + "s" : selectedServiceType.ServiceType.GetAbbreviation(o)
 			}).ToList();
 
 			// Flow is moved to the front so it becomes the default choice when the service offers
 			// several usage types.
-			if (usageTypeComparison?.Count > 1 && usageTypeComparison != null && usageTypeComparison.Any(x => x.UsageType == UsageType.Dollar))
+			if (usageTypeComparison?.Count > 1 && usageTypeComparison != null && usageTypeComparison.Any(x => x.UsageType == UsageType.Cost))
 			{
-				UsageTypeComparisonOption flowRate = usageTypeComparison.FirstOrDefault(x => x.UsageType == UsageType.Dollar);
+				UsageTypeComparisonOption flowRate = usageTypeComparison.FirstOrDefault(x => x.UsageType == UsageType.Cost);
 
 				usageTypeComparison.Remove(flowRate);
 
@@ -207,8 +207,8 @@ namespace Mobile.Views.Alerts.Thresholds
 			{
 				UsageTypeComparisonChips.SelectedItem = _bindingContext.UsageTypeComparisonOptions?.FirstOrDefault();
 
-				ThresholdValueInput.Placeholder = usageTypeComparison != null && usageTypeComparison.Any(x => x.UsageType == UsageType.Dollar)
-					? UsageType.Dollar.GetAbbreviation()
+				ThresholdValueInput.Placeholder = usageTypeComparison != null && usageTypeComparison.Any(x => x.UsageType == UsageType.Cost)
+					? UsageType.Cost.GetAbbreviation()
 					: usageTypeComparison?.FirstOrDefault()?.UsageTypeComparisonDisplay;
 			}
 			else
@@ -220,8 +220,8 @@ namespace Mobile.Views.Alerts.Thresholds
 				if (c != null)
 				{
 					UsageTypeComparisonChips.SelectedItem = c;
-					ThresholdValueInput.Placeholder = (c.UsageType == UsageType.Dollar)
-						? UsageType.Dollar.GetAbbreviation()
+					ThresholdValueInput.Placeholder = (c.UsageType == UsageType.Cost)
+						? UsageType.Cost.GetAbbreviation()
 						: c.UsageTypeComparisonDisplay;
 				}
 			}
@@ -250,8 +250,8 @@ namespace Mobile.Views.Alerts.Thresholds
 			{
 				_bindingContext.SelectedUsageTypeComparisonOption = selectedUsageType;
 
-				ThresholdValueInput.Placeholder = (selectedUsageType.UsageType == UsageType.Dollar) ?
-					UsageType.Dollar.GetAbbreviation() : selectedUsageType.UsageTypeComparisonDisplay;
+				ThresholdValueInput.Placeholder = (selectedUsageType.UsageType == UsageType.Cost) ?
+					UsageType.Cost.GetAbbreviation() : selectedUsageType.UsageTypeComparisonDisplay;
 
 				// Only the intervals offered for this usage type, for example hourly and daily,
 				// become interval chips.
