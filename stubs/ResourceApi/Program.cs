@@ -78,5 +78,6 @@ Billing.Map(u);
 Alerts.Map(u);
 Programs.Map(u);
 Service.Map(u);
+StartStopTransfer.Map(u);
 
 app.Run();

@@ -1,5 +1,5 @@
 // Stand-in for Syncfusion.ListView.XForms.SfListView, GridLayout, SelectionMode and AutoFitMode
-// (Syncfusion Xamarin ListView): a ContentView holding a StackLayout with one child view per item
+// (Syncfusion Xamarin ListView): a Grid (as the real control is) holding a StackLayout with one child view per item
 // of ItemsSource, made from ItemTemplate (a ViewCell's View is used) or a Label with the item's
 // text. Tapping an item selects it (SelectedItem) and runs TapCommand with the item; the item's
 // own tap gestures come first. With a group descriptor in DataSource the items show under one
@@ -34,7 +34,7 @@ namespace Syncfusion.ListView.XForms
         public int SpanCount { get; set; }
     }
 
-    public class SfListView : ContentView
+    public class SfListView : Grid
     {
         public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(
             nameof(ItemsSource), typeof(IEnumerable), typeof(SfListView), null, propertyChanged: OnItemsSourceChanged);
@@ -51,7 +51,7 @@ namespace Syncfusion.ListView.XForms
 
         public SfListView()
         {
-            Content = _items;
+            Children.Add(_items);
         }
 
         // The stand-in list is not swiped, so its swipe events keep no handlers.

@@ -29,14 +29,13 @@ namespace Mobile.Helpers
         }
 
         /// <summary>
-        /// The category comes from the NotificationCategoryType attribute on the notification type,
-        /// so "billing" means the MyAccount category.
+        /// The category comes from the NotificationCategoryType attribute on the notification type.
         /// </summary>
         public static bool IsBillingRelated()
         {
             NotificationCategoryType? notificationCategoryType = GetNotificationCategoryType();
 
-            bool retVal = notificationCategoryType == NotificationCategoryType.MyAccount;
+            bool retVal = notificationCategoryType == NotificationCategoryType.Billing;
 
             return retVal;
         }
@@ -49,8 +48,8 @@ namespace Mobile.Helpers
         {
             NotificationType? notificationType = GetNotificationType();
 
-            bool retVal = notificationType == NotificationType.BillPaymentReminder ||
-                          notificationType == NotificationType.BillPaymentOverdue;
+            bool retVal = notificationType == NotificationType.BillPaymentReminderNotification ||
+                          notificationType == NotificationType.BillPaymentOverdueNotification;
 
             return retVal;
         }

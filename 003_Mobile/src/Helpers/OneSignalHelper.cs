@@ -36,25 +36,27 @@ namespace Mobile.Helpers
             return Task.FromResult(OneSignal.Default.PushSubscriptionState.userId != null);
         }
 
-        public static async Task<DevicePushInfo> GetLocalDeviceInfo()
+        public static Task<DevicePushInfo> GetLocalDeviceInfo()
         {
-            await ServiceIsAvailable();
+            Initialize();
 
-            return new DevicePushInfo
+            return Task.FromResult(new DevicePushInfo
             {
                 DeviceIdentifier = OneSignal.Default.PushSubscriptionState.userId,
                 DeviceIntegrationType = IntegrationType.OneSignal,
                 Nickname = GlobalSettings.Instance.DeviceNickname,
                 Platform = DeviceInfo.Platform.ToString(),
-            };
+            });
         }
 
         /// <summary>
-        /// Registers this device for the signed-in user when the utility uses push. A failure is
-        /// shown and does not stop the sign-in.
+        /// Starts the push service, and registers this device for the signed-in user when the
+        /// utility uses push. A failure is shown and does not stop the sign-in.
         /// </summary>
         public static async Task RegisterDevice()
         {
+            Initialize();
+
             if (GlobalSettings.Instance.UtilitySettings?.PushSettings?.PushNotificationConfigurationEnabled != true)
                 return;
 

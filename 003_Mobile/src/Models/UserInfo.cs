@@ -13,10 +13,11 @@ namespace Mobile.Models
     public class UserInfo : IUserInfo
     {
         [JsonConstructor]
-        public UserInfo(UserInfo impersonatedUser = null, ConsumerInfo impersonatedConsumerWithoutUser = null)
+        public UserInfo(UserInfo impersonatedUser = null, ConsumerInfo impersonatedConsumerWithoutUser = null, User.UserMeterGroupItem[] userMeterGroups = null)
         {
             ImpersonatedUser = impersonatedUser;
             ImpersonatedConsumerWithoutUser = impersonatedConsumerWithoutUser;
+            UserMeterGroups = userMeterGroups;
         }
 
         public int? UserId { get; set; }

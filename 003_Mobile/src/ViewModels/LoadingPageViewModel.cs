@@ -27,7 +27,7 @@ namespace Mobile.ViewModels
     /// utility list on a first start, or the sign-in page when a utility is kept. A failure shows
     /// its message with a retry button.
     /// </summary>
-    public partial class LoadingPageViewModel : ViewModelBase
+    public class LoadingPageViewModel : ViewModelBase
     {
         private readonly UpdateType _updateType;
 
@@ -123,7 +123,22 @@ namespace Mobile.ViewModels
         /// <summary>
         /// Opens the sign-in page of the kept utility, checking the fingerprint first when asked.
         /// </summary>
-        partial void OpenLoginPage(bool validateBioMetrics);
+        private async void OpenLoginPage(bool validateBioMetrics)
+        {
+            try
+            {
+                // The fingerprint sign-in starts as the page opens, before the page loads the kept
+                // utility itself, and it needs the utility: load it first.
+                if (validateBioMetrics)
+                    await GlobalSettings.Instance.RefreshUtilityInfoAndSettings();
+
+                Application.Current.MainPage = new CustomNavigationPage(new LoginPage(new LoginViewModel(), validateBioMetrics));
+            }
+            catch (Exception ex)
+            {
+                await DisplayAlert(ex);
+            }
+        }
 
         /// <summary>
         /// Offers to open this app's page in the device's store.

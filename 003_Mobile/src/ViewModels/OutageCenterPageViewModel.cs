@@ -190,10 +190,10 @@ namespace Mobile.ViewModels
         await Navigation.PushModalAsync(
             new PropertySelectPage(
                 new PropertySelectPageViewModel(
-                    showBackButton: false,
-                    showPlusButton: true,
-                    itemSelectedAction: PropertyTappedAsync_ItemSelected,
-                    backTappedAction: PropertyTappedAsync_BackTapped)));
+                    false,
+                    true,
+                    PropertyTappedAsync_ItemSelected,
+                    PropertyTappedAsync_BackTapped)));
       }
       catch (Exception ex)
       {

@@ -219,7 +219,7 @@ namespace Mobile.ViewModels
                     return;
                 }
 
-                await DisplayAlert(Resource.Global_Text_Success, Resource.Mobile_RegistrationPage_CreateAccount, Resource.Global_Button_OK_Uppercase);
+                await DisplayAlert(Resource.Global_Text_Success, Resource.Enum_Activity_Registration_Success, Resource.Global_Button_OK_Uppercase);
 
                 var loginViewModel = new LoginViewModel { UseBioMetrics = UseBioMetrics };
                 loginViewModel.Username.Value = EmailAddress.Value;

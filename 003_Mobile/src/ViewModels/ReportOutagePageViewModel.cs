@@ -3,6 +3,7 @@ using ELLEDEX.Shared.DataModel.Contracts.Outage;
 using ELLEDEX.Shared.DataModel.Contracts.Utility;
 using Mobile.Helpers;
 using Mobile.Models;
+using Mobile.Models.Outage;
 using Mobile.Services;
 using Mobile.ViewModels.Base;
 using Mobile.ViewModels.Controls;
@@ -120,11 +121,11 @@ namespace Mobile.ViewModels
             NavigationTitleBarVm = new NavigationTitleBarViewModel(true, null, null);
             SelectedPropertyViewModel = new PropertyViewModel(PropertyTappedAsync);
             WizardBarVm = new WizardBarViewModel(
-                parent: this,
-                backButtonAction: BackButtonAsync,
-                nextButtonAction: NextButtonAsync,
-                submitButtonAction: SubmitButtonAsync,
-                stepItems: BuildWizardStepItems()
+                pageVm: this,
+                onBack: BackButtonAsync,
+                onNext: NextButtonAsync,
+                onSubmit: SubmitButtonAsync,
+                wizardStepItems: BuildWizardStepItems()
             );
         }
 
@@ -171,10 +172,10 @@ namespace Mobile.ViewModels
                 IsBusy = true;
                 await Navigation.PushModalAsync(new PropertySelectPage(
                     new PropertySelectPageViewModel(
-                        displayOptionsAfterSelection: false,
-                        displayOptionalProperties: true,
-                        itemTappedAction: PropertyTappedAsync_ItemSelected,
-                        backTappedAction: PropertyTappedAsync_BackTapped
+                        false,
+                        true,
+                        PropertyTappedAsync_ItemSelected,
+                        PropertyTappedAsync_BackTapped
                     )
                 ));
             }

@@ -13,6 +13,7 @@ using ELLEDEX.Globalization.Resources;
 using System.Net.Mail;
 using P42.Utils;
 using Mobile.ViewModels.Controls;
+using Application = Xamarin.Forms.Application;
 
 namespace Mobile.ViewModels
 {
@@ -352,9 +353,9 @@ namespace Mobile.ViewModels
                 NavigationTitleBarVm.UserStatusButtonIsVisible = false;
             }
 
-            // Without SearchAccess, a status message takes the place of results. RunSearch
+            // Without SearchViewUsers, a status message takes the place of results. RunSearch
             // enforces the same privilege by throwing.
-            if (user.HasPrivilege(Privilege.SearchAccess))
+            if (user.HasPrivilege(Privilege.SearchViewUsers))
             {
                 SearchStatusIsVisible = false;
                 SearchStatusText = null;
@@ -375,7 +376,7 @@ namespace Mobile.ViewModels
             var user = await _resourceApi.GetUserAsync();
 
             // Check for privileges
-            if (!(user.HasPrivilege(Privilege.SearchAccess)))
+            if (!(user.HasPrivilege(Privilege.SearchViewUsers)))
                 throw new Exception(Resource.Mobile_SearchPageViewModel_NoSearchPrivilege);
 
             // Either impersonation privilege, full or read-only, is enough to show the Impersonate

@@ -22,7 +22,7 @@ namespace Mobile.ViewModels
     /// Lists utilities for an unbranded app and routes the tapped one to its store app or to login.
     /// A branded app skips the list and goes straight to login.
     /// </summary>
-    public partial class UtilitySelectViewModel : ViewModelBase
+    public class UtilitySelectViewModel : ViewModelBase
     {
         public UtilitySelectViewModel()
         {
@@ -144,7 +144,7 @@ namespace Mobile.ViewModels
                 {
                     // redirect to login page.
                     GlobalSettings.Instance.ResetSessionState();
-                    OpenLoginPage(item?.UtilityInfo?.Id);
+                    Application.Current.MainPage = new CustomNavigationPage(new LoginPage(new LoginViewModel(item?.UtilityInfo?.Id)));
                 }
             }
             catch (Exception ex)
@@ -178,11 +178,6 @@ namespace Mobile.ViewModels
         }
         #endregion
 
-        /// <summary>
-        /// Opens the sign-in page for the utility (UtilitySelectViewModel.Login.cs).
-        /// </summary>
-        partial void OpenLoginPage(int? selectedUtilityId);
-
         private async Task RefreshPage()
         {
             // Clears any earlier error so a successful retry hides it.
@@ -194,7 +189,7 @@ namespace Mobile.ViewModels
             {
                 this.ValdeToTitleViewIsVisible = false;
                 this.ListViewIsVisible = false;
-                OpenLoginPage(Constants.BrandUtilityId);
+                Application.Current.MainPage = new CustomNavigationPage(new LoginPage(new LoginViewModel(Constants.BrandUtilityId)));
             }
             else
             {

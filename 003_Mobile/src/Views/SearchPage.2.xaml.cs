@@ -1,9 +1,7 @@
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace Mobile.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SearchPage : ContentPage
     {
         #region Constructors

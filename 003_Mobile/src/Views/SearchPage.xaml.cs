@@ -11,6 +11,9 @@ namespace Mobile.Views
         {
             InitializeComponent();
 
+            // Each row of results is built by LoadDataTemplate.
+            SearchListView.ItemTemplate = new DataTemplate(LoadDataTemplate);
+
             // Read once at construction; later changes to HasNavigationBar do not update the bar.
             NavigationPage.SetHasNavigationBar(this, vm.HasNavigationBar);
 

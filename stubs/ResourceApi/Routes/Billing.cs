@@ -679,7 +679,8 @@ public static class Billing
             return response;
         });
 
-        // The service user's search over the utility's accounts and their registered users.
+        // The service user's search over the utility's accounts and their registered users (an account
+        // with no registered user: no user id or name, and the least date, as the item's date can't be null).
         u.Map("GET,POST", "/Account/Search", r =>
         {
             if (r.Caller.A("Privileges") is not { Count: > 0 }) throw new ApiError(403, "Searching accounts needs a service user.");
@@ -697,7 +698,7 @@ public static class Billing
                     items.Add(new JsonObject
                     {
                         ["IsPrivilegedToActivateOrDeactivatePrepay"] = false, ["IsPrepay"] = p.B("IsPrepay"), ["AccountServiceLocationId"] = p.L("AccountServiceLocationId"),
-                        ["ConsumerId"] = account.L("ConsumerId"), ["UserId"] = user?.I("UserId") ?? 0, ["Username"] = user?.S("EmailAddress"), ["RegistrationDate"] = user?.S("_CreatedDate"),
+                        ["ConsumerId"] = account.L("ConsumerId"), ["UserId"] = user?.I("UserId") ?? 0, ["Username"] = user?.S("EmailAddress"), ["RegistrationDate"] = user?.S("_CreatedDate") ?? Store.Iso(DateTime.MinValue),
                         ["AccountNumber"] = p.S("AccountNumber"), ["AccountNumberDisplay"] = p.S("AccountNumberDisplay"), ["PropertyName"] = p.S("Name"), ["IsActive"] = p.S("AccountEndDate") == null,
                         ["City"] = account.S("City"), ["Name"] = account.S("Name"), ["State"] = account.S("State"), ["Street"] = account.S("Street"), ["Zip"] = account.S("Zip"),
                         ["ServiceCity"] = p.S("City"), ["ServiceName"] = p.S("Name"), ["ServiceState"] = p.S("State"), ["ServiceStreet"] = p.S("Street"), ["ServiceZip"] = p.S("Zip"),

@@ -1,6 +1,6 @@
 // Stands in for the web service's outage area (/Outage/...) and its start/stop/transfer service
 // requests (/Service/...): seeded outages, reported outages kept with their confirmation, and
-// service requests kept with their confirmation number.
+// service requests kept with their confirmation number and attached files.
 using System.Text.Json.Nodes;
 
 namespace ResourceApi;
@@ -48,14 +48,15 @@ public static class Service
     static JsonObject Location(JsonObject l, string number = null) => new()
     {
         ["ServiceLocationNumber"] = number ?? l.S("ServiceLocationNumber"), ["Street"] = l.S("Street"), ["City"] = l.S("City"), ["State"] = l.S("State"), ["Zip"] = l.S("Zip"),
-        ["Description"] = l.S("Description") ?? l.S("Name"), ["ServicesStartable"] = l.S("ServicesStartable"), ["ConnectionDate"] = null, ["LastUpdated"] = null,
+        ["Description"] = l.S("Description") ?? string.Join(",", (l.A("_Meters")?.OfType<JsonObject>() ?? []).Select(m => m.I("ServiceType") switch { 1 => "E", 2 => "W", 24 => "R", _ => null }).Where(c => c != null).Distinct()),
+        ["ServicesStartable"] = l.S("ServicesStartable"), ["ConnectionDate"] = null, ["LastUpdated"] = null,
         ["ItemDisplayText"] = $"{l.S("Street")}, {l.S("City")} {l.S("State")} {l.S("Zip")}",
     };
 
     static string Address(JsonObject l) => l == null ? null : $"{l.S("Street")}, {l.S("City")} {l.S("State")} {l.S("Zip")}";
 
-    /// <summary>Days service can't be started or stopped: weekends (when the utility works none)
-    /// and its holidays, up to as far out as it books.</summary>
+    /// <summary>Days service can't be started or stopped: today, weekends (when the utility works
+    /// none) and its holidays, up to as far out as it books.</summary>
     static JsonArray Excluded(JsonObject calendar)
     {
         var list = new JsonArray();
@@ -63,11 +64,11 @@ public static class Service
         {
             var d = DateTime.Today.AddDays(i);
             var holiday = calendar.A("Holidays")?.Any(h => h?.GetValue<string>() is string s && DateTime.Parse(s).Date == d) == true;
-            if (!holiday && !(calendar.B("NoWeekends") && d.DayOfWeek is DayOfWeek.Saturday or DayOfWeek.Sunday)) continue;
+            if (i > 0 && !holiday && !(calendar.B("NoWeekends") && d.DayOfWeek is DayOfWeek.Saturday or DayOfWeek.Sunday)) continue;
             list.Add(new JsonObject
             {
                 ["Id"] = i + 1, ["Calendar"] = new JsonObject { ["Id"] = 1, ["Name"] = "Field work", ["Description"] = null, ["UserId"] = 0 },
-                ["StartDate"] = Store.Iso(d), ["EndDate"] = Store.Iso(d.AddHours(23).AddMinutes(59)), ["Description"] = holiday ? "Holiday" : "Weekend", ["UserId"] = 0,
+                ["StartDate"] = Store.Iso(d), ["EndDate"] = Store.Iso(d.AddHours(23).AddMinutes(59)), ["Description"] = i == 0 ? "Today" : holiday ? "Holiday" : "Weekend", ["UserId"] = 0,
             });
         }
         return list;
@@ -86,6 +87,8 @@ public static class Service
         var utility = Users.Utility(r);
         var sst = utility.O("UtilitySettings").O("StartStopTransferSettings");
         var calendar = utility.O("_ServiceCalendar") ?? new JsonObject();
+        // The files the utility takes with a request (kept in the request's model); none when unset.
+        var attachments = utility.O("_StartStopTransferAttachments");
         var integration = sst?.I("IntegrationType") ?? 0;
         var c2m = integration == 23;
         JsonObject Out(JsonObject model, string error = null)
@@ -112,7 +115,13 @@ public static class Service
                 ["ExcludedConnectionDates"] = Excluded(calendar), ["ExcludedDisconnectionDates"] = Excluded(calendar),
                 ["States"] = new JsonArray(StateNames.Select(s => (JsonNode)new JsonObject { ["Disabled"] = false, ["Group"] = null, ["Selected"] = false, ["Text"] = s, ["Value"] = s }).ToArray()),
                 ["Countries"] = new JsonArray(new JsonObject { ["Disabled"] = false, ["Group"] = null, ["Selected"] = true, ["Text"] = "United States", ["Value"] = "US" }),
-                ["FileAttachmentsEnabled"] = false, ["FileAttachmentsRequired"] = false, ["HasStartStopFileAttachments"] = false, ["IsResidential"] = true,
+                ["FileAttachmentsEnabled"] = attachments != null, ["FileAttachmentsRequired"] = false, ["HasStartStopFileAttachments"] = false, ["IsResidential"] = true,
+                ["FileSizeMax"] = attachments?.S("FileSizeMax"),
+                ["DocumentAttachmentsProcessModel"] = attachments == null ? null : new JsonObject
+                {
+                    ["SaveURL"] = "/Service/StartStopTransferAttachFiles", ["FileNameLengthMax"] = attachments.I("FileNameLengthMax"), ["FileSizeMax"] = attachments.S("FileSizeMax"),
+                    ["FileExtensionsAllowed"] = attachments.S("FileExtensionsAllowed"), ["FileNameRegex"] = null, ["FileAttachmentsRequired"] = false,
+                },
             };
             return Out(model);
         }
@@ -157,8 +166,9 @@ public static class Service
             case 4 when !model.B("IsMailingSameAsServiceLocation")
                 && new[] { "BillingAddressOne", "BillingCity", "BillingState", "BillingZip" }.Any(k => string.IsNullOrWhiteSpace(model.S(k))):
                 return Out(model, "Enter the billing address, city, state and ZIP code.");
-            case 5 when starts && !signedIn && (string.IsNullOrWhiteSpace(model.S("NewCustomerFirstName")) || string.IsNullOrWhiteSpace(model.S("NewCustomerLastName"))):
-                return Out(model, "Enter the customer's first and last name.");
+            // GalvoNia asks for one customer name; C2M for a first and a last name.
+            case 5 when starts && !signedIn && (string.IsNullOrWhiteSpace(model.S("NewCustomerFirstName")) || c2m && string.IsNullOrWhiteSpace(model.S("NewCustomerLastName"))):
+                return Out(model, c2m ? "Enter the customer's first and last name." : "Enter the customer's name.");
             case 6:
                 var confirmation = $"SR-{DateTime.Now:yyMMdd}-{Store.T("ServiceRequests").Count + 1:D4}";
                 Store.T("ServiceRequests").Add(new JsonObject

@@ -332,12 +332,13 @@ public static class Users
             return response;
         });
 
-        // Notification preferences: the prompt shows until the user has submitted once.
+        // Notification preferences: the prompt shows until the user has submitted once, and on a
+        // device that has not shown it yet (the app sends no PreferenceSaveDate).
         u.Map("GET", "/User/UserPreferences", r =>
         {
             var response = Ok();
             response["ApplySettingsToAllAccounts"] = true;
-            response["PreferencePromptNeeded"] = !r.User.B("_PreferencesSubmitted");
+            response["PreferencePromptNeeded"] = !r.User.B("_PreferencesSubmitted") || r.Dt("PreferenceSaveDate") == null;
             response["NotificationTypeChoices"] = Choices(r, "_PreferenceChoices");
             response["NotificationCustomTypeChoices"] = Choices(r, "_PreferenceCustomChoices");
             return response;

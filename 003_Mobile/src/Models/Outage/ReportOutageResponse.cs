@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.CodeDom.Compiler;
 using ELLEDEX.Shared.DataModel.Contracts.Outage;
 using ELLEDEX.Shared.DataModel.Enumerations.Outage;
+using Newtonsoft.Json;
 
 namespace Mobile.Models.Outage
 {
@@ -11,6 +12,17 @@ namespace Mobile.Models.Outage
     /// </summary>
     public class ReportOutageResponse : IReportOutageResponse
     {
+        /// <summary>
+        /// Constructor for deserialization: the lists typed to the interfaces are read as the
+        /// concrete items.
+        /// </summary>
+        [JsonConstructor]
+        public ReportOutageResponse(AccountServiceLocationItem[] accountServiceLocations = null, OutageIssueItem[] outageIssues = null)
+        {
+            AccountServiceLocations = accountServiceLocations == null ? null : new List<IAccountServiceLocationItem>(accountServiceLocations);
+            OutageIssues = outageIssues == null ? null : new List<IOutageIssueItem>(outageIssues);
+        }
+
         /// <summary>
         /// Gets the report outage response status.
         /// </summary>

@@ -190,7 +190,7 @@ namespace Mobile.Views.Alerts.Thresholds
 					UsageType.Cost.ToString() + "s" : selectedServiceType.ServiceType.GetAbbreviation(o)
 			}).ToList();
 
-			// Flow is moved to the front so it becomes the default choice when the service offers
+			// Cost is moved to the front so it becomes the default choice when the service offers
 			// several usage types.
 			if (usageTypeComparison?.Count > 1 && usageTypeComparison != null && usageTypeComparison.Any(x => x.UsageType == UsageType.Cost))
 			{

@@ -1,0 +1,98 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using ELLEDEX.Globalization.Resources;
+using Mobile.Tests.Harness;
+using Xunit;
+
+namespace Mobile.Tests
+{
+    /// <summary>
+    /// Jobs 11, 12 and 16: the billing tab's accounts and bills, paying a bill and the account's
+    /// transactions, driven on the device stand-in against the stub server's seed.json (Jane's Home
+    /// owes its latest bill of 252.40, Lake Cabin 127.27; Home has 50.00 scheduled from checking).
+    /// </summary>
+    [Collection(AppCollection.Name)]
+    public class BillingTests
+    {
+        const decimal HomeOwed = 252.40m;
+        const decimal LakeCabinOwed = 127.27m;
+        /// <summary>Valde's fee for a residential card payment (seed.json, _Payment.Fees).</summary>
+        const decimal CardFee = 1.95m;
+
+        readonly AppFixture _app;
+
+        public BillingTests(AppFixture app) => _app = app;
+
+        [Fact]
+        public void BillingTabShowsTheBalancesAndABillOpens()
+        {
+            using var server = new StubServer();
+            var page = OpenBilling(server);
+            Assert.Contains($"label BalanceDueLabel: \"{HomeOwed:C}\"", page);
+            Assert.Contains($"label BalanceDueLabel: \"{LakeCabinOwed:C}\"", page);
+            Assert.Contains("\"12 Maple St, Springfield IL 62701\"", page);
+
+            page = _app.Do("tap ViewLatestBillButton");
+            Assert.Contains("== PdfViewerPage", page);
+            Assert.Matches(@"label: ""PDF document, \d+ bytes""", page);
+        }
+
+        [Fact]
+        public void PartPaymentLowersTheBalanceAndChargesTheServiceFee()
+        {
+            using var server = new StubServer();
+            OpenBilling(server);
+            _app.Do("tap PayBillButton");
+            _app.Do("type PaymentAmountEntry 100");
+            _app.Do("tap WizardButtonBar_NextButton");
+            _app.Do("pick PaymentMethodPicker 0"); // Everyday Visa
+            var page = _app.Do("tap WizardButtonBar_NextButton");
+            Assert.Contains($"label: \"{100m + CardFee:C}\"", page);
+
+            page = _app.Do("tap WizardButtonBar_SubmitButton");
+            Assert.Matches(@"label: ""P\d+""", page); // the confirmation number
+            Assert.Contains($"label: \"{100m + CardFee:C}\"", page);
+
+            page = _app.Do("tap " + Resource.Mobile_BillingPaymentPage_Done);
+            Assert.Contains("== BillingPage", page);
+            Assert.Contains($"label BalanceDueLabel: \"{HomeOwed - 100m:C}\"", page);
+        }
+
+        [Fact]
+        public void PaymentWithoutAnAmountOrAMethodGivesTheirMessages()
+        {
+            using var server = new StubServer();
+            OpenBilling(server);
+            _app.Do("tap PayBillButton");
+            _app.Do("type PaymentAmountEntry 0");
+            _app.Do("tap WizardButtonBar_NextButton");
+            var page = _app.Do("tap WizardButtonBar_NextButton");
+            Assert.Contains($"-- alert: \"{Resource.Mobile_BillingPaymentPageViewModel_ErrorModalHeader}\"", page);
+            Assert.Contains(Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorBelowCreditMin, page);
+            Assert.Contains(Resource.Mobile_PaymentMethodFormViewModel_SupportedPaymentMethodTypeMustBeSelected, page);
+
+            page = _app.Do("answer " + Resource.Global_Button_OK_Uppercase);
+            Assert.Contains("picker PaymentMethodPicker", page);
+        }
+
+        /// <summary>
+        /// Signs Jane in (the branded Valde build) against a server of her own, whose store the
+        /// test may change, and opens the billing tab.
+        /// </summary>
+        string OpenBilling(StubServer server)
+        {
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
+            _app.Start(server);
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
+            var page = _app.Page;
+            var entries = Regex.Matches(page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();
+            _app.Do($"type {entries[0]} jane.doe@example.com");
+            _app.Do($"type {entries[1]} Sunny#2024");
+            page = _app.Do("tap " + Resource.Mobile_LoginPage_Login);
+            if (page.Contains("== UserPreferencesPage"))
+                _app.Do("tap " + Resource.Mobile_UserPreferencesPage_SkipButton_Text);
+            return _app.Do("tap " + Resource.Mobile_MasterPageDetail_Billing);
+        }
+    }
+}
