@@ -10,8 +10,8 @@ using Xunit;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Jobs 27 to 31: linked accounts, access log, user management, profile and preferences, each
-    /// opened from the side menu after signing in. Tests that change a user start their own stub
+    /// Jobs 27 to 31 and 33: linked accounts, access log, user management, profile and preferences,
+    /// each opened from the side menu after signing in, and a service user's impersonation. Tests that change a user start their own stub
     /// server so the shared one keeps its seed.
     /// </summary>
     [Collection(AppCollection.Name)]
@@ -69,16 +69,7 @@ namespace Mobile.Tests
         [Fact]
         public void SecondaryUserIsListed()
         {
-            // Valde Power & Light has its own branded app: its device starts at its sign-in page.
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
-            try
-            {
-                _app.Start();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
-            }
+            StartValde();
             SignIn("jane.doe@example.com", "Sunny#2024");
             _app.Do("tap menu");
             var page = _app.Do("tap " + Resource.Account_Information_User_Management);
@@ -161,6 +152,52 @@ namespace Mobile.Tests
             page = SignIn(Lee, LeePassword, skipPreferences: false);
             Assert.Contains("== UserPreferencesPage", page);
             Assert.Equal("on", Outages(page).State);
+        }
+
+        [Fact]
+        public void ImpersonationIsKeptForTheSessionAndClearedAtSignOut()
+        {
+            StartValde();
+            SignIn("csr.agent@example.com", "Badge#2024");
+            _app.Do($"type {Entry(_app.Page, Resource.Mobile_SearchPage_SearchEntry_PlaceholderText)} Jane");
+            var page = _app.Do("tap " + Button(_app.Page, Resource.Mobile_SearchPage_SearchButton_Text));
+            try
+            {
+                _app.Do("tap " + Button(page, Resource.Mobile_SearchPage_SearchItem_ImpersonateButtonText));
+
+                // Every request now acts for Jane: her access log, not the service user's.
+                _app.Do("tap menu");
+                page = _app.Do("tap " + Resource.Account_ActivityLogTable_Access_Log);
+                Assert.Contains("label: \"jane.doe@example.com\"", page);
+                Assert.DoesNotContain("csr.agent@example.com", page);
+
+                if (!_app.Do("back").Contains("menu: open"))
+                    _app.Do("tap menu");
+                _app.Do("tap " + Resource.Global_Text_Sign_Out);
+                _app.Do("answer " + Resource.Global_Button_OK_Uppercase);
+                page = SignIn("csr.agent@example.com", "Badge#2024");
+                Assert.Contains("== SearchPage", page);
+                Assert.Contains($"button: \"{Resource.Mobile_NavigationTitleBarVm_UserStatusButtonText_CSR}\"", page);
+            }
+            finally
+            {
+                // Keys left by a failure would follow the later tests' requests.
+                Mobile.Helpers.ImpersonationHelper.ClearImpersonationKeys();
+            }
+        }
+
+        /// <summary>Valde Power &amp; Light has its own branded app: its device starts at its sign-in page.</summary>
+        void StartValde()
+        {
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
+            try
+            {
+                _app.Start();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
+            }
         }
 
         void StartNorthRidge(StubServer server)

@@ -1,6 +1,7 @@
 using System;
 using ELLEDEX.Shared.DataModel.Enumerations;
 using OneSignalSDK.Xamarin.Core;
+using Xamarin.Forms;
 
 namespace Mobile.Helpers
 {
@@ -18,9 +19,15 @@ namespace Mobile.Helpers
 
         #region Static Methods
 
+        /// <summary>
+        /// Keeps the opened notification and tells an open main screen (MasterPageDetail) on the
+        /// main thread; a main screen made later reads the kept one when it is built.
+        /// </summary>
         public static void ProcessPushNotificationOpened(NotificationOpenedResult result)
         {
             _pushNotificationOpenedResult = result;
+
+            Device.BeginInvokeOnMainThread(() => MessagingCenter.Send(result, "PushNotificationOpened"));
         }
 
         public static bool HasUnprocessedDeepLink()

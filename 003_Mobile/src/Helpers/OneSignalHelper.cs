@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel.Enumerations;
 using ELLEDEX.Shared.DataModel.Enumerations.User;
+using Mobile.Interfaces;
 using Mobile.Models.User;
 using Mobile.Services;
 using OneSignalSDK.Xamarin;
@@ -50,8 +51,9 @@ namespace Mobile.Helpers
         }
 
         /// <summary>
-        /// Starts the push service, and registers this device for the signed-in user when the
-        /// utility uses push. A failure is shown and does not stop the sign-in.
+        /// Starts the push service, and when the utility uses push, asks the user to allow
+        /// notifications (through the platform head's IPushPermissions) and registers this device
+        /// for the signed-in user. A failure is shown and does not stop the sign-in.
         /// </summary>
         public static async Task RegisterDevice()
         {
@@ -59,6 +61,8 @@ namespace Mobile.Helpers
 
             if (GlobalSettings.Instance.UtilitySettings?.PushSettings?.PushNotificationConfigurationEnabled != true)
                 return;
+
+            DependencyService.Get<IPushPermissions>()?.PromptForPushPermission();
 
             try
             {

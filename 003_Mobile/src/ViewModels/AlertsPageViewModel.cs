@@ -7,8 +7,10 @@ using System.Windows.Input;
 using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel.Enumerations;
 using ELLEDEX.Shared.DataModel.Enumerations.Notification;
+using ELLEDEX.Shared.DataModel.Enumerations.User;
 using Mobile.Models.Alerts;
 using Mobile.Models.Notification;
+using Mobile.Models.User;
 using Mobile.Services;
 using Mobile.ViewModels.Base;
 using Mobile.ViewModels.Items;
@@ -107,6 +109,8 @@ namespace Mobile.ViewModels
 
         public ICommand DeleteSmsRecipientTapCommand => new Command<PendingSmsRecipientItemViewModel>(async item => await WrapAsync(() => DeleteSmsRecipientAsync(item)));
 
+        public ICommand SystemMessagingEnabledToggledCommand => new Command<ToggledEventArgs>(async e => await WrapAsync(() => UpdateSystemMessagingAsync(e.Value)));
+
         #endregion
 
         /// <summary>
@@ -121,6 +125,17 @@ namespace Mobile.ViewModels
 
                 var settings = await _resourceApi.GetCommunicationSettings();
                 AlertTypes = await _resourceApi.GetAlertTypes(GlobalSettings.Instance.SelectedProperty?.Id);
+
+                // A system alert's row switches the user's system messaging, not the alert.
+                if (settings.Any(x => x.IsSystemNotification))
+                {
+                    _systemMessagingEnabled = (await _resourceApi.GetUserAsync()).SystemMessagingEnabled;
+                    foreach (var setting in settings.Where(x => x.IsSystemNotification))
+                    {
+                        setting.SystemMessagingEnabled = _systemMessagingEnabled;
+                        setting.SystemMessagingEnabledToggledCommand = SystemMessagingEnabledToggledCommand;
+                    }
+                }
 
                 CommunicationSettings = new ObservableCollection<CommunicationSetting>(settings);
 
@@ -268,6 +283,30 @@ namespace Mobile.ViewModels
 
             if (!response.Exceptions.Any())
                 await Navigation.PopToRootAsync();
+        }
+
+        /// <summary>
+        /// The user's system messaging as the server keeps it.
+        /// </summary>
+        private bool _systemMessagingEnabled;
+
+        /// <summary>
+        /// A system alert's switch was flipped: the server keeps the new choice. The switch also
+        /// reports the kept choice when its row is shown, which needs no update.
+        /// </summary>
+        private async Task UpdateSystemMessagingAsync(bool enabled)
+        {
+            if (enabled == _systemMessagingEnabled)
+                return;
+
+            var response = await _resourceApi.UpdateSystemMessaging(new UpdateSystemMessagingRequest { SystemMessagingEnabled = enabled });
+            if (response.Status != UpdateSystemMessagingResponseStatus.Success)
+            {
+                await DisplayAlert("", $"{Resource.CommunicationController_ToggleSystemMessagingEnabled_Error_updating}...{response.ErrorMessage}", Resource.Global_Button_Ok);
+                return;
+            }
+
+            _systemMessagingEnabled = enabled;
         }
 
         private async Task DeleteOptionAsync(CommunicationSetting setting)

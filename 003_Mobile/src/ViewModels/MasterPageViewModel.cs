@@ -236,6 +236,10 @@ namespace Mobile.ViewModels
                 // Cancel leaves the user signed in with the menu unchanged.
                 if (isConfirmed)
                 {
+                    // The stored credentials are kept here, but a service user's impersonation ends
+                    // with the sign-out.
+                    GlobalSettings.Instance.ClearImpersonationKeys();
+
                     // The login page becomes the main page before RemoveBackStackAsync runs.
                     Application.Current.MainPage = new CustomNavigationPage(new LoginPage(new LoginViewModel()));
                     await RemoveBackStackAsync();

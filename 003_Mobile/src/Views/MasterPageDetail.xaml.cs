@@ -171,6 +171,9 @@ namespace Mobile.Views
                     if (_showBillingTab)
                     {
                         CurrentPage = _billingNavPage;
+                        // Nothing past the tab reads the link, so it is handled here; kept, it
+                        // would switch every later main screen to billing again.
+                        DeepLinkHelper.MarkAsProcessed();
                     }
                     else
                     {

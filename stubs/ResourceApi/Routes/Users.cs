@@ -363,6 +363,8 @@ public static class Users
             devices.Add(kept);
             return Ok();
         });
+        // The devices registered for the user (what its push notifications reach).
+        u.Map("GET", "/User/Devices", r => Store.Arr(r.User.A("_Devices")?.OfType<JsonObject>() ?? []));
         u.Map("POST", "/User/UpdateSystemMessaging", r =>
         {
             r.User["SystemMessagingEnabled"] = r.B("SystemMessagingEnabled");

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Input;
 using ELLEDEX.Shared.DataModel.Contracts.Notification;
 using ELLEDEX.Shared.DataModel.CustomAttributes;
 using ELLEDEX.Shared.DataModel.Enumerations;
@@ -77,6 +78,18 @@ namespace Mobile.Models.Notification
 
         [JsonIgnore]
         public bool HasOnlyDelete => false;
+
+        /// <summary>
+        /// For a system alert: the user's system messaging choice, which the row's switch shows.
+        /// </summary>
+        [JsonIgnore]
+        public bool SystemMessagingEnabled { get; set; }
+
+        /// <summary>
+        /// For a system alert: what the row's switch runs when flipped (the alerts page's).
+        /// </summary>
+        [JsonIgnore]
+        public ICommand SystemMessagingEnabledToggledCommand { get; set; }
 
         /// <summary>
         /// The account for account-managed alerts, else the property.
