@@ -112,6 +112,9 @@ namespace Syncfusion.ListView.XForms
 
         public bool AllowSwiping { get; set; }
 
+        /// <summary>How far a swipe opens an item (the real control's default).</summary>
+        public double SwipeOffset { get; set; } = 200;
+
         public double ItemSize { get; set; }
 
         public Thickness ItemSpacing { get; set; }
@@ -163,6 +166,14 @@ namespace Syncfusion.ListView.XForms
                 swipe.BindingContext = item;
                 _items.Children.Add(swipe);
             }
+        }
+
+        /// <summary>
+        /// Opens an item's swipe view by the given offset; here each item's swipe view already shows
+        /// under it, so there is nothing more to open.
+        /// </summary>
+        public void SwipeItem(object itemData, double swipeOffset)
+        {
         }
 
         static View Make(object content) => content as View ?? (content as ViewCell)?.View;

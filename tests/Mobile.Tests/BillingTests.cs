@@ -76,6 +76,48 @@ namespace Mobile.Tests
             Assert.Contains("picker PaymentMethodPicker", page);
         }
 
+        [Fact]
+        public void TransactionsListBillsAndPaymentsAndAPaymentsDetails()
+        {
+            using var server = new StubServer();
+            OpenBilling(server);
+            var page = _app.Do("tap ViewHistoryButton");
+            Assert.Contains("== TransactionsPage", page);
+            Assert.Contains("label: \"Posted Bill\"", page);
+
+            _app.Do("tap PayButton");
+            _app.Do("type PaymentAmountEntry 20");
+            _app.Do("tap WizardButtonBar_NextButton");
+            _app.Do("pick PaymentMethodPicker 1"); // Household checking
+            _app.Do("tap WizardButtonBar_NextButton");
+            _app.Do("tap WizardButtonBar_SubmitButton");
+            page = _app.Do("tap " + Resource.Mobile_BillingPaymentPage_Done);
+            var payment = Regex.Match(page, $@"\[(\d+)\] label: ""-\$20\.00 {Resource.Mobile_TransactionsPage_ViewDetails}""");
+            Assert.True(payment.Success, page);
+            Assert.Contains("\"Pending Payment", page);
+
+            page = _app.Do("tap " + payment.Groups[1].Value);
+            Assert.Contains("== TransactionPaymentDetailsPage", page);
+            Assert.Contains("label: \"Pending\"", page);
+            Assert.Contains("label: \"Checking ending 6789\"", page);
+        }
+
+        [Fact]
+        public void AScheduledPaymentIsCancelled()
+        {
+            using var server = new StubServer();
+            OpenBilling(server);
+            var page = _app.Do("tap ViewHistoryButton");
+            Assert.Contains("\"Scheduled Payment", page);
+            var cell = Regex.Match(page, $@"\[(\d+)\] tappable\s+\[\d+\] label: ""-\$50\.00""\s+\[\d+\] label: ""{Resource.Global_Button_Cancel}""");
+            Assert.True(cell.Success, page);
+
+            _app.Do("tap " + cell.Groups[1].Value);
+            page = _app.Do("answer " + Resource.Mobile_TransactionsViewModel_YesDelete);
+            Assert.Contains("== TransactionsPage", page);
+            Assert.DoesNotContain("\"Scheduled Payment", page);
+        }
+
         /// <summary>
         /// Signs Jane in (the branded Valde build) against a server of her own, whose store the
         /// test may change, and opens the billing tab.

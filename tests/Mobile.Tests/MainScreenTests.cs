@@ -15,7 +15,7 @@ namespace Mobile.Tests
     /// driven on the device stand-in against the stub server's seed.json.
     /// </summary>
     [Collection(AppCollection.Name)]
-    public class MainScreenTests
+    public class MainScreenTests : IDisposable
     {
         const string Valde = "Valde Power & Light";
         const string NorthRidge = "North Ridge Water";
@@ -24,6 +24,9 @@ namespace Mobile.Tests
         readonly AppFixture _app;
 
         public MainScreenTests(AppFixture app) => _app = app;
+
+        /// <summary>The next test's app starts as after a restart, not with this test's property in memory.</summary>
+        public void Dispose() => GlobalSettings.Instance = new GlobalSettings();
 
         [Fact]
         public void MainScreenShowsTabsAndTheMenuOpensItsPages()

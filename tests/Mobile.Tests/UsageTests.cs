@@ -4,12 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.Json.Nodes;
-using System.Threading.Tasks;
+using System.Text.RegularExpressions;
+using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel.Enumerations;
-using Mobile.Services;
 using Mobile.Tests.Harness;
-using Xamarin.Forms;
-using Application = Xamarin.Forms.Application;
 using Xunit;
 using Xunit.Abstractions;
 
@@ -21,16 +19,21 @@ namespace Mobile.Tests
     /// daily reads ending yesterday and its hourly profile).
     /// </summary>
     [Collection(AppCollection.Name)]
-    public class UsageTests
+    public class UsageTests : IDisposable
     {
         readonly AppFixture _app;
         readonly ITestOutputHelper _out;
+
+        // Each test on its own server: the other jobs' tests change the shared one's store.
+        readonly StubServer _server = new StubServer();
 
         public UsageTests(AppFixture app, ITestOutputHelper output)
         {
             _app = app;
             _out = output;
         }
+
+        public void Dispose() => _server.Dispose();
 
         string Do(string command)
         {
@@ -40,26 +43,18 @@ namespace Mobile.Tests
             return page;
         }
 
-        // Until the sign-in page and the main screen's tabs are in the build: Jane Doe of utility
-        // 271 signs in, and the usage tab's page opens as MasterPageDetail opens it.
+        // From the device's start: Jane Doe signs in to Valde's branded app and opens the usage tab.
         string OpenUsageTab()
         {
-            _app.Start();
-            _app.Phone.Platform.Main.Invoke(() =>
-            {
-                Task.Run(async () =>
-                {
-                    var utility = await new ResourceAPI().GetUtility(271);
-                    await GlobalSettings.Instance.SetSelectedUtility((Mobile.Models.Utility.UtilityInfo)utility.UtilityInfo);
-                    await GlobalSettings.Instance.SetSelectedUtilitySettings((Mobile.Models.Utility.UtilitySettings)utility.UtilitySettings);
-                    var token = await new IdentityService(new RequestProvider(null)).GetTokenPasswordGrantAsync("jane.doe@example.com", "Sunny#2024");
-                    GlobalSettings.Instance.UserToken = token.Value;
-                }).GetAwaiter().GetResult();
-                Application.Current.MainPage = new NavigationPage(new Mobile.Views.UsagePage(null));
-            });
-            _app.Phone.Settle();
-            _out.WriteLine(_app.Page);
-            return _app.Page;
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
+            _app.Start(_server);
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
+            var entries = Regex.Matches(_app.Page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();
+            Do($"type {entries[0]} jane.doe@example.com");
+            Do($"type {entries[1]} Sunny#2024");
+            if (Do("tap " + Resource.Mobile_LoginPage_Login).Contains("== UserPreferencesPage"))
+                Do("tap " + Resource.Mobile_UserPreferencesPage_SkipButton_Text);
+            return Do("tap " + Resource.Mobile_MasterPageDetail_Usage);
         }
 
         /// <summary>A seeded meter of property 501: its daily reads by date and its hourly profile.</summary>

@@ -14,5 +14,15 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
         /// The arrangement
         /// </summary>
         Arrangement = 2,
+
+        /// <summary>
+        /// The extension, as the mobile app's options page names it
+        /// </summary>
+        QuickArrangement = Extension,
+
+        /// <summary>
+        /// The arrangement, as the mobile app's options page names it
+        /// </summary>
+        CreateArrangement = Arrangement,
     }
 }

@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
+using Newtonsoft.Json;
 
 namespace Mobile.Extensions
 {
@@ -13,8 +14,8 @@ namespace Mobile.Extensions
         /// <summary>
         /// The object's public properties as form-url-encoded text, e.g. "Query=a+b&amp;MaxResults=5".
         /// Null properties are left out; a list gives one indexed key per item
-        /// ("AccountNumbers[0]=A&amp;AccountNumbers[1]=B"); enums give their names and dates the
-        /// round-trip format.
+        /// ("AccountNumbers[0]=A&amp;AccountNumbers[1]=B"); enums give their names, dates the
+        /// round-trip format and a nested model (a class of its own) its JSON.
         /// </summary>
         public static Task<string> ToFormUrlEncodedContent(this object obj)
         {
@@ -54,7 +55,7 @@ namespace Mobile.Extensions
                 case IFormattable formattable when !(value is Enum):
                     return formattable.ToString(null, CultureInfo.InvariantCulture);
                 default:
-                    return value.ToString();
+                    return value.GetType().IsClass && !(value is string) ? JsonConvert.SerializeObject(value) : value.ToString();
             }
         }
     }

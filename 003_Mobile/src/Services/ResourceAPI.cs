@@ -610,25 +610,25 @@ namespace Mobile.Services
 
         public async Task<IAccountBillDeliveryResponse> UpdateBillDelivery(IAccountBillDeliveryRequest request)
         {
-            var response = (await _provider.PostAsync<IAccountBillDeliveryResponse, IAccountBillDeliveryRequest>(BaseUrl + $"/Account/BillDelivery", request)).HandleValue(nameof(UpdateBillDelivery))!;
+            var response = (await _provider.PostAsync<AccountBillDeliveryResponse, IAccountBillDeliveryRequest>(BaseUrl + $"/Account/BillDelivery", request)).HandleValue(nameof(UpdateBillDelivery))!;
             return response;
         }
 
         public async Task<IAccountAutoPayResponse> EnrollAutoPay(IAccountEnrollAutoPayRequest request)
         {
-            var response = (await _provider.PostAsync<IAccountAutoPayResponse, IAccountEnrollAutoPayRequest>(BaseUrl + $"/Account/EnrollAutoPay", request)).HandleValue(nameof(EnrollAutoPay))!;
+            var response = (await _provider.PostAsync<AccountAutoPayResponse, IAccountEnrollAutoPayRequest>(BaseUrl + $"/Account/EnrollAutoPay", request)).HandleValue(nameof(EnrollAutoPay))!;
             return response;
         }
 
         public async Task<IAccountAutoPayResponse> UpdateAutoPay(IAccountUpdateAutoPayRequest request)
         {
-            var response = (await _provider.PostAsync<IAccountAutoPayResponse, IAccountUpdateAutoPayRequest>(BaseUrl + $"/Account/UpdateAutoPay", request)).HandleValue(nameof(UpdateAutoPay))!;
+            var response = (await _provider.PostAsync<AccountAutoPayResponse, IAccountUpdateAutoPayRequest>(BaseUrl + $"/Account/UpdateAutoPay", request)).HandleValue(nameof(UpdateAutoPay))!;
             return response;
         }
 
         public async Task<IAccountAutoPayResponse> RemoveAutoPay(IAccountRemoveAutoPayRequest request)
         {
-            var response = (await _provider.PostAsync<IAccountAutoPayResponse, IAccountRemoveAutoPayRequest>(BaseUrl + $"/Account/RemoveAutoPay", request)).HandleValue(nameof(RemoveAutoPay))!;
+            var response = (await _provider.PostAsync<AccountAutoPayResponse, IAccountRemoveAutoPayRequest>(BaseUrl + $"/Account/RemoveAutoPay", request)).HandleValue(nameof(RemoveAutoPay))!;
             return response;
         }
 

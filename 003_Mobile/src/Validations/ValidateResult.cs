@@ -24,6 +24,24 @@ namespace Mobile.Validations
         }
 
         /// <summary>
+        /// Adds a problem with the named field.
+        /// </summary>
+        public void Add(string message, string memberName)
+        {
+            var exception = new Exception(message);
+            exception.Data[nameof(memberName)] = memberName;
+            Exceptions.Add(exception);
+        }
+
+        /// <summary>
+        /// The first problem's message for the named field, else null.
+        /// </summary>
+        public string ValidationMessageFor(string memberName)
+        {
+            return Exceptions.FirstOrDefault(e => Equals(e.Data[nameof(memberName)], memberName))?.Message;
+        }
+
+        /// <summary>
         /// A heading line, then one line per problem; past IssueLimit a closing line says only the
         /// first ones are shown.
         /// </summary>

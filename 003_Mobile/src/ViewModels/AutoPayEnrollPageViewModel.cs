@@ -20,6 +20,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using PaymentInfo = Mobile.Models.Payment.PaymentInfo;
 
 namespace Mobile.ViewModels
 {
@@ -170,12 +171,12 @@ namespace Mobile.ViewModels
             // Starts with the full Enroll step list; the branch below or a later action change
             // replaces it.
             WizardBarVm = new Controls.WizardBarViewModel(
-                vm: this,
-                backButtonCommand: BackButtonAsync,
-                nextButtonCommand: NextButtonAsync,
-                submitButtonCommand: SubmitButtonAsync,
-                emailDetailsAndCloseButtonCommand: null,
-                startingKeys: BuildWizardStepItems(EnrollChoiceType.Enroll));
+                pageVm: this,
+                onBack: BackButtonAsync,
+                onNext: NextButtonAsync,
+                onSubmit: SubmitButtonAsync,
+                onCustomAction: null,
+                wizardStepItems: BuildWizardStepItems(EnrollChoiceType.Enroll));
 
             AccountSelectorVm = new Controls.AccountSelectorViewModel(
                 vm: this,
@@ -381,7 +382,7 @@ namespace Mobile.ViewModels
             {
                 IsBusy = true;
 
-                ChooseTimingAmountChoice(value ? AutoPayType.AmountOnBill : AutoPayType.FixedAmount);
+                ChooseTimingAmountChoice(value ? AutoPayType.BillAmount : AutoPayType.FixedAmount);
 
                 // No reset here, so the picker lists and any entered amount stay as they are.
                 UpdateTimingForm(resetNeeded: false);
@@ -404,7 +405,7 @@ namespace Mobile.ViewModels
 
                 // The schedule choice has only two options, so unchecking the due-date radio
                 // selects a day of month.
-                ChooseTimingScheduleChoice(value ? AutoPayFrequency.EachBillDueDate : AutoPayFrequency.MonthlyOnDay);
+                ChooseTimingScheduleChoice(value ? AutoPayFrequency.BillDueDate : AutoPayFrequency.DayOfMonth);
 
                 UpdateTimingForm(resetNeeded: false);
             }
@@ -685,14 +686,14 @@ namespace Mobile.ViewModels
 
         private void ChooseTimingAmountChoice(AutoPayType autoPayType)
         {
-            TimingAmountBillRadioIsChecked = autoPayType == AutoPayType.AmountOnBill;
+            TimingAmountBillRadioIsChecked = autoPayType == AutoPayType.BillAmount;
             TimingAmountFixedRadioIsChecked = autoPayType == AutoPayType.FixedAmount;
         }
 
         private void ChooseTimingScheduleChoice(AutoPayFrequency autoPayFrequency)
         {
-            TimingScheduleBillDueDateRadioIsChecked = autoPayFrequency == AutoPayFrequency.EachBillDueDate;
-            TimingScheduleDayOfMonthRadioIsChecked = autoPayFrequency == AutoPayFrequency.MonthlyOnDay;
+            TimingScheduleBillDueDateRadioIsChecked = autoPayFrequency == AutoPayFrequency.BillDueDate;
+            TimingScheduleDayOfMonthRadioIsChecked = autoPayFrequency == AutoPayFrequency.DayOfMonth;
         }
 
         /// <summary>
@@ -814,7 +815,7 @@ namespace Mobile.ViewModels
 
             TimingAmountBillRadioIsVisible = AutoPayTypeChoiceExists(
                 PaymentMethodFormVm?.GetSelectedProcessingType() ?? PaymentProcessingTypes.None,
-                AutoPayType.AmountOnBill);
+                AutoPayType.BillAmount);
 
             TimingAmountFixedRadioIsVisible = AutoPayTypeChoiceExists(
                 PaymentMethodFormVm?.GetSelectedProcessingType() ?? PaymentProcessingTypes.None,
@@ -822,11 +823,11 @@ namespace Mobile.ViewModels
 
             TimingScheduleBillDueDateRadioIsVisible = AutoPayFrequencyChoiceExists(
                 PaymentMethodFormVm?.GetSelectedProcessingType() ?? PaymentProcessingTypes.None,
-                AutoPayFrequency.EachBillDueDate);
+                AutoPayFrequency.BillDueDate);
 
             TimingScheduleDayOfMonthRadioIsVisible = AutoPayFrequencyChoiceExists(
                 PaymentMethodFormVm?.GetSelectedProcessingType() ?? PaymentProcessingTypes.None,
-                AutoPayFrequency.MonthlyOnDay);
+                AutoPayFrequency.DayOfMonth);
         }
 
         /// <summary>
@@ -1104,7 +1105,7 @@ namespace Mobile.ViewModels
                                                         paymentProcessingType == PaymentProcessingTypes.Credit ? Resource.Mobile_AutoPayEnrollViewModel_ValidationError_AutoPayTypeIsNotSupportedWhenUsingCreditMethod:
                                                             Resource.Mobile_AutoPayEnrollViewModel_ValidationError_AutoPayTypeIsNotSupported;
 
-                if (TimingAmountBillRadioIsChecked && !AutoPayTypeChoiceExists(paymentProcessingType, AutoPayType.AmountOnBill))
+                if (TimingAmountBillRadioIsChecked && !AutoPayTypeChoiceExists(paymentProcessingType, AutoPayType.BillAmount))
                 {
                     result.Exceptions.Add(new Exception(string.Format(timingValidationMessageFormat, Resource.Mobile_AutoPayEnrollPage_PayBillAmount)));
                 }
@@ -1114,12 +1115,12 @@ namespace Mobile.ViewModels
                     result.Exceptions.Add(new Exception(string.Format(timingValidationMessageFormat, Resource.Mobile_AutoPayEnrollPage_PayFixedAmount)));
                 }
 
-                if (TimingScheduleBillDueDateRadioIsChecked && !AutoPayFrequencyChoiceExists(paymentProcessingType, AutoPayFrequency.EachBillDueDate))
+                if (TimingScheduleBillDueDateRadioIsChecked && !AutoPayFrequencyChoiceExists(paymentProcessingType, AutoPayFrequency.BillDueDate))
                 {
                     result.Exceptions.Add(new Exception(string.Format(timingValidationMessageFormat, Resource.Mobile_AutoPayEnrollPage_Pay)));
                 }
 
-                if (TimingScheduleDayOfMonthRadioIsChecked && !AutoPayFrequencyChoiceExists(paymentProcessingType, AutoPayFrequency.MonthlyOnDay))
+                if (TimingScheduleDayOfMonthRadioIsChecked && !AutoPayFrequencyChoiceExists(paymentProcessingType, AutoPayFrequency.DayOfMonth))
                 {
                     result.Exceptions.Add(new Exception(string.Format(timingValidationMessageFormat, Resource.Mobile_AutoPayEnrollPage_Pay)));
                 }
@@ -1346,11 +1347,11 @@ namespace Mobile.ViewModels
                 {
                     var cardExpiration = pmfvm.GetCardExpiration();
 
-                    var autoPayType = TimingAmountBillRadioIsChecked ? AutoPayType.AmountOnBill :
-                                        TimingAmountFixedRadioIsChecked ? AutoPayType.FixedAmount : AutoPayType.Unspecified;
+                    var autoPayType = TimingAmountBillRadioIsChecked ? AutoPayType.BillAmount :
+                                        TimingAmountFixedRadioIsChecked ? AutoPayType.FixedAmount : AutoPayType.None;
 
-                    var autoPayFrequency = TimingScheduleBillDueDateRadioIsChecked ? AutoPayFrequency.EachBillDueDate :
-                                            TimingScheduleDayOfMonthRadioIsChecked ? AutoPayFrequency.MonthlyOnDay : AutoPayFrequency.Unspecified;
+                    var autoPayFrequency = TimingScheduleBillDueDateRadioIsChecked ? AutoPayFrequency.BillDueDate :
+                                            TimingScheduleDayOfMonthRadioIsChecked ? AutoPayFrequency.DayOfMonth : AutoPayFrequency.None;
 
                     // Stays 0 when the entry is empty or not a number, as it is for the
                     // bill-amount choice. Validation demands a parsable number only when the
@@ -1760,31 +1761,31 @@ namespace Mobile.ViewModels
         }
 
         /// <summary>
-        /// Returns the first flag FlagsToList gives for the allowed types, or Unspecified when the
-        /// processing type is restricted or has no settings. Unspecified leaves both amount radios
+        /// Returns the first flag FlagsToList gives for the allowed types, or None when the
+        /// processing type is restricted or has no settings. None leaves both amount radios
         /// unchecked.
         /// </summary>
         private AutoPayType AutoPayTypeChoiceDefault(PaymentProcessingTypes? paymentProcessingType)
         {
             if (_paymentInfo.RestrictedPaymentProcessingTypes.HasFlag(paymentProcessingType) == false && _paymentInfo?.AutoPayProcessingTypeDictionary?.ContainsKey(paymentProcessingType.Value) == true)
             {
-                return _paymentInfo?.AutoPayProcessingTypeDictionary[paymentProcessingType.Value].AutoPayTypes.FlagsToList<AutoPayType>().FirstOrDefault() ?? AutoPayType.Unspecified;
+                return _paymentInfo?.AutoPayProcessingTypeDictionary[paymentProcessingType.Value].AutoPayTypes.FlagsToList<AutoPayType>().FirstOrDefault() ?? AutoPayType.None;
             }
 
-            return AutoPayType.Unspecified;
+            return AutoPayType.None;
         }
 
         /// <summary>
-        /// Same rule for frequencies; Unspecified leaves both schedule radios unchecked.
+        /// Same rule for frequencies; None leaves both schedule radios unchecked.
         /// </summary>
         private AutoPayFrequency AutoPayFrequencyChoiceDefault(PaymentProcessingTypes? paymentProcessingType)
         {
             if (_paymentInfo.RestrictedPaymentProcessingTypes.HasFlag(paymentProcessingType) == false && _paymentInfo?.AutoPayProcessingTypeDictionary?.ContainsKey(paymentProcessingType.Value) == true)
             {
-                return _paymentInfo?.AutoPayProcessingTypeDictionary[paymentProcessingType.Value].AutoPayFrequencies.FlagsToList<AutoPayFrequency>().FirstOrDefault() ?? AutoPayFrequency.Unspecified;
+                return _paymentInfo?.AutoPayProcessingTypeDictionary[paymentProcessingType.Value].AutoPayFrequencies.FlagsToList<AutoPayFrequency>().FirstOrDefault() ?? AutoPayFrequency.None;
             }
 
-            return AutoPayFrequency.Unspecified;
+            return AutoPayFrequency.None;
         }
     }
 }

@@ -14,7 +14,9 @@ using Mobile.Services;
 using Mobile.Services.Interfaces;
 using Mobile.ViewModels.Base;
 using Mobile.ViewModels.Controls;
+using Mobile.ViewModels.PayArrange;
 using Mobile.Views;
+using Mobile.Views.PayArrange;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
@@ -23,9 +25,9 @@ namespace Mobile.ViewModels
     /// <summary>
     /// The billing tab: one tile per account from the billing data ServiceWrapper.BillingService
     /// keeps (rebuilt each time it stores new data), and the bottom sheet that manages bill
-    /// delivery, autopay, the wallet and payment arrangements. Paying and bills open in the app when
-    /// the utility's ExternalPayMode is None; otherwise, and for the sheet's entries, the utility's
-    /// external payment site opens for the request.
+    /// delivery, autopay, the wallet and payment arrangements. Paying, autopay, bill delivery (unless
+    /// the utility manages it on its site) and the wallet open in the app when the utility's
+    /// ExternalPayMode is None; otherwise the utility's external payment site opens for the request.
     /// </summary>
     public class BillingPageViewModel : ViewModelBase
     {
@@ -72,31 +74,42 @@ namespace Mobile.ViewModels
         public bool BillDeliveryBottomSheetIsVisible { get => Get<bool>(); set => Set(value); }
         public int BillDeliveryBottomSheetGridRow { get => Get<int>(); set => Set(value); }
         public int BillDeliveryBottomSheetGridColumn { get => Get<int>(); set => Set(value); }
-        public ICommand BillDeliveryBottomSheetCommand => new Command(async () => await OpenExternalPayAsync(billDeliveryRequest: true));
+        public ICommand BillDeliveryBottomSheetCommand => new Command(async () => await OpenInAppAsync(
+            () => new EbillingEnrollPage(new EbillingEnrollPageViewModel(null, AccountInfos(), false, vm => vm.Navigation.PopAsync())),
+            () => OpenExternalPayAsync(billDeliveryRequest: true), BillDeliveryIsExternal));
 
         public bool AutoPayBottomSheetIsVisible { get => Get<bool>(); set => Set(value); }
         public int AutoPayBottomSheetGridRow { get => Get<int>(); set => Set(value); }
         public int AutoPayBottomSheetGridColumn { get => Get<int>(); set => Set(value); }
-        public ICommand AutoPayBottomSheetCommand => new Command(async () => await OpenExternalPayAsync(autoPayRequest: true));
+        public ICommand AutoPayBottomSheetCommand => new Command(async () => await OpenInAppAsync(
+            () => new AutoPayEnrollPage(new AutoPayEnrollPageViewModel(null, AccountInfos(), null, false, vm => vm.Navigation.PopAsync())),
+            () => OpenExternalPayAsync(autoPayRequest: true)));
 
         public bool WalletBottomSheetIsVisible { get => Get<bool>(); set => Set(value); }
         public int WalletBottomSheetGridRow { get => Get<int>(); set => Set(value); }
         public int WalletBottomSheetGridColumn { get => Get<int>(); set => Set(value); }
-        public ICommand WalletManageBottomSheetCommand => new Command(async () => await OpenExternalPayAsync(walletRequest: true));
+        public ICommand WalletManageBottomSheetCommand => new Command(async () => await OpenInAppAsync(
+            () => new WalletManagePage(new WalletManagePageViewModel(AccountInfos(), null)),
+            () => OpenExternalPayAsync(walletRequest: true)));
 
         public bool PayArrangeBottomSheetIsVisible { get => Get<bool>(); set => Set(value); }
         public int PayArrangeBottomSheetGridRow { get => Get<int>(); set => Set(value); }
         public int PayArrangeBottomSheetGridColumn { get => Get<int>(); set => Set(value); }
-        public ICommand PayArrangeBottomSheetCommand => new Command(async () => await OpenExternalPayAsync(paymentRequest: true));
+        public ICommand PayArrangeBottomSheetCommand => new Command(async () => await OpenPayArrangeAsync());
 
         #endregion
 
         #region Tile commands
 
         public ICommand PayBillCommand => new Command<AccountBillingTileViewModel>(async tile => await PayBillAsync(tile));
-        public ICommand AutoPayCommand => new Command<AccountBillingTileViewModel>(async tile => await OpenExternalPayAsync(tile, autoPayRequest: true));
+        public ICommand AutoPayCommand => new Command<AccountBillingTileViewModel>(async tile => await OpenInAppAsync(
+            () => new AutoPayEnrollPage(new AutoPayEnrollPageViewModel(tile.AccountInfo, AccountInfos(), null, true, vm => vm.Navigation.PopAsync())),
+            () => OpenExternalPayAsync(tile, autoPayRequest: true)));
         public ICommand ViewLatestBillCommand => new Command<AccountBillingTileViewModel>(async tile => await ViewLatestBillAsync(tile));
-        public ICommand PaperlessBillingCommand => new Command<AccountBillingTileViewModel>(async tile => await OpenExternalPayAsync(tile, billDeliveryRequest: true));
+        public ICommand ViewHistoryCommand => new Command<AccountBillingTileViewModel>(async tile => await ViewHistoryAsync(tile));
+        public ICommand PaperlessBillingCommand => new Command<AccountBillingTileViewModel>(async tile => await OpenInAppAsync(
+            () => new EbillingEnrollPage(new EbillingEnrollPageViewModel(tile.AccountInfo, AccountInfos(), true, vm => vm.Navigation.PopAsync())),
+            () => OpenExternalPayAsync(tile, billDeliveryRequest: true), BillDeliveryIsExternal));
 
         #endregion
 
@@ -104,7 +117,7 @@ namespace Mobile.ViewModels
         {
             UtilityBannerVm.RefreshView();
             AccountBillingTileItemsSource = new ObservableCollection<AccountBillingTileViewModel>((accountInfos ?? new AccountInfo[] { })
-                .Select(accountInfo => new AccountBillingTileViewModel(accountInfo, this, PayBillCommand, AutoPayCommand, ViewLatestBillCommand, PaperlessBillingCommand, null)));
+                .Select(accountInfo => new AccountBillingTileViewModel(accountInfo, this, PayBillCommand, AutoPayCommand, ViewLatestBillCommand, PaperlessBillingCommand, ViewHistoryCommand)));
         }
 
         private async Task RefreshViewAsync()
@@ -139,6 +152,84 @@ namespace Mobile.ViewModels
                 IsBusy = true;
                 var accountInfos = AccountBillingTileItemsSource.Select(x => x.AccountInfo).ToArray();
                 await Navigation.PushAsync(new BillingPaymentPage(new BillingPaymentPageViewModel(tile.AccountInfo, accountInfos, null, vm => vm.Navigation.PopAsync())));
+            }
+            catch (Exception ex)
+            {
+                await DisplayAlert(ex);
+            }
+            finally
+            {
+                IsBusy = false;
+            }
+        }
+
+        /// <summary>
+        /// The tile's account's transactions, with its pay options.
+        /// </summary>
+        private async Task ViewHistoryAsync(AccountBillingTileViewModel tile)
+        {
+            try
+            {
+                IsBusy = true;
+                var page = new TransactionsPage();
+                var vm = (TransactionsViewModel)page.BindingContext;
+                vm.AccountInfoParam = tile.AccountInfo;
+                vm.ShowPayOptions = true;
+                vm.BindToPage(page);
+                await Navigation.PushAsync(page);
+            }
+            catch (Exception ex)
+            {
+                await DisplayAlert(ex);
+            }
+            finally
+            {
+                IsBusy = false;
+            }
+        }
+
+        private AccountInfo[] AccountInfos() => AccountBillingTileItemsSource.Select(x => x.AccountInfo).ToArray();
+
+        private static bool BillDeliveryIsExternal => GlobalSettings.Instance.UtilitySettings?.BillingPaymentSettings?.IFrameManageBillDelivery == true;
+
+        /// <summary>
+        /// Opens the page in the app when the utility's ExternalPayMode is None (and, for bill
+        /// delivery, it isn't managed on the external site); otherwise the external payment site
+        /// opens for the request.
+        /// </summary>
+        private async Task OpenInAppAsync(Func<Page> createPage, Func<Task> openExternal, bool external = false)
+        {
+            if (external || GlobalSettings.Instance.UtilitySettings?.BillingPaymentSettings?.ExternalPayMode != ExternalPayMode.None)
+            {
+                await openExternal();
+                return;
+            }
+            try
+            {
+                IsBusy = true;
+                await Navigation.PushAsync(createPage());
+            }
+            catch (Exception ex)
+            {
+                await DisplayAlert(ex);
+            }
+            finally
+            {
+                IsBusy = false;
+            }
+        }
+
+        /// <summary>
+        /// The payment arrangement pages for the accounts; their Close returns to the tiles (their
+        /// Restart goes back to the account list).
+        /// </summary>
+        private async Task OpenPayArrangeAsync()
+        {
+            try
+            {
+                IsBusy = true;
+                var accountInfos = AccountBillingTileItemsSource.Select(x => x.AccountInfo).ToArray();
+                await Navigation.PushAsync(new PayArrangeAccountSelectPage(new PayArrangeAccountSelectPageViewModel(accountInfos, vm => vm.Navigation.PopAsync())));
             }
             catch (Exception ex)
             {

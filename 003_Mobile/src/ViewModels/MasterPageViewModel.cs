@@ -237,8 +237,9 @@ namespace Mobile.ViewModels
                 if (isConfirmed)
                 {
                     // The stored credentials are kept here, but a service user's impersonation ends
-                    // with the sign-out.
+                    // with the sign-out, as when it is stopped: keys and selected property go.
                     GlobalSettings.Instance.ClearImpersonationKeys();
+                    GlobalSettings.Instance.ClearSelectedProperty();
 
                     // The login page becomes the main page before RemoveBackStackAsync runs.
                     Application.Current.MainPage = new CustomNavigationPage(new LoginPage(new LoginViewModel()));

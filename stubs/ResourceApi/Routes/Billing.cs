@@ -263,7 +263,7 @@ public static class Billing
             ["RestrictedPaymentProcessingTypes"] = 0,
             ["CreditCards"] = Store.Arr(wallet.Where(w => w.S("Kind") == "Card").Select(w => new JsonObject
             {
-                ["Name"] = w.S("Name"), ["Nickname"] = w.S("Nickname"), ["Aliases"] = new JsonArray(new JsonObject { ["ExternalIdentifier"] = w.S("Token"), ["ExternalSystem"] = 0 }),
+                ["Name"] = w.S("Name"), ["Nickname"] = w.S("Nickname"), ["Aliases"] = new JsonArray(new JsonObject { ["ExternalIdentifier"] = w.S("Id"), ["ExternalSystem"] = 0 }),
                 ["CardNumber"] = Mask(w.S("CardNumber")), ["CardType"] = w.S("CardType"), ["ExpirationMonth"] = w.I("ExpirationMonth"), ["ExpirationYear"] = w.I("ExpirationYear"),
                 ["Type"] = "Credit", ["Issuer"] = w.S("CardType"), ["CreatedDate"] = w.S("CreatedDate"), ["isEditable"] = true, ["IsDefaultWalletItem"] = w.B("IsDefaultWalletItem"),
             })),
@@ -272,7 +272,7 @@ public static class Billing
             {
                 ["Nickname"] = w.S("Nickname"), ["BankName"] = w.S("BankName"), ["AccountHolderName"] = w.S("AccountHolderName"), ["RoutingNumber"] = w.S("RoutingNumber"),
                 ["BankAccountNumber"] = Mask(w.S("BankAccountNumber")), ["AccountType"] = w.S("AccountType"), ["IsDefaultFundingSource"] = w.B("IsDefaultWalletItem"),
-                ["ExternalId"] = w.S("Token"), ["Status"] = "Active", ["CreatedDate"] = w.S("CreatedDate"), ["IsDefaultWalletItem"] = w.B("IsDefaultWalletItem"),
+                ["ExternalId"] = w.S("Id"), ["Status"] = "Active", ["CreatedDate"] = w.S("CreatedDate"), ["IsDefaultWalletItem"] = w.B("IsDefaultWalletItem"),
             })),
             ["BankAccountPaymentTypes"] = pay["BankAccountPaymentTypes"]?.DeepClone(),
             ["AlternatePaymentAccounts"] = new JsonArray(),
@@ -347,7 +347,7 @@ public static class Billing
             info["AutoPayType"] = type; info["AutoPayFrequency"] = frequency;
             info["AutoPaySettings"] = new JsonObject { ["AutoPayAmount"] = amount, ["AutoPayDayOfMonth"] = dayOfMonth, ["DaysBeforeDueDate"] = daysBefore };
             info["AutoPayDescription"] = $"Enrolled in AutoPay: {what} {when} from {source}";
-            info["MobileAutoPayDescription"] = $"AutoPay: {what} {when}";
+            info["MobileAutoPayDescription"] = $"AutoPay: {what} {when} from {source}";
             info["MobileAutoPaySourceDescription"] = source;
             info["AutoPayNickname"] = m?.S("Nickname"); info["AutoPayAccountNumber"] = m == null ? null : Mask(m.S("CardNumber") ?? m.S("BankAccountNumber"));
             info["AutoPayMethod"] = m?.S("Kind") == "Bank" ? "Bank" : "Credit";
@@ -383,26 +383,29 @@ public static class Billing
         foreach (var d in rules.A("Durations") ?? [])
         {
             var v = d.GetValue<int>();
-            durations.Add(new JsonObject { ["Disabled"] = false, ["Group"] = null, ["Selected"] = durations.Count == 0, ["Text"] = DurationText(v), ["Value"] = v.ToString() });
+            durations.Add(new JsonObject { ["Disabled"] = false, ["Group"] = null, ["Selected"] = durations.Count == 0, ["Text"] = DurationText(v), ["Value"] = DurationName(v) });
         }
         return new JsonObject
         {
             ["AccountNumber"] = number, ["ArrangementDueDate"] = Store.Iso(DateTime.Today.AddDays(14)), ["ArrangementDueDateMax"] = Store.Iso(DateTime.Today.AddDays(rules.I("MaxExtensionDays") ?? 21)),
-            ["ArrangementDueDateMin"] = Store.Iso(DateTime.Today.AddDays(1)), ["PaymentArrangementPeriods"] = 0, ["ExtensionDueDate"] = null,
+            ["ArrangementDueDateMin"] = Store.Iso(DateTime.Today), ["PaymentArrangementPeriods"] = 0, ["ExtensionDueDate"] = null,
             ["BillAmountDue"] = owed, ["TotalAmountPastDue"] = pastDue, ["CurrentBillDueDate"] = bill?.S("DueDate"),
             ["CreatePaymentArrangements"] = why == null, ["EnablePaymentArrangementsForm"] = why == null, ["EnablePaymentExtensionsForm"] = why == null,
             ["InitialPaymentAmountRequired"] = false, ["ArrangementDurations"] = durations, ["InitialPaymentAmountEnabled"] = true,
             ["InitialPaymentMinimumPercent"] = rules.M("InitialPaymentMinimumPercent") ?? 0, ["InitialPaymentDefaultValuePercent"] = rules.M("InitialPaymentDefaultValuePercent") ?? 0,
             ["TermsAndConditionsText"] = rules.S("TermsAndConditionsText"), ["TermsAndConditionsLinkUrl"] = rules.S("TermsAndConditionsLinkUrl"), ["TermsAndConditionsAccepted"] = false,
-            ["ExtensionDate"] = null, ["InitialPaymentAmount"] = Math.Round(owed * (rules.M("InitialPaymentDefaultValuePercent") ?? 0) / 100, 2), ["InitialPaymentDate"] = Store.Iso(DateTime.Today),
-            ["ArrangementDuration"] = durations.Count > 0 ? int.Parse(durations[0]!.S("Value")) : null, ["Payments"] = new JsonObject(), ["RemainingBalance"] = Money(owed),
-            ["PaymentArrangementType"] = null, ["ArrangementSuccess"] = false, ["IntialPaymentDateForceToday"] = true,
-            ["InitialPaymentMinimumsList"] = new JsonArray(new[] { 10, 25, 50 }.Select(p => (JsonNode)new JsonObject { ["Selected"] = p == 25, ["Text"] = $"{p}%", ["Value"] = p.ToString() }).ToArray()),
+            ["ExtensionDate"] = Store.Iso(DateTime.Today.AddDays(14)), ["InitialPaymentAmount"] = Math.Round(owed * (rules.M("InitialPaymentDefaultValuePercent") ?? 0) / 100, 2), ["InitialPaymentDate"] = Store.Iso(DateTime.Today),
+            ["ArrangementDuration"] = rules.A("Durations")?.FirstOrDefault()?.GetValue<int>(), ["Payments"] = new JsonObject(), ["RemainingBalance"] = Money(owed),
+            ["PaymentArrangementType"] = why == null ? 2 : null, ["ArrangementSuccess"] = false, ["IntialPaymentDateForceToday"] = true,
+            ["InitialPaymentMinimumsList"] = new JsonArray(new[] { 10, 25, 50 }.Select(p => (JsonNode)new JsonObject { ["Selected"] = p == 25, ["Text"] = $"{p}% ({Money(Math.Round(owed * p / 100, 2))})", ["Value"] = Math.Round(owed * p / 100, 2).ToString(CultureInfo.InvariantCulture) }).ToArray()),
             ["RecurringPaymentDate"] = 15,
             ["PaymentDateList"] = new JsonArray(Enumerable.Range(1, 28).Select(d => (JsonNode)new JsonObject { ["Selected"] = d == 15, ["Text"] = d.ToString(), ["Value"] = d.ToString() }).ToArray()),
             ["PayNowEnabled"] = true, ["ServiceLocationNumber"] = Store.Rows("Properties").FirstOrDefault(p => p.S("AccountNumber") == number)?.S("ServiceLocationNumber"),
         };
     }
+
+    /// <summary>The duration's PaymentArrangementDuration name, the value the app's choice list matches the model's duration by.</summary>
+    static string DurationName(int d) => d switch { 1 => "Weekly", 2 => "Biweekly", 3 => "Monthly", 4 => "ThreeMonths", 5 => "SixMonths", 6 => "NineMonths", 7 => "TwelveMonths", _ => d.ToString() };
 
     static string DurationText(int d) => d switch { 1 => "Weekly", 2 => "Every two weeks", 3 => "Monthly", 4 => "3 months", 5 => "6 months", 6 => "9 months", 7 => "12 months", _ => d.ToString() };
 

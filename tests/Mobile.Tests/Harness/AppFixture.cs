@@ -42,6 +42,8 @@ namespace Mobile.Tests.Harness
             if (!keepStorage)
                 Environment.SetEnvironmentVariable("DEVICE_STORAGE_DIR", Path.Combine(_storage, Guid.NewGuid().ToString("N")));
             MobileDevice.Program.ApplySettings();
+            // A start is a new process on the phone: the app's static settings start fresh.
+            Mobile.GlobalSettings.Instance = new Mobile.GlobalSettings();
             var first = Phone.Start(() => new Mobile.App());
             Phone.Settle();
             return first;

@@ -7,6 +7,11 @@ namespace ELLEDEX.Shared.DataModel.Enumerations.Account
     {
         Unspecified = 0,
         Success,
-        Failed
+        Failed,
+
+        /// <summary>
+        /// Success, as the mobile app names it
+        /// </summary>
+        OK = Success
     }
 }

@@ -80,6 +80,12 @@ namespace Mobile.Models.Notification
         public bool HasOnlyDelete => false;
 
         /// <summary>
+        /// For a system alert, what its row says: its name and its recipients.
+        /// </summary>
+        [JsonIgnore]
+        public string SystemNotificationDescription => DisplayName + RecipientsList;
+
+        /// <summary>
         /// For a system alert: the user's system messaging choice, which the row's switch shows.
         /// </summary>
         [JsonIgnore]

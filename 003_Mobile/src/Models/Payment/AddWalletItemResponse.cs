@@ -1,5 +1,6 @@
 using ELLEDEX.Shared.DataModel.Contracts.Payment;
 using ELLEDEX.Shared.DataModel.Enumerations.Payment;
+using Newtonsoft.Json;
 namespace Mobile.Models.Payment
 {
     /// <summary>
@@ -7,6 +8,15 @@ namespace Mobile.Models.Payment
     /// </summary>
     public class AddWalletItemResponse : IAddWalletItemResponse
     {
+        /// <summary>
+        /// The concrete wallet item type lets Json.NET build the interface-typed property.
+        /// </summary>
+        [JsonConstructor]
+        public AddWalletItemResponse(WalletItem walletItem)
+        {
+            WalletItem = walletItem;
+        }
+
         public WalletItemResponseStatus Status { get;set; }
 
         public string ErrorMessage { get;set; }

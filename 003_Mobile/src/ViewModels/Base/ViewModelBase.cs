@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using ELLEDEX.Globalization.Resources;
 using Microsoft.AppCenter.Crashes;
@@ -65,6 +66,14 @@ namespace Mobile.ViewModels.Base
 
         protected virtual void OnAppearing(object sender, EventArgs e)
         {
+        }
+
+        /// <summary>
+        /// Set, with the change callback named as some view models name it.
+        /// </summary>
+        protected bool Set<T>(T value, Func<T, Task> onChangedCallback, [CallerMemberName] string propertyName = null)
+        {
+            return Set(value, onChanged: onChangedCallback, propertyName: propertyName);
         }
 
         /// <summary>

@@ -4,10 +4,12 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Input;
 using ELLEDEX.Globalization.Resources;
 using ELLEDEX.Shared.DataModel.Enumerations;
 using ELLEDEX.Shared.DataModel.Models;
 using ELLEDEX.Shared.DataModel.Models.Payment;
+using Mobile.Helpers;
 using Mobile.Models.Billing;
 using Mobile.Models.Payment;
 using Mobile.ViewModels.Base;
@@ -28,10 +30,30 @@ namespace Mobile.ViewModels.Controls
     {
         private readonly bool _disableStoredWalletOperations;
 
+        private readonly Func<Task> _onPaymentMethodChanged;
+
         public PaymentMethodFormViewModel(ViewModelBase vm, bool disableStoredWalletOperations = false, bool disableFullyFundedAccountPayments = false)
         {
             _disableStoredWalletOperations = disableStoredWalletOperations;
             SaveNewPaymentMethodIsVisible = !disableStoredWalletOperations;
+        }
+
+        /// <summary>
+        /// The form as autopay uses it: the saved methods offered, the save switch shown or not,
+        /// and onPaymentMethodChanged run after each change of the chosen source. The form shows no
+        /// last-request detail.
+        /// </summary>
+        public PaymentMethodFormViewModel(ViewModelBase vm, bool saveNewPaymentMethodVisibility, bool lastRequestDetailTapCommandVisibility,
+            ICommand lastRequestDetailTapCommand, Func<Task> onPaymentMethodChanged)
+        {
+            SaveNewPaymentMethodIsVisible = saveNewPaymentMethodVisibility;
+            _onPaymentMethodChanged = onPaymentMethodChanged;
+        }
+
+        private void SendPaymentSourceChanged()
+        {
+            MessagingCenter.Send(this, "PaymentMethodForm_PaymentSourceChanged", GetSelectedProcessingType());
+            Invoke(_onPaymentMethodChanged);
         }
 
         #region Source
@@ -51,7 +73,7 @@ namespace Mobile.ViewModels.Controls
                 {
                     Nickname = value?.CreditCard?.Nickname ?? value?.BankAccount?.Nickname ?? value?.AlternatePaymentAccount?.Nickname;
                     UpdateVisibilities();
-                    MessagingCenter.Send(this, "PaymentMethodForm_PaymentSourceChanged", GetSelectedProcessingType());
+                    SendPaymentSourceChanged();
                 }
             }
         }
@@ -70,7 +92,7 @@ namespace Mobile.ViewModels.Controls
                 if (Set(value))
                 {
                     UpdateVisibilities();
-                    MessagingCenter.Send(this, "PaymentMethodForm_PaymentSourceChanged", GetSelectedProcessingType());
+                    SendPaymentSourceChanged();
                 }
             }
         }
@@ -83,7 +105,7 @@ namespace Mobile.ViewModels.Controls
                 if (Set(value))
                 {
                     UpdateVisibilities();
-                    MessagingCenter.Send(this, "PaymentMethodForm_PaymentSourceChanged", GetSelectedProcessingType());
+                    SendPaymentSourceChanged();
                 }
             }
         }
@@ -96,7 +118,19 @@ namespace Mobile.ViewModels.Controls
         #region New card
 
         public string CardholderName { get => Get<string>(); set => Set(value); }
-        public string CardNumber { get => Get<string>(); set => Set(value); }
+        /// <summary>
+        /// A typed number chooses the card type the number shows (CardTypeHelper), when the utility
+        /// takes that type.
+        /// </summary>
+        public string CardNumber
+        {
+            get => Get<string>();
+            set
+            {
+                if (Set(value))
+                    SelectDetectedCardType();
+            }
+        }
         /// <summary>
         /// Typed as MM/YY or MM/YYYY; see GetCardExpiration.
         /// </summary>
@@ -110,6 +144,7 @@ namespace Mobile.ViewModels.Controls
 
         #region New bank account
 
+        public string BankName { get => Get<string>(); set => Set(value); }
         public string BankCustomerName { get => Get<string>(); set => Set(value); }
         public string BankRoutingNumber { get => Get<string>(); set => Set(value); }
         public string BankAccountNumber { get => Get<string>(); set => Set(value); }
@@ -212,6 +247,18 @@ namespace Mobile.ViewModels.Controls
             NicknameIsVisible = NewPaymentMethodIsVisible && SaveNewPaymentMethodIsToggled;
         }
 
+        private void SelectDetectedCardType()
+        {
+            var detected = CardNumber == null ? null : CardTypeHelper.GetCreditCardPaymentType(CardNumber);
+            var type = detected == null ? null : CreditCardPaymentTypesSource?.FirstOrDefault(t =>
+                SameCardType(t.Identifier, detected.Identifier) || SameCardType(t.Name, detected.Name));
+            if (type != null)
+                CreditCardPaymentTypeSelectedItem = type;
+        }
+
+        private static bool SameCardType(string a, string b) =>
+            a != null && b != null && string.Equals(a.Replace(" ", ""), b.Replace(" ", ""), StringComparison.OrdinalIgnoreCase);
+
         /// <summary>
         /// A kind is offered when the payment info has settings for it and does not restrict it.
         /// </summary>
@@ -290,6 +337,27 @@ namespace Mobile.ViewModels.Controls
                     accountInfo?.AccountNumberDisplay, $"{minimum:C}")));
             if (maximum != null && amount > maximum)
                 result.Add(new Exception(string.Format(isBank ? Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorAboveBankMax : Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorAboveCreditMax,
+                    accountInfo?.AccountNumberDisplay, $"{maximum:C}")));
+            return result;
+        }
+
+        /// <summary>
+        /// Checks an autopay fixed amount against the chosen kind's autopay minimum and maximum.
+        /// </summary>
+        public List<Exception> ValidatePaymentAmountForAutoPay(AccountInfo accountInfo, PaymentInfo paymentInfo, decimal amount)
+        {
+            var result = new List<Exception>();
+            var type = GetSelectedProcessingType();
+            AutoPayProcessingTypeSettings settings = null;
+            paymentInfo?.AutoPayProcessingTypeDictionary?.TryGetValue(type, out settings);
+            var minimum = settings?.MinPaymentAmount ?? paymentInfo?.MinimumAmount ?? 0;
+            var maximum = settings?.MaxPaymentAmount;
+
+            if (amount < minimum)
+                result.Add(new Exception(string.Format(Resource.Mobile_PaymentMethodFormViewModel_AutoPay_ErrorBelowMinimumPayment,
+                    accountInfo?.AccountNumberDisplay, $"{minimum:C}")));
+            if (maximum != null && amount > maximum)
+                result.Add(new Exception(string.Format(type == PaymentProcessingTypes.Bank ? Resource.Mobile_PaymentMethodFormViewModel_AutoPay_ErrorAboveBankMax : Resource.Mobile_PaymentMethodFormViewModel_AutoPay_ErrorAboveCreditMax,
                     accountInfo?.AccountNumberDisplay, $"{maximum:C}")));
             return result;
         }

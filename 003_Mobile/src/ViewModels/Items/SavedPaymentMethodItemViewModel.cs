@@ -1,5 +1,6 @@
 using ELLEDEX.Shared.DataModel.Models;
 using ELLEDEX.Shared.DataModel.Models.Payment;
+using System.Linq;
 using Mobile.ViewModels.Base;
 
 namespace Mobile.ViewModels.Items
@@ -15,6 +16,16 @@ namespace Mobile.ViewModels.Items
         public CreditCard CreditCard { get; set; }
         public BankAccount BankAccount { get; set; }
         public AlternatePaymentAccount AlternatePaymentAccount { get; set; }
+
+        /// <summary>
+        /// The wallet's identifier of the saved card, bank account or alternate account (null for a
+        /// new method): what the wallet's edit and delete calls name it by.
+        /// </summary>
+        public string ExternalIdentifier => CreditCard?.Aliases?.FirstOrDefault()?.ExternalIdentifier
+            ?? BankAccount?.ExternalId
+            ?? AlternatePaymentAccount?.UserPaymentInformationId;
+
+        public string PaymentMethodIdentifier => ExternalIdentifier;
 
         public override string ToString() => ShortDescription;
     }

@@ -188,7 +188,7 @@ namespace Mobile.ViewModels.PayArrange
 
                 await Navigation.PushAsync(new PayArrangeOptionsPage(new PayArrangeOptionsPageViewModel(
                     itemVm.AccountInfo, 
-                    resp.PaymentArrangementsOptionsProcessModel,
+                    (PaymentArrangementsOptionsProcessModel)resp.PaymentArrangementsOptionsProcessModel,
                     async (vm) => await PayArrangeOptionsPage_OnCloseAsync(vm),
                     async (vm) => await PayArrangeOptionsPage_OnPreviousAsync(vm),
                     async (vm) => await PayArrangeOptionsPage_OnRestartAsync(vm))

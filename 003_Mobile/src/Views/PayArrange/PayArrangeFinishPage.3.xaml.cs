@@ -9,7 +9,6 @@ namespace Mobile.Views.PayArrange
     /// <summary>
     /// View for the finished payment arrangement
     /// </summary>
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PayArrangeFinishPage : ContentPage
     {
         /// <summary>
@@ -21,7 +20,7 @@ namespace Mobile.Views.PayArrange
             // page loading fails.
             InitializeComponent();
             // Set after the controls exist so bindings resolve against this view model.
-            BindingContext = new PayArrangeFinishViewModel();
+            BindingContext = new PayArrangeFinishPageViewModel();
         }
     }
 }

@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Mobile.Views.PayArrange
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PayArrangeOptionsPage : ContentPage
     {
         private sealed partial class PaymentRowTemplate

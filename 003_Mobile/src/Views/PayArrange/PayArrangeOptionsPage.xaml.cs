@@ -1,14 +1,10 @@
-using Mobile.Initializers;
-using Mobile.Util;
 using Mobile.ViewModels.PayArrange;
-using MM.Model.PayArrange;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace Mobile.Views.PayArrange
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views/PayArrange/PayArrangeOptionsPage.xaml")]
     public partial class PayArrangeOptionsPage : ContentPage
     {
         public PayArrangeOptionsPage(PayArrangeOptionsPageViewModel vm)

@@ -1,12 +1,7 @@
-using Mobile.Languages.Home;
-using Mobile.ViewModels.Pages;
 using Mobile.ViewModels.PayArrange;
 using Syncfusion.SfDataGrid.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using MM.Controllers;
-using Mobile.Effects;
-using Mobile.Themes;
 using Xamarin.Essentials;
 using Mobile.Models;
 using Xamarin.Forms.Internals;

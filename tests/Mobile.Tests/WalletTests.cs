@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using ELLEDEX.Globalization.Resources;
+using Mobile.Tests.Harness;
+using Xunit;
+
+namespace Mobile.Tests
+{
+    /// <summary>
+    /// Jobs 13 to 15: the wallet, autopay and paperless billing, driven on the device stand-in
+    /// against the stub server's seed.json (Jane's wallet holds Everyday Visa, expiring 08/30, and
+    /// Household checking; her Home account is on paper bills and not on autopay).
+    /// </summary>
+    [Collection(AppCollection.Name)]
+    public class WalletTests
+    {
+        readonly AppFixture _app;
+
+        public WalletTests(AppFixture app) => _app = app;
+
+        [Fact]
+        public void WalletAddsABankAccountEditsACardAndDeletesAnItem()
+        {
+            using var server = new StubServer();
+            OpenBilling(server);
+            _app.Do("tap " + Resource.Mobile_BillingPage_Wallet);
+            _app.Do("tap " + Resource.Mobile_WalletManagePage_AddPaymentMethod);
+            _app.Do("tap BankAccountRadio");
+            _app.Do("type BankCustomerNameEntry Jane Doe");
+            _app.Do("type RoutingNumberEntry 011000015");
+            _app.Do("type BankAccountNumberEntry 55501234");
+            _app.Do("type ConfirmBankAccountNumberEntry 55501234");
+            _app.Do("type NicknameEntry Rainy day");
+            var page = _app.Do("tap " + Resource.Mobile_WalletAddEditPage_Submit);
+            Assert.Contains("== WalletManagePage", page);
+            Assert.Matches("label: \"[^\"]*Rainy day\"", page);
+
+            _app.Do("tap " + SwipeActions(page, "Everyday Visa")[0]); // edit
+            _app.Do("type " + Entry(_app.Page, "08") + " 11");
+            _app.Do("type " + Entry(_app.Page, "30") + " 32");
+            page = _app.Do("tap " + Resource.Global_Button_Save);
+            page = _app.Do("tap " + SwipeActions(page, "Everyday Visa")[0]);
+            Assert.Contains("entry: \"11\"", page);
+            Assert.Contains("entry: \"32\"", page);
+
+            page = _app.Do("back");
+            _app.Do("tap " + SwipeActions(page, "Rainy day").Last()); // delete
+            page = _app.Do("answer " + Resource.Global_Button_OK_Uppercase);
+            Assert.DoesNotContain("Rainy day", page);
+            Assert.Contains("Everyday Visa", page);
+        }
+
+        [Fact]
+        public void CardTypeFollowsTheCardNumberAndTheCardIsKept()
+        {
+            using var server = new StubServer();
+            OpenNewCard(server);
+            var page = _app.Do("type CardNumberEntry 378282246310005");
+            Assert.Contains("picker CardTypePicker: \"American Express\"", page);
+
+            _app.Do("type CardholderNameEntry Jane Doe");
+            _app.Do("type CardExpirationEntry 09/31");
+            _app.Do("type CardCvvEntry 1234");
+            _app.Do("type BillingZipEntry 62701");
+            _app.Do("type NicknameEntry Travel Amex");
+            page = _app.Do("tap " + Resource.Mobile_WalletAddEditPage_Submit);
+            Assert.Contains("== WalletManagePage", page);
+            Assert.Matches("label: \"[^\"]*Travel Amex\"", page);
+        }
+
+        [Fact]
+        public void ARefusedCardNumberGivesItsMessage()
+        {
+            using var server = new StubServer();
+            OpenNewCard(server);
+            _app.Do("type CardholderNameEntry Jane Doe");
+            _app.Do("type CardNumberEntry 4111111111111112");
+            _app.Do("type CardExpirationEntry 09/31");
+            _app.Do("type CardCvvEntry 123");
+            _app.Do("type BillingZipEntry 62701");
+            var page = _app.Do("tap " + Resource.Mobile_WalletAddEditPage_Submit);
+            Assert.Contains("-- alert: \"" + Resource.Mobile_ViewModelBase_DisplayAlert_TitleDefault + "\" \"The card number is not valid.\"", page);
+            Assert.Contains("== WalletAddPage", page);
+        }
+
+        [Fact]
+        public void AutoPayEnrolThenCancelShowsEachStateOnTheAccount()
+        {
+            using var server = new StubServer();
+            OpenBilling(server);
+            _app.Do("tap AutoPayButton");
+            _app.Do("pick PaymentMethodPicker 0"); // Everyday Visa
+            _app.Do("tap WizardButtonBar_NextButton");
+            _app.Do("tap WizardButtonBar_NextButton"); // the bill amount, on the due date
+            _app.Do("toggle TermsAndConditionsCheckBox");
+            var page = _app.Do("tap WizardButtonBar_SubmitButton");
+            Assert.Contains(Resource.Mobile_AutoPayEnrollViewModel_FinishDisplay_EnrollmentsComplete, page);
+            page = _app.Do("tap DoneButton");
+            Assert.Contains("label: \"AutoPay: the bill amount on the due date from Everyday Visa (Visa ending 1111)\"", page);
+
+            _app.Do("tap AutoPayButton");
+            _app.Do("toggle TermsAndConditionsCheckBox");
+            page = _app.Do("tap WizardButtonBar_SubmitButton");
+            Assert.Contains(Resource.Mobile_AutoPayEnrollViewModel_FinishDisplay_CancellationsComplete, page);
+            page = _app.Do("tap DoneButton");
+            Assert.DoesNotContain("AutoPay: ", page);
+            Assert.Equal(2, Regex.Matches(page, $"label: \"{Resource.Mobile_AccountInfo_EnrollInAutoPay}\"").Count);
+        }
+
+        [Fact]
+        public void PaperlessBillingSwitchShowsOnTheAccount()
+        {
+            using var server = new StubServer();
+            var page = OpenBilling(server);
+            Assert.Contains($"label: \"{Resource.Mobile_AccountInfo_EnrollInPaperless}\"", page);
+            _app.Do("tap PaperlessBillingButton"); // Home, on paper bills
+            page = _app.Do("tap WizardButtonBar_SubmitButton");
+            Assert.Contains(Resource.Mobile_EBillingEnrollPageViewModel_EnrollmentComplete, page);
+            page = _app.Do("tap DoneButton");
+            Assert.DoesNotContain($"label: \"{Resource.Mobile_AccountInfo_EnrollInPaperless}\"", page);
+            Assert.Equal(2, Regex.Matches(page, $"label: \"{Resource.Mobile_AccountInfo_EnrolledInPaperless}\"").Count);
+        }
+
+        /// <summary>The wallet's add page with a new card chosen.</summary>
+        void OpenNewCard(StubServer server)
+        {
+            OpenBilling(server);
+            _app.Do("tap " + Resource.Mobile_BillingPage_Wallet);
+            _app.Do("tap " + Resource.Mobile_WalletManagePage_AddPaymentMethod);
+            _app.Do("tap CreditDebitRadio");
+        }
+
+        /// <summary>
+        /// The swipe actions under the wallet item whose text ends with the nickname, as numbers on
+        /// the page: edit and delete, or delete alone (each a tappable holding an icon, where the
+        /// next item's tappable holds its texts).
+        /// </summary>
+        static List<string> SwipeActions(string page, string nickname)
+        {
+            var rows = page.Split('\n').Select(r => r.TrimEnd('\r')).ToList();
+            var actions = new List<string>();
+            for (int i = rows.FindIndex(r => r.EndsWith(nickname + "\"")) + 1;
+                i + 2 < rows.Count && Regex.IsMatch(rows[i], @"^\[\d+\] tappable") && !rows[i + 2].StartsWith("  "); i += 2)
+                actions.Add(Regex.Match(rows[i], @"^\[(\d+)\]").Groups[1].Value);
+            return actions;
+        }
+
+        /// <summary>The number of the entry showing this text.</summary>
+        static string Entry(string page, string text) => Regex.Match(page, $@"\[(\d+)\] entry: ""{text}""").Groups[1].Value;
+
+        /// <summary>
+        /// Signs Jane in (the branded Valde build) against a server of her own, whose store the
+        /// test may change, and opens the billing tab.
+        /// </summary>
+        string OpenBilling(StubServer server)
+        {
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
+            _app.Start(server);
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
+            var page = _app.Page;
+            var entries = Regex.Matches(page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();
+            _app.Do($"type {entries[0]} jane.doe@example.com");
+            _app.Do($"type {entries[1]} Sunny#2024");
+            page = _app.Do("tap " + Resource.Mobile_LoginPage_Login);
+            if (page.Contains("== UserPreferencesPage"))
+                _app.Do("tap " + Resource.Mobile_UserPreferencesPage_SkipButton_Text);
+            return _app.Do("tap " + Resource.Mobile_MasterPageDetail_Billing);
+        }
+    }
+}
