@@ -50,6 +50,7 @@ namespace Mobile
             // refreshed on start as well.
             OnSleep();
             BioMetricHelper.RegisterPlatformSpecifics();
+            OneSignalHelper.Initialize();
         }
 
         protected override async void OnResume()

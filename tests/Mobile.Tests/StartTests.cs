@@ -24,6 +24,20 @@ namespace Mobile.Tests
         }
 
         [Fact]
+        public void ChosenUtilityIsKeptAndOpensSignInAtTheNextStart()
+        {
+            _app.Start();
+
+            Assert.Contains("== LoginPage", _app.Do("tap UtilityItem_272"));
+            Assert.Equal(272, GlobalSettings.Instance.Utility?.Id);
+            Assert.NotNull(GlobalSettings.Instance.UtilitySettings);
+
+            _app.Start(keepStorage: true);
+            Assert.Contains("== LoginPage", _app.Page);
+            Assert.DoesNotContain("UtilitySelectPage", _app.Page);
+        }
+
+        [Fact]
         public void AnotherServerVersionRoutesToTheStoreUpdatePage()
         {
             using var server = new StubServer(new Dictionary<string, string> { ["RESOURCEAPI_APP_VERSION"] = "9.9.9" });

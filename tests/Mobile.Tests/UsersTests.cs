@@ -157,8 +157,6 @@ namespace Mobile.Tests
         [Fact]
         public void ImpersonationIsKeptForTheSessionAndClearedAtSignOut()
         {
-            // A device starts with no app state in memory; the earlier tests' apps ran in this process.
-            Mobile.GlobalSettings.Instance = new Mobile.GlobalSettings();
             StartValde();
             SignIn("csr.agent@example.com", "Badge#2024");
             _app.Do($"type {Entry(_app.Page, Resource.Mobile_SearchPage_SearchEntry_PlaceholderText)} Jane");

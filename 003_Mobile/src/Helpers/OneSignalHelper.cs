@@ -19,7 +19,11 @@ namespace Mobile.Helpers
     /// </summary>
     public static class OneSignalHelper
     {
-        private static void Initialize()
+        /// <summary>
+        /// Starts the push service once, so that a notification opened before sign-in is kept for
+        /// the main screen.
+        /// </summary>
+        public static void Initialize()
         {
             if (OneSignal.Default.AppId != null)
                 return;

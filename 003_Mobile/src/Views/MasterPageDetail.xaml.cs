@@ -260,7 +260,14 @@ namespace Mobile.Views
         }
         Task PushNotificationOpenedAsync()
         {
-            ProcessDeepLinks();
+            // A main screen left behind by a sign-out may still be subscribed: only the one the
+            // app shows takes the link.
+            Element top = this;
+            while (top.Parent is Page parent)
+                top = parent;
+
+            if (top == Xamarin.Forms.Application.Current?.MainPage)
+                ProcessDeepLinks();
 
             return Task.CompletedTask;
         }

@@ -8,6 +8,7 @@ using Xamarin.Forms.Xaml;
 
 namespace Mobile.Views.PayArrange
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PayArrangeOptionsPage : ContentPage
     {
         private sealed partial class PaymentRowTemplate
