@@ -63,15 +63,7 @@ namespace Mobile.Tests
         /// </summary>
         void OpenPayArrange(StubServer server)
         {
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
-            _app.Start(server);
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
-            var entries = Regex.Matches(_app.Page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();
-            _app.Do($"type {entries[0]} jane.doe@example.com");
-            _app.Do($"type {entries[1]} Sunny#2024");
-            var page = _app.Do("tap " + Resource.Mobile_LoginPage_Login);
-            if (page.Contains("== UserPreferencesPage"))
-                _app.Do("tap " + Resource.Mobile_UserPreferencesPage_SkipButton_Text);
+            _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", server);
             _app.Do("tap " + Resource.Mobile_MasterPageDetail_Billing);
             Assert.Contains("== PayArrangeAccountSelectPage", _app.Do("tap " + Resource.Mobile_BillingPage_PaymentArrangements));
         }

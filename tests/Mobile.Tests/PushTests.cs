@@ -51,15 +51,7 @@ namespace Mobile.Tests
         /// <summary>Signs Jane in on Valde's branded build; returns the screen after the sign-in tap.</summary>
         string SignIn(StubServer server)
         {
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
-            _app.Start(server);
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
-            var entries = Regex.Matches(_app.Page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();
-            _app.Do($"type {entries[0]} jane.doe@example.com");
-            _app.Do($"type {entries[1]} Sunny#2024");
-            var page = _app.Do("tap " + Resource.Mobile_LoginPage_Login);
-            if (page.Contains("== UserPreferencesPage"))
-                _app.Do("tap " + Resource.Mobile_UserPreferencesPage_SkipButton_Text);
+            var page = _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", server);
             return page;
         }
     }

@@ -46,14 +46,7 @@ namespace Mobile.Tests
         // From the device's start: Jane Doe signs in to Valde's branded app and opens the usage tab.
         string OpenUsageTab()
         {
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
-            _app.Start(_server);
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
-            var entries = Regex.Matches(_app.Page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();
-            Do($"type {entries[0]} jane.doe@example.com");
-            Do($"type {entries[1]} Sunny#2024");
-            if (Do("tap " + Resource.Mobile_LoginPage_Login).Contains("== UserPreferencesPage"))
-                Do("tap " + Resource.Mobile_UserPreferencesPage_SkipButton_Text);
+            _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", _server);
             return Do("tap " + Resource.Mobile_MasterPageDetail_Usage);
         }
 

@@ -156,16 +156,7 @@ namespace Mobile.Tests
         /// </summary>
         string OpenBilling(StubServer server)
         {
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
-            _app.Start(server);
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
-            var page = _app.Page;
-            var entries = Regex.Matches(page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();
-            _app.Do($"type {entries[0]} jane.doe@example.com");
-            _app.Do($"type {entries[1]} Sunny#2024");
-            page = _app.Do("tap " + Resource.Mobile_LoginPage_Login);
-            if (page.Contains("== UserPreferencesPage"))
-                _app.Do("tap " + Resource.Mobile_UserPreferencesPage_SkipButton_Text);
+            _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", server);
             return _app.Do("tap " + Resource.Mobile_MasterPageDetail_Billing);
         }
     }

@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using ELLEDEX.Globalization.Resources;
 using MobileDevice;
 using Xunit;
 
@@ -47,6 +50,24 @@ namespace Mobile.Tests.Harness
             var first = Phone.Start(() => new Mobile.App());
             Phone.Settle();
             return first;
+        }
+
+        /// <summary>
+        /// Starts the build branded for the utility against the given server (else the shared one), signs the
+        /// user in and passes the preferences prompt; returns the screen after the sign-in tap.
+        /// </summary>
+        public string SignInBranded(string utilityId, string username, string password, StubServer server = null)
+        {
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", utilityId);
+            Start(server);
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
+            var entries = Regex.Matches(Page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();
+            Do($"type {entries[0]} {username}");
+            Do($"type {entries[1]} {password}");
+            var page = Do("tap " + Resource.Mobile_LoginPage_Login);
+            if (page.Contains("== UserPreferencesPage"))
+                Do("tap " + Resource.Mobile_UserPreferencesPage_SkipButton_Text);
+            return page;
         }
 
         /// <summary>Runs one device command (tap, type, pick, toggle, answer, back, show, notify) and returns the screen after it.</summary>
