@@ -90,9 +90,16 @@ namespace MobileDevice
             _text.AppendLine($"== {page.GetType().Name}: {Quote(page.Title)}{(back ? " (back)" : "")}{(page.IsBusy ? " (busy)" : "")}");
             foreach (var item in bar.SelectMany(p => p.ToolbarItems))
                 Add(item, "toolbar", Quote(item.Text) + (item.IsEnabled ? "" : " (disabled)"), item.Text, 0, () => ((IMenuItemController)item).Activate());
-            var titleView = NavigationPage.GetTitleView(page);
-            if (titleView != null)
-                Walk(titleView, 0, null);
+            // Each navigation bar shows the title view of the page its NavigationPage holds: the
+            // first one with a title view, through a menu or tabs, before the next NavigationPage.
+            for (int i = 0; i < bar.Count; i++)
+            {
+                var titleView = bar[i] is NavigationPage
+                    ? bar.Skip(i + 1).TakeWhile(p => !(p is NavigationPage)).Select(NavigationPage.GetTitleView).FirstOrDefault(v => v != null)
+                    : null;
+                if (titleView != null)
+                    Walk(titleView, 0, null);
+            }
             foreach (var child in ((IElementController)page).LogicalChildren)
                 Walk(child, 0, null);
         }

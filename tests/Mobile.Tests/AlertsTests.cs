@@ -55,7 +55,7 @@ namespace Mobile.Tests
         }
 
         [Fact]
-        public void BillAlertIsCreatedAndAnAlertDeleted()
+        public void BillAlertIsCreatedAnAlertChangedAndDeleted()
         {
             using var server = new StubServer();
             OpenAlerts(server);
@@ -68,9 +68,20 @@ namespace Mobile.Tests
             var page = _app.Do("answer " + Resource.Global_Button_OK_Uppercase);
             Assert.Contains(Resource.Enum_NotificationType_Past_Due_Reminder, Row(page, Resource.Enum_NotificationType_Past_Due_Reminder));
 
-            // The seeded "New bill" alert is deleted.
-            page = _app.Do("tap " + SwipeAction(page, "New bill", 1));
-            Assert.DoesNotContain("New bill", page);
+            // The seeded "New bill" alert is changed: its recipients come selected, and the text
+            // number is taken off. The list, read again from the server, still holds one such alert.
+            _app.Do("tap " + SwipeAction(page, "New bill", 0));
+            _app.Do("tap " + Resource.Mobile_BillTypeAlert_NewBillNotification);
+            _app.Do("tap " + Resource.Global_Button_Next);
+            _app.Do("tap 2175550143");
+            Assert.Contains(Resource.Mobile_AlertRecipientsViewModel_SuccessfullyUpdatedAlert, _app.Do("tap " + Resource.Global_Button_Save.ToUpper()));
+            page = _app.Do("answer " + Resource.Global_Button_OK_Uppercase);
+            var newBill = Assert.Single(page.Split('\n'), l => l.Contains(Resource.Mobile_AlertsPage_SendMe) && l.Contains("New bill", StringComparison.OrdinalIgnoreCase));
+            Assert.EndsWith(Jane + "\"", newBill);
+
+            // The changed alert is deleted.
+            page = _app.Do("tap " + SwipeAction(page, Resource.Mobile_BillTypeAlert_NewBillNotification, 1));
+            Assert.DoesNotContain(Resource.Mobile_BillTypeAlert_NewBillNotification, page);
             Assert.Contains(Resource.Enum_NotificationType_Past_Due_Reminder, page);
         }
 

@@ -69,7 +69,7 @@ namespace Mobile.Tests
             _app.Do("tap WizardButtonBar_NextButton");
             var page = _app.Do("tap WizardButtonBar_NextButton");
             Assert.Contains($"-- alert: \"{Resource.Mobile_BillingPaymentPageViewModel_ErrorModalHeader}\"", page);
-            Assert.Contains(Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorBelowCreditMin, page);
+            Assert.Contains(string.Format(Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorBelowCreditMin, "100-2003-001", $"{1m:C}"), page);
             Assert.Contains(Resource.Mobile_PaymentMethodFormViewModel_SupportedPaymentMethodTypeMustBeSelected, page);
 
             page = _app.Do("answer " + Resource.Global_Button_OK_Uppercase);

@@ -123,8 +123,8 @@ namespace Mobile.Tests
             _app.Do("type 6 North#2025");
             _app.Do("type 9 North#2025");
             Assert.Contains(Resource.Mobile_ResetPasswordPage_Submit_SuccessMessage, _app.Do("tap 11"));
-            _app.Do($"answer {Resource.Global_Button_OK_Uppercase}");
-            Assert.Contains("== LoginPage", _app.Do("tap 12"));
+            // Accepted, the app is back on sign-in.
+            Assert.Contains("== LoginPage", _app.Do($"answer {Resource.Global_Button_OK_Uppercase}"));
 
             Assert.Contains("== UserPreferencesPage", SignIn("lee.north@example.com", "North#2025"));
         }

@@ -59,6 +59,10 @@ namespace Mobile.Tests
             Assert.DoesNotContain(Resource.Account_Information_User_Management, menu);
             Assert.Contains(Resource.Global_Text_Sign_Out, menu);
 
+            // Back with Home kept, his tabs follow his grant from the start: a grant reports no outages.
+            var page = SignIn(Valde, "sam.helper@example.com", "Shade#2024", keepStorage: true);
+            Assert.DoesNotContain("tab: \"Outage\"", page);
+
             // North Ridge has no programs and takes no outage reports, so it links its outage map.
             SignIn(NorthRidge, "lee.north@example.com", "North#2024");
             menu = _app.Do("tap menu");
@@ -106,6 +110,10 @@ namespace Mobile.Tests
 
             Assert.Contains($"label: \"{yesterday:N2} kWh \"", page);
             Assert.Contains($"label: \"{Math.Truncate(lastMonth * 10) / 10:N1} kWh \"", page);
+            // The bill-period usage and charges widgets show the cycle's dates, up to the last read day.
+            var end = DateTime.Today.AddDays(-1);
+            Assert.Matches($"label: \"\\w+ \\d\\d - {end:MMMM dd}\"", page);
+            Assert.Matches($"label: \"\\w+ \\d\\d {end:MMMM dd}\"", page);
         }
 
         [Fact]

@@ -67,6 +67,7 @@ namespace Mobile.Tests
             var page = Search("Zebra");
 
             Assert.Contains($"label: \"{string.Format(Resource.Mobile_SearchPageViewModel_SearchResultDisplayFormat, 0)}\"", page);
+            Assert.Matches("label: \"[^\"\\d\n]*0[^\"\\d\n]*\"", page); // the count shows
             Assert.DoesNotContain("] item", page);
         }
 

@@ -46,7 +46,10 @@ namespace Mobile.Tests
             _app.Do("type CurrentCity Springfield");
             _app.Do("pick CurrentState 14");
             _app.Do("type CurrentZip 62701");
-            Assert.Contains("== C2MAddressDateConfirmPage", _app.Do("tap Next"));
+            page = _app.Do("tap Next");
+            Assert.Contains("== C2MAddressDateConfirmPage", page);
+            // The mailing address is the same as the service address, so that is what shows.
+            Assert.Matches(@"""Mailing Address""\s+\[\d+\] label: ""230 Birch Ln, Springfield IL 62704""", page);
             _app.Do("tap Next");
             _app.Do("type NewCustomerFirstName Ann");
             _app.Do("type NewCustomerLastName Lee");
@@ -79,7 +82,8 @@ namespace Mobile.Tests
             }
 
             Assert.Contains("== C2MFinalPage", _app.Do("tap Next"));
-            var kept = KeptRequests(271)[0];
+            Assert.DoesNotContain("== C2M", _app.Do("tap " + Resource.Global_Button_Close));
+            var kept = Assert.Single(KeptRequests(271));
             Assert.Equal("Start", kept["Option"].GetValue<string>());
             Assert.Equal("230 Birch Ln, Springfield IL 62704", kept["StartAddress"].GetValue<string>());
             Assert.Equal(startDate, DateTime.Parse(kept["ConnectionDate"].GetValue<string>()));
@@ -142,6 +146,33 @@ namespace Mobile.Tests
             Assert.Contains("\"42 Pine Ridge Rd, Ridgeview CO 80401\"", page);
             Assert.Contains("\"Kim Park\"", page);
             Assert.Contains("== GalvoNiaFinalPage", _app.Do("tap Next"));
+
+            // The C2M flow (Valde's branded build) goes on from its service step too, and its final
+            // page's Cancel returns to sign-in.
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
+            GlobalSettings.Instance = new GlobalSettings();
+            _app.Start();
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
+            _app.Do("tap " + Resource.Mobile_LoginPage_StartServiceMenuTitle);
+            _app.Do("tap " + Resource.StartStopPelvelia_Start_Service);
+            page = _app.Do("tap SelectedStartServiceLocationSearch");
+            _app.Do($"type {Entries(page)[0]} 230");
+            _app.Do($"type {Entries(page)[1]} 62704");
+            _app.Do("tap " + Resource.Global_Text_Search);
+            _app.Do("tap 230 Birch Ln Springfield 62704 - Single family home");
+            _app.Do("type MeterAccessInformation Side gate");
+            page = _app.Do("tap Next");
+            _app.Do($"pick {Pickers(page)[0]} 1");
+            _app.Do("tap Next");
+            foreach (var c in new[] { "type CurrentAddressOne 12 Maple St", "type CurrentCity Springfield", "pick CurrentState 14", "type CurrentZip 62701", "tap Next", "tap Next",
+                "type NewCustomerFirstName Ann", "type NewCustomerLastName Lee", "type DateOfBirth 01/02/1980", "type SocialSecurityNumber 123-45-6789",
+                "type DriversLicenseNumber D1234567", "pick DriversLicenseState 14", "type Employer Acme", "type PrimaryPhoneNumber 2175550100",
+                "type NewCustomerEmailAddress ann.lee@example.com", "type ConfirmNewCustomerEmailAddress ann.lee@example.com",
+                "type NewCustomerPassword Maple#2024", "type ConfirmNewCustomerPassword Maple#2024", "pick SecretQuestion 4", "type SecretAnswer Rex", "tap Next" })
+                _app.Do(c);
+            Assert.Contains("== C2MFinalPage", _app.Do("tap Next"));
+            _app.Do("tap Cancel");
+            Assert.Contains("== LoginPage", _app.Do("answer " + Resource.Global_Text_Yes));
         }
 
         [Fact]

@@ -78,7 +78,7 @@ namespace Mobile.Tests
             var hours = Enumerable.Range(0, 24).Select(h => Math.Round(days[yesterday] * profile[h] / profile.Sum(), 3)).ToList();
             for (int h = 0; h < 24; h++)
                 Assert.Contains($"label: \"{yesterday.AddHours(h):hh: mm tt}: {hours[h]}\"", page);
-            Assert.Contains($"label: \"{Total(hours.Sum())} ", page);
+            Assert.Contains($"label: \"{Total(hours.Sum())} kWh\"", page); // the unit's abbreviation
 
             // Month: the days so far, the total, the average of the four months before, and the
             // change from the same days of the month before.

@@ -92,6 +92,13 @@ namespace Mobile.Tests
             Assert.Contains(Resource.AccountController_UpdateUsername_Success, _app.Do("tap " + Resource.Mobile_UserProfilePage_UpdateLoginEmail));
             _app.Do("answer " + Resource.Global_Button_Ok);
 
+            // With no new question chosen, the update keeps Lee's own.
+            Assert.Contains($"picker: \"{SecretQuestion.WhatIsTheNameOfYourFirstSchool.GetName()}\"", page);
+            _app.Do($"type {Entry(page, Resource.Mobile_UserProfilePage_PlaceholderUpdateSecretAnswer)} ridge elementary");
+            _app.Do($"type {Entry(page, Resource.Mobile_UserProfilePage_PlaceholderCurrentPassword, 2)} {LeePassword}");
+            Assert.Contains(Resource.AccountController_UpdateSecretQuestion_Success, _app.Do("tap " + Button(page, Resource.Account_UpdateSecretQuestion)));
+            _app.Do("answer " + Resource.Global_Button_Ok);
+
             page = _app.Do("pick " + Regex.Match(page, @"\[(\d+)\] picker").Groups[1].Value + " 3");
             _app.Do($"type {Entry(page, Resource.Mobile_UserProfilePage_PlaceholderUpdateSecretAnswer)} rex");
             _app.Do($"type {Entry(page, Resource.Mobile_UserProfilePage_PlaceholderCurrentPassword, 2)} {LeePassword}");
@@ -163,6 +170,13 @@ namespace Mobile.Tests
             var page = _app.Do("tap " + Button(_app.Page, Resource.Mobile_SearchPage_SearchButton_Text));
             try
             {
+                var main = _app.Do("tap " + Button(page, Resource.Mobile_SearchPage_SearchItem_ImpersonateButtonText));
+
+                // The title bar's status button stops impersonating, back to the search.
+                Assert.Contains($"button: \"{Resource.Mobile_NavigationTitleBarVm_UserStatusButtonText_Impersonating}\"", main);
+                _app.Do("tap " + Resource.Mobile_NavigationTitleBarVm_UserStatusButtonText_Impersonating);
+                Assert.Contains("== SearchPage", _app.Do("answer " + Resource.Global_Button_OK_Uppercase));
+                Assert.False(Mobile.Helpers.ImpersonationHelper.IsImpersonatingUser());
                 _app.Do("tap " + Button(page, Resource.Mobile_SearchPage_SearchItem_ImpersonateButtonText));
 
                 // Every request now acts for Jane: her access log, not the service user's.

@@ -7,14 +7,17 @@ namespace Mobile.Helpers
 {
     /// <summary>
     /// Answers whether the subject user (the impersonated user, else the signed-in one) reaches the
-    /// selected property through another user's grant, and with which permissions.
+    /// selected property (until one is selected, the property kept for this utility and user, which
+    /// is the one about to be shown) through another user's grant, and with which permissions.
     /// </summary>
     public static class SecondaryUserHelper
     {
         private static IUserInfo _subjectUser;
+        private static UserInfo _identityUser;
 
         public static void Initialize(UserInfo identityUser)
         {
+            _identityUser = identityUser;
             _subjectUser = identityUser?.ImpersonatedUser ?? identityUser;
         }
 
@@ -37,7 +40,8 @@ namespace Mobile.Helpers
 
         private static IUserMeterGroupItem GetGrant()
         {
-            var selectedPropertyId = GlobalSettings.Instance.SelectedProperty?.Id;
+            var selectedPropertyId = GlobalSettings.Instance.SelectedProperty?.Id
+                ?? (_identityUser == null ? null : GlobalSettings.Instance.GetSelectedPropertyIdFromCache(_identityUser));
             return _subjectUser?.UserMeterGroups?.FirstOrDefault(g => selectedPropertyId != null && g.MeterGroupId == selectedPropertyId && g.UserId == _subjectUser.UserId);
         }
     }

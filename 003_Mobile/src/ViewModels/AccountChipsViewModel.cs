@@ -44,6 +44,8 @@ namespace Mobile.ViewModels
 
         public Func<AlertRecipientsViewModel, Task> OnSubmitTapped { get; set; }
 
+        public int? AlertToEditId { get; set; }
+
         private async Task NavigateToAlertRecipientsAsync()
         {
             // Null counts the same as empty. At least one account and one bill type must be
@@ -61,6 +63,7 @@ namespace Mobile.ViewModels
                         BillAlertTypeOptions = SelectedBillTypeAlertOptions,
                         CurrentSettings = CurrentSettings,
                         SelectedAlert = SelectedAlert,
+                        AlertToEditId = AlertToEditId,
                         OnSubmitTapped = OnSubmitTapped,
                         NotificationType = NotificationType.NewBillNotification
                     };

@@ -72,6 +72,9 @@ namespace Mobile.ViewModels
             // Must come after AddValidations, which replaces TemporaryPassword with a new object.
             // A value set earlier would be lost.
             TemporaryPassword.Value = temporaryPassword;
+
+            // A successful reset returns to sign-in the way the sign-out button does.
+            MessagingCenter.Subscribe<ResetPasswordPageViewModel>(this, "RestartSignIn", async x => await SignOutButtonCommandAsync(), this);
         }
 
         #endregion

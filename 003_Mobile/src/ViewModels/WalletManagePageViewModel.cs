@@ -296,8 +296,7 @@ namespace Mobile.ViewModels
                 {
                     ShortDescription = string.Format(
                         Resource.Mobile_WalletManagePageViewModel_CreditItemShortDescription,
-                        card.Nickname,
-                        card.FormattedCardNumber),
+                        card.LastFourDigits),
                     Type = SavedPaymentMethodType.Credit,
                     CreditCard = card
                 };
@@ -318,8 +317,7 @@ namespace Mobile.ViewModels
                 {
                     ShortDescription = string.Format(
                         Resource.Mobile_WalletManagePageViewModel_BankItemShortDescription,
-                        bankAccount.Nickname,
-                        bankAccount.FormattedBankAccountNumber),
+                        bankAccount.FormattedBankAccountNumber.Split('-').Last()),
                     Type = SavedPaymentMethodType.Bank,
                     BankAccount = bankAccount
                 };

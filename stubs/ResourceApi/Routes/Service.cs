@@ -185,6 +185,8 @@ public static class Service
                 model["ConfirmationNumber"] = confirmation;
                 break;
         }
+        // The mailing premise is the start location's while the mailing address is the same as it.
+        model["MailingPremiseId"] = starts && model.B("IsMailingSameAsServiceLocation") ? model.S("SelectedStartServiceLocationNumber") : null;
         model["StartStopTransferServiceStep"] = Next(step);
         model["ProgressBarStep"] = Math.Min(model.I("ProgressBarTotalSteps") ?? 7, (model.I("ProgressBarStep") ?? 1) + (step == 7 ? 0 : 1));
         return Out(model);

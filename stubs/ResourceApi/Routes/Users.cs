@@ -296,33 +296,6 @@ public static class Users
                 .Where(g => g.I("CreatedByUserId") == r.User.I("UserId")));
             return response;
         });
-        u.Map("POST", "/User/SecondaryUsers/Invite", r =>
-        {
-            var property = Property(r, r.I("MeterGroupId") ?? r.I("PropertyId") ?? 0);
-            var email = r.S("EmailAddress")?.Trim();
-            if (string.IsNullOrEmpty(email) || !email.Contains('@')) throw new ApiError(400, "Enter a valid email address.");
-            var user = UtilityUsers(r).FirstOrDefault(x => Store.Eq(x.S("EmailAddress"), email));
-            if (user == null)
-            {
-                user = new JsonObject
-                {
-                    ["UserId"] = Store.NextId("Users", "UserId"), ["_UtilityId"] = r.UtilityId, ["EmailAddress"] = email, ["_Password"] = null,
-                    ["_AccountNumbers"] = new JsonArray(), ["Privileges"] = new JsonArray(), ["UserMeterGroups"] = new JsonArray(),
-                    ["SystemMessagingEnabled"] = true, ["PasswordExpired"] = true, ["DeleteUserAllowed"] = true, ["_CreatedDate"] = Store.Iso(DateTime.Now),
-                };
-                Store.T("Users").Add(user);
-            }
-            var grant = new JsonObject
-            {
-                ["UserId"] = user.I("UserId"), ["UserEmailAddress"] = email, ["ImpersonatedConsumerIdWithoutUserId"] = null, ["MeterGroupId"] = property.I("Id"),
-                ["MeterGroupPropertyName"] = property.S("Name"), ["CreatedByUserId"] = r.User.I("UserId"), ["Permission"] = r.I("Permission") ?? 8,
-                ["CreatedDate"] = Store.Iso(DateTime.Now), ["ExpirationDate"] = r.S("ExpirationDate"),
-            };
-            ((JsonArray)(user["UserMeterGroups"] ??= new JsonArray())).Add(grant);
-            var response = Ok();
-            response["UserMeterGroupItems"] = new JsonArray(grant.DeepClone());
-            return response;
-        });
         u.Map("GET", "/User/RegisteredUsers", r =>
         {
             var mine = r.User.Strs("_AccountNumbers");

@@ -46,7 +46,7 @@ namespace Mobile.Models.Widget
         /// </summary>
         public string DisplayValues => CurrentBillPeriodDollar.ToString("C");
         public string DisplayValuesDescription => Resource.Mobile_BillPeriodDollarWidget_Charges;
-        public string DisplayValuesTimeframe => string.Format(Resource.Mobile_BillPeriodDollarWidget_DisplayValuesTimeframe, CurrentBillingCycleStart.ToString("MMMM dd"));
+        public string DisplayValuesTimeframe => string.Format(Resource.Mobile_BillPeriodDollarWidget_DisplayValuesTimeframe, CurrentBillingCycleStart.ToString("MMMM dd"), UseRangeEnd.ToString("MMMM dd"));
 
         /// <summary>
         /// Computed on first read and cached. Later changes to either amount do not refresh it, and

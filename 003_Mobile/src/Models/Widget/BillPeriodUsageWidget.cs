@@ -32,7 +32,7 @@ namespace Mobile.Models.Widget
                     ?? (_displayValues = AbstractWidget.GetHtmlDisplayValues(this.Usage.GetValueOrDefault(), UnitOfMeasure, SelectedServiceType));
 
         public string DisplayValuesDescription => Resource.Mobile_BillPeriodUsageWidget_DisplayValuesDescription;
-        public string DisplayValuesTimeframe => string.Format(Resource.Mobile_BillPeriodUsageWidget_DisplayValuesTimeframe, CurrentBillingCycleStart.ToString("MMMM dd"));
+        public string DisplayValuesTimeframe => string.Format(Resource.Mobile_BillPeriodUsageWidget_DisplayValuesTimeframe, CurrentBillingCycleStart.ToString("MMMM dd"), UseRangeEnd.ToString("MMMM dd"));
 
         public decimal? PreviousUsage { get; set; }
         public DateTime UseRangeEnd { get; set; }

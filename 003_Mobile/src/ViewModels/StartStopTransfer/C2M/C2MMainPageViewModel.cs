@@ -273,8 +273,6 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                             )), false);
                         break;
                     case ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.ServiceInfo:
-                        // Next is hidden for an external start request, so the user cannot advance
-                        // from this step in that case.
                         await Navigation.PushAsync(new C2MServiceInfoPage(new C2MServiceInfoPageViewModel(
                             processModel: _processModel,
                             processTitle: _processTitle,
@@ -287,7 +285,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                             onPrevious: ServiceInfo_OnPreviousAsync,
                             onNext: ServiceInfo_OnNextAsync,
                             showPreviousButton: true,
-                            showNextButton: !_processModel.ExternalStartRequest,
+                            showNextButton: true,
                             showCancelButton: true,
                             onCustomerClassSelectedItemChanged: ServiceInfo_OnCustomerClassSelectedItemChanged,
                             onSelectedStartServiceLocationTapped: ServiceInfo_OnSelectedStartServiceLocationTapped
@@ -383,8 +381,8 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                             )), false);
                         break;
                     case ELLEDEX.Shared.DataModel.Enumerations.StartStopTransferServiceStep.Final:
-                        // The final page hides Next, Cancel and Done; only Previous is left
-                        // visible.
+                        // For external start requests the page shows Cancel, Previous and Next and
+                        // hides Done; otherwise only Done shows.
                         await Navigation.PushAsync(new C2MFinalPage(new C2MFinalPageViewModel(
                             processModel: _processModel,
                             processTitle: _processTitle,
@@ -398,10 +396,10 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                             onCancel: Final_OnCancelAsync,
                             onPrevious: Final_OnPreviousAsync,
                             onNext: Final_OnNextAsync,
-                            showPreviousButton: true,
-                            showNextButton: false,
-                            showCancelButton: false,
-                            showDoneButton: false
+                            showPreviousButton: _processModel.ExternalStartRequest,
+                            showNextButton: _processModel.ExternalStartRequest,
+                            showCancelButton: _processModel.ExternalStartRequest,
+                            showDoneButton: !_processModel.ExternalStartRequest
                             )), false);
                         break;
                     // A step with no page here ends in an alert naming the step, and nothing is

@@ -79,6 +79,7 @@ public partial class BillAlertDetailsPage : ContentPage
         vm.CurrentSettings = CurrentSettings = currentSettings;
         vm.SelectedAlert = selectedAlert;
         vm.OnSubmitTapped = onSubmitTapped;
+        vm.AlertToEditId = alertToEditId;
 
         // The order of the blocks below sets the chip order: BillPaymentOverdueNotification,
         // NewBillNotification, BillPaymentAppliedNotification, BillPaymentReminderNotification,
