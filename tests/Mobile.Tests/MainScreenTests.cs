@@ -52,15 +52,16 @@ namespace Mobile.Tests
             Assert.DoesNotContain(Resource.Mobile_MasterPageViewModel_OutageMapMenuTitle, menu); // reporting is on
 
             // A secondary user (sam holds a grant on Jane's Home) gets no owner entries.
-            SignIn(Valde, "sam.helper@example.com", "Shade#2024");
+            var page = SignIn(Valde, "sam.helper@example.com", "Shade#2024");
+            Assert.DoesNotContain("tab: \"Outage\"", page); // a grant reports no outages
             menu = _app.Do("tap menu");
             Assert.DoesNotContain(Resource.Mobile_MasterSideMenuPage_ProgramsMenuTitle, menu);
             Assert.DoesNotContain(Resource.Account_ActivityLogTable_Access_Log, menu);
             Assert.DoesNotContain(Resource.Account_Information_User_Management, menu);
             Assert.Contains(Resource.Global_Text_Sign_Out, menu);
 
-            // Back with Home kept, his tabs follow his grant from the start: a grant reports no outages.
-            var page = SignIn(Valde, "sam.helper@example.com", "Shade#2024", keepStorage: true);
+            // Back with Home kept, his tabs follow his grant from the start.
+            page = SignIn(Valde, "sam.helper@example.com", "Shade#2024", keepStorage: true);
             Assert.DoesNotContain("tab: \"Outage\"", page);
 
             // North Ridge has no programs and takes no outage reports, so it links its outage map.

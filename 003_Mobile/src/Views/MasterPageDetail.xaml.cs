@@ -49,6 +49,7 @@ namespace Mobile.Views
         bool _actionChallengePageIsLoaded;
 
         bool _showBillingTab; // If true Bill tab will be rendered.
+        bool _tabsForSecondaryUser; // Whether the tabs were worked out for a granted property.
 
         List<Page> _breadcrumbTrail; // breadcrumb trail of tabs
         #endregion
@@ -140,6 +141,9 @@ namespace Mobile.Views
             // Subscribe to order outages from action challenge details screen
             MessagingCenter.Subscribe<MasterPageViewModel>(this, "SwitchToReportOutage", async x => await SwitchtoReportOutageAsync());
 
+            // A property chosen after the tabs were built (the first sign-in's) may be reached through a grant.
+            MessagingCenter.Subscribe<GlobalSettings>(this, "PropertySelected", x => { if (_tabsForSecondaryUser != SecondaryUserHelper.IsSecondaryUser()) RefreshVisibleTabs(); });
+
             ProcessDeepLinks();
         }
         protected override async void OnAppearing()
@@ -223,6 +227,8 @@ namespace Mobile.Views
             bool showUsageTab = SecondaryUserHelper.HasSecondaryPermission(SecondaryPermission.Usage);
             bool showOutageTab = utilitySettings?.OutageSettings?.OutageReportingEnabled == true && !SecondaryUserHelper.IsSecondaryUser();
             bool showActionChallenge = utilitySettings?.ActionChallengeSettings?.ActionsEnabled == true && !SecondaryUserHelper.IsSecondaryUser();
+
+            _tabsForSecondaryUser = SecondaryUserHelper.IsSecondaryUser();
 
             // Clear it out.
             Children.Clear();
