@@ -153,7 +153,6 @@ namespace Mobile.Tests
                 Assert.Contains("== UserPreferencesPage", _app.Do("tap Login"));
 
                 // The phone restarts: a new process with the kept storage.
-                GlobalSettings.Instance = new GlobalSettings();
                 _app.Start(keepStorage: true);
 
                 Assert.Contains("== UserPreferencesPage", _app.Page);

@@ -142,8 +142,6 @@ namespace Mobile.Tests
         {
             // Valde has its own branded app in the stores, so its users run the branded build.
             Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", utility == Valde ? "271" : null);
-            // A restart is a new process: nothing of the last run stays in memory, only what it stored.
-            GlobalSettings.Instance = new GlobalSettings();
             _app.Start(keepStorage: keepStorage);
             Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
             var page = _app.Page;

@@ -94,7 +94,6 @@ namespace Mobile.Tests
 
         string SignIn(string email, string password)
         {
-            GlobalSettings.Instance = new GlobalSettings();
             Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
             try
             {

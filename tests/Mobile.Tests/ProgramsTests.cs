@@ -45,7 +45,6 @@ namespace Mobile.Tests
         string OpenFromMenu(string entry, StubServer server = null)
         {
             Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
-            GlobalSettings.Instance = new GlobalSettings();
             _app.Start(server);
             Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
             var entries = Numbers(_app.Page, "entry");

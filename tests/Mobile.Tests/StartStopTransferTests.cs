@@ -123,7 +123,6 @@ namespace Mobile.Tests
         [Fact]
         public void StartServiceFromTheSignInPageReachesTheFinalPage()
         {
-            GlobalSettings.Instance = new GlobalSettings();
             _app.Start();
             _app.Do("tap " + NorthRidge);
             _app.Do("tap " + Resource.Mobile_LoginPage_StartServiceMenuTitle);
@@ -150,7 +149,6 @@ namespace Mobile.Tests
             // The C2M flow (Valde's branded build) goes on from its service step too, and its final
             // page's Cancel returns to sign-in.
             Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
-            GlobalSettings.Instance = new GlobalSettings();
             _app.Start();
             Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
             _app.Do("tap " + Resource.Mobile_LoginPage_StartServiceMenuTitle);
@@ -212,7 +210,6 @@ namespace Mobile.Tests
         {
             // Valde has its own branded app in the stores, so its users run the branded build.
             Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", utility == Valde ? "271" : null);
-            GlobalSettings.Instance = new GlobalSettings();
             _app.Start();
             Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
             var page = _app.Page;
