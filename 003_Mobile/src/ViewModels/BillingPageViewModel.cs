@@ -228,8 +228,7 @@ namespace Mobile.ViewModels
             try
             {
                 IsBusy = true;
-                var accountInfos = AccountBillingTileItemsSource.Select(x => x.AccountInfo).ToArray();
-                await Navigation.PushAsync(new PayArrangeAccountSelectPage(new PayArrangeAccountSelectPageViewModel(accountInfos, vm => vm.Navigation.PopAsync())));
+                await Navigation.PushAsync(new PayArrangeAccountSelectPage(new PayArrangeAccountSelectPageViewModel(AccountInfos(), vm => vm.Navigation.PopAsync())));
             }
             catch (Exception ex)
             {

@@ -336,9 +336,10 @@ public static class Billing
             if (method == null && !mustBeEnrolled) throw new ApiError(400, "Choose a payment method for AutoPay.");
             var m = method ?? Wallet(r).FirstOrDefault(w => w.S("Token") == status?.S("_Token"));
             int type = r.I("SelectedAutoPayType") ?? status?.I("AutoPayType") ?? 1, frequency = r.I("SelectedAutoPayFrequency") ?? status?.I("AutoPayFrequency") ?? 1;
-            decimal amount = type == 2 ? r.M("FixedAmount") ?? status?.O("AutoPaySettings")?.M("AutoPayAmount") ?? 0 : 0;
+            var kept = status?.O("AutoPaySettings");
+            decimal amount = type == 2 ? r.M("FixedAmount") ?? kept?.M("AutoPayAmount") ?? 0 : 0;
             if (type == 2 && amount <= 0) throw new ApiError(400, "Enter the fixed amount for AutoPay.");
-            int dayOfMonth = r.I("DayOfMonth") ?? status?.O("AutoPaySettings")?.I("AutoPayDayOfMonth") ?? 0, daysBefore = r.I("DaysBeforeDueDate") ?? status?.O("AutoPaySettings")?.I("DaysBeforeDueDate") ?? 0;
+            int dayOfMonth = r.I("DayOfMonth") ?? kept?.I("AutoPayDayOfMonth") ?? 0, daysBefore = r.I("DaysBeforeDueDate") ?? kept?.I("DaysBeforeDueDate") ?? 0;
             var what = type == 2 ? Money(amount) : "the bill amount";
             var when = frequency == 2 ? $"on day {dayOfMonth} of each month" : daysBefore > 0 ? $"{daysBefore} days before the due date" : "on the due date";
             var source = m == null ? "" : $"{m.S("Nickname")} ({Source(m)})";

@@ -32,7 +32,7 @@ namespace Mobile.ViewModels.Controls
             CardExpirationMonth = card == null ? null : $"{card.ExpirationMonth:00}";
             CardExpirationYear = card == null ? null : $"{card.ExpirationYear % 100:00}";
             var type = (creditCardPaymentTypes ?? new List<CreditCardPaymentType>())
-                .FirstOrDefault(t => SameName(t.Name, card?.CardType) || SameName(t.Identifier, card?.CardType));
+                .FirstOrDefault(t => PaymentMethodFormViewModel.SameCardType(t.Name, card?.CardType) || PaymentMethodFormViewModel.SameCardType(t.Identifier, card?.CardType));
             DetectedCardImage = type == null ? null : ImageSource.FromFile(type.CardImage);
         }
 
@@ -47,8 +47,5 @@ namespace Mobile.ViewModels.Controls
                 return null;
             return new DateTime(year < 100 ? 2000 + year : year, month, 1);
         }
-
-        static bool SameName(string a, string b) =>
-            a != null && b != null && string.Equals(a.Replace(" ", ""), b.Replace(" ", ""), StringComparison.OrdinalIgnoreCase);
     }
 }

@@ -256,7 +256,7 @@ namespace Mobile.ViewModels.Controls
                 CreditCardPaymentTypeSelectedItem = type;
         }
 
-        private static bool SameCardType(string a, string b) =>
+        internal static bool SameCardType(string a, string b) =>
             a != null && b != null && string.Equals(a.Replace(" ", ""), b.Replace(" ", ""), StringComparison.OrdinalIgnoreCase);
 
         /// <summary>
@@ -324,21 +324,13 @@ namespace Mobile.ViewModels.Controls
         /// </summary>
         public List<Exception> ValidatePaymentAmountForAccount(AccountInfo accountInfo, PaymentInfo paymentInfo, decimal amount)
         {
-            var result = new List<Exception>();
             var type = GetSelectedProcessingType();
             PaymentProcessingTypeSettings settings = null;
             paymentInfo?.PaymentProcessingTypeDictionary?.TryGetValue(type, out settings);
-            var minimum = settings?.MinPaymentAmount ?? paymentInfo?.MinimumAmount ?? 0;
-            var maximum = settings?.MaxPaymentAmount;
             var isBank = type == PaymentProcessingTypes.Bank;
-
-            if (amount < minimum)
-                result.Add(new Exception(string.Format(isBank ? Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorBelowBankMin : Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorBelowCreditMin,
-                    accountInfo?.AccountNumberDisplay, $"{minimum:C}")));
-            if (maximum != null && amount > maximum)
-                result.Add(new Exception(string.Format(isBank ? Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorAboveBankMax : Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorAboveCreditMax,
-                    accountInfo?.AccountNumberDisplay, $"{maximum:C}")));
-            return result;
+            return ValidateAmountLimits(accountInfo, amount, settings?.MinPaymentAmount ?? paymentInfo?.MinimumAmount ?? 0, settings?.MaxPaymentAmount,
+                isBank ? Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorBelowBankMin : Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorBelowCreditMin,
+                isBank ? Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorAboveBankMax : Resource.Mobile_PaymentMethodFormViewModel_Account_ErrorAboveCreditMax);
         }
 
         /// <summary>
@@ -346,19 +338,25 @@ namespace Mobile.ViewModels.Controls
         /// </summary>
         public List<Exception> ValidatePaymentAmountForAutoPay(AccountInfo accountInfo, PaymentInfo paymentInfo, decimal amount)
         {
-            var result = new List<Exception>();
             var type = GetSelectedProcessingType();
             AutoPayProcessingTypeSettings settings = null;
             paymentInfo?.AutoPayProcessingTypeDictionary?.TryGetValue(type, out settings);
-            var minimum = settings?.MinPaymentAmount ?? paymentInfo?.MinimumAmount ?? 0;
-            var maximum = settings?.MaxPaymentAmount;
+            return ValidateAmountLimits(accountInfo, amount, settings?.MinPaymentAmount ?? paymentInfo?.MinimumAmount ?? 0, settings?.MaxPaymentAmount,
+                Resource.Mobile_PaymentMethodFormViewModel_AutoPay_ErrorBelowMinimumPayment,
+                type == PaymentProcessingTypes.Bank ? Resource.Mobile_PaymentMethodFormViewModel_AutoPay_ErrorAboveBankMax : Resource.Mobile_PaymentMethodFormViewModel_AutoPay_ErrorAboveCreditMax);
+        }
 
+        /// <summary>
+        /// The amount below the minimum, or above a maximum, as its message naming the account and
+        /// the limit.
+        /// </summary>
+        private static List<Exception> ValidateAmountLimits(AccountInfo accountInfo, decimal amount, decimal minimum, decimal? maximum, string belowFormat, string aboveFormat)
+        {
+            var result = new List<Exception>();
             if (amount < minimum)
-                result.Add(new Exception(string.Format(Resource.Mobile_PaymentMethodFormViewModel_AutoPay_ErrorBelowMinimumPayment,
-                    accountInfo?.AccountNumberDisplay, $"{minimum:C}")));
+                result.Add(new Exception(string.Format(belowFormat, accountInfo?.AccountNumberDisplay, $"{minimum:C}")));
             if (maximum != null && amount > maximum)
-                result.Add(new Exception(string.Format(type == PaymentProcessingTypes.Bank ? Resource.Mobile_PaymentMethodFormViewModel_AutoPay_ErrorAboveBankMax : Resource.Mobile_PaymentMethodFormViewModel_AutoPay_ErrorAboveCreditMax,
-                    accountInfo?.AccountNumberDisplay, $"{maximum:C}")));
+                result.Add(new Exception(string.Format(aboveFormat, accountInfo?.AccountNumberDisplay, $"{maximum:C}")));
             return result;
         }
 
