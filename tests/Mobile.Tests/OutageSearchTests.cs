@@ -75,9 +75,7 @@ namespace Mobile.Tests
         // then its report button.
         string OpenReportOutage()
         {
-            var page = SignIn("jane.doe@example.com", "Sunny#2024");
-            if (page.Contains("== UserPreferencesPage")) // asked once after a first sign-in
-                _app.Do("tap " + Resource.Mobile_UserPreferencesPage_SkipButton_Text);
+            _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024");
             Assert.Contains("== OutageCenterPage", _app.Do("tap Outage"));
             return _app.Do("tap ReportOutageButton");
         }
@@ -85,28 +83,11 @@ namespace Mobile.Tests
         // The service user signs in to the search page and searches for the text.
         string Search(string text)
         {
-            var page = SignIn("csr.agent@example.com", "Badge#2024");
+            var page = _app.SignInBranded("271", "csr.agent@example.com", "Badge#2024");
             Assert.Contains("== SearchPage", page);
             var entry = Regex.Match(page, @"\[(\d+)\] entry").Groups[1].Value;
             _app.Do($"type {entry} {text}");
             return _app.Do("tap " + Resource.Mobile_SearchPage_SearchButton_Text);
-        }
-
-        string SignIn(string email, string password)
-        {
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
-            try
-            {
-                _app.Start();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
-            }
-            var entries = Regex.Matches(_app.Page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();
-            _app.Do($"type {entries[0]} {email}");
-            _app.Do($"type {entries[1]} {password}");
-            return _app.Do("tap " + Resource.Mobile_LoginPage_Login);
         }
     }
 }

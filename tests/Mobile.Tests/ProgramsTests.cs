@@ -44,17 +44,9 @@ namespace Mobile.Tests
         /// side menu entry and picks her Home property when asked.</summary>
         string OpenFromMenu(string entry, StubServer server = null)
         {
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
-            _app.Start(server);
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
-            var entries = Numbers(_app.Page, "entry");
-            Do($"type {entries[0]} jane.doe@example.com");
-            Do($"type {entries[1]} Sunny#2024");
-            var page = Do("tap " + Resource.Mobile_LoginPage_Login);
-            if (page.Contains("== UserPreferencesPage"))
-                Do("tap " + Resource.Mobile_UserPreferencesPage_SkipButton_Text);
+            _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", server);
             Do("tap menu");
-            page = Do($"tap {entry}");
+            var page = Do($"tap {entry}");
             return page.Contains("== PropertySelectPage") ? Do("tap Home") : page;
         }
 

@@ -25,7 +25,7 @@ namespace Mobile.Tests
         public void SignInAsksToNotifyAndRegistersTheDeviceWithTheServer()
         {
             using var server = new StubServer();
-            var page = SignIn(server);
+            var page = _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", server);
             Assert.Contains("-- asked for permission to show notifications: allowed", page);
 
             using var http = new HttpClient();
@@ -40,19 +40,12 @@ namespace Mobile.Tests
         public void AnOpenedBillPaymentReminderOpensTheBillingTab()
         {
             using var server = new StubServer();
-            SignIn(server);
+            _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", server);
             Assert.Contains("== ExplorePage", _app.Page);
 
             var page = _app.Do("notify BillPaymentReminderNotification");
             Assert.Contains($"tab: \"{Resource.Mobile_MasterPageDetail_Billing}\" (selected)", page);
             Assert.Contains("== BillingPage", page);
-        }
-
-        /// <summary>Signs Jane in on Valde's branded build; returns the screen after the sign-in tap.</summary>
-        string SignIn(StubServer server)
-        {
-            var page = _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", server);
-            return page;
         }
     }
 }
