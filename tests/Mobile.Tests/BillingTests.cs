@@ -124,7 +124,7 @@ namespace Mobile.Tests
         /// </summary>
         string OpenBilling(StubServer server)
         {
-            _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", server);
+            _app.SignIn("271", "jane.doe@example.com", "Sunny#2024", server);
             return _app.Do("tap " + Resource.Mobile_MasterPageDetail_Billing);
         }
     }

@@ -17,8 +17,8 @@ namespace Mobile.Tests
     [Collection(AppCollection.Name)]
     public class MainScreenTests : IDisposable
     {
-        const string Valde = "Valde Power & Light";
-        const string NorthRidge = "North Ridge Water";
+        const string Valde = "271";
+        const string NorthRidge = "272";
         const string Pin = "\uF08D";
 
         readonly AppFixture _app;
@@ -134,26 +134,11 @@ namespace Mobile.Tests
             Assert.True(page.IndexOf(month) < page.IndexOf(Resource.Mobile_ExplorePage_AvailableWidgets));
         }
 
-        /// <summary>
-        /// From a fresh start (or a restart keeping the device's storage, where the utility is kept):
-        /// chooses the utility when asked, signs in and returns the explore tab.
-        /// </summary>
-        string SignIn(string utility, string email, string password, bool keepStorage = false)
+        /// <summary>Signs in (AppFixture.SignIn) and returns the screen the user then sees.</summary>
+        string SignIn(string utilityId, string email, string password, bool keepStorage = false)
         {
-            // Valde has its own branded app in the stores, so its users run the branded build.
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", utility == Valde ? "271" : null);
-            _app.Start(keepStorage: keepStorage);
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
-            var page = _app.Page;
-            if (page.Contains("== UtilitySelectPage"))
-                page = _app.Do("tap " + utility);
-            var entries = Regex.Matches(page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();
-            _app.Do($"type {entries[0]} {email}");
-            _app.Do($"type {entries[1]} {password}");
-            page = _app.Do("tap " + Resource.Mobile_LoginPage_Login);
-            if (page.Contains("== UserPreferencesPage")) // asked once after a first sign-in
-                page = _app.Do("tap " + Resource.Mobile_UserPreferencesPage_SkipButton_Text);
-            return page;
+            _app.SignIn(utilityId, email, password, keepStorage: keepStorage);
+            return _app.Page;
         }
 
         /// <summary>The number of the pin under the widget whose figure is shown by the given line.</summary>

@@ -75,7 +75,7 @@ namespace Mobile.Tests
         // then its report button.
         string OpenReportOutage()
         {
-            _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024");
+            _app.SignIn("271", "jane.doe@example.com", "Sunny#2024");
             Assert.Contains("== OutageCenterPage", _app.Do("tap Outage"));
             return _app.Do("tap ReportOutageButton");
         }
@@ -83,7 +83,7 @@ namespace Mobile.Tests
         // The service user signs in to the search page and searches for the text.
         string Search(string text)
         {
-            var page = _app.SignInBranded("271", "csr.agent@example.com", "Badge#2024");
+            var page = _app.SignIn("271", "csr.agent@example.com", "Badge#2024");
             Assert.Contains("== SearchPage", page);
             var entry = Regex.Match(page, @"\[(\d+)\] entry").Groups[1].Value;
             _app.Do($"type {entry} {text}");

@@ -63,7 +63,7 @@ namespace Mobile.Tests
         /// </summary>
         void OpenPayArrange(StubServer server)
         {
-            _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", server);
+            _app.SignIn("271", "jane.doe@example.com", "Sunny#2024", server);
             _app.Do("tap " + Resource.Mobile_MasterPageDetail_Billing);
             Assert.Contains("== PayArrangeAccountSelectPage", _app.Do("tap " + Resource.Mobile_BillingPage_PaymentArrangements));
         }

@@ -44,7 +44,7 @@ namespace Mobile.Tests
         /// side menu entry and picks her Home property when asked.</summary>
         string OpenFromMenu(string entry, StubServer server = null)
         {
-            _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", server);
+            _app.SignIn("271", "jane.doe@example.com", "Sunny#2024", server);
             Do("tap menu");
             var page = Do($"tap {entry}");
             return page.Contains("== PropertySelectPage") ? Do("tap Home") : page;

@@ -25,7 +25,7 @@ namespace Mobile.Tests
         public void SignInAsksToNotifyAndRegistersTheDeviceWithTheServer()
         {
             using var server = new StubServer();
-            var page = _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", server);
+            var page = _app.SignIn("271", "jane.doe@example.com", "Sunny#2024", server);
             Assert.Contains("-- asked for permission to show notifications: allowed", page);
 
             using var http = new HttpClient();
@@ -40,7 +40,7 @@ namespace Mobile.Tests
         public void AnOpenedBillPaymentReminderOpensTheBillingTab()
         {
             using var server = new StubServer();
-            _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", server);
+            _app.SignIn("271", "jane.doe@example.com", "Sunny#2024", server);
             Assert.Contains("== ExplorePage", _app.Page);
 
             var page = _app.Do("notify BillPaymentReminderNotification");

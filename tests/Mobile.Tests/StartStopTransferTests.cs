@@ -19,8 +19,8 @@ namespace Mobile.Tests
     [Collection(AppCollection.Name)]
     public class StartStopTransferTests
     {
-        const string Valde = "Valde Power & Light";
-        const string NorthRidge = "North Ridge Water";
+        const string Valde = "271";
+        const string NorthRidge = "272";
 
         readonly AppFixture _app;
 
@@ -124,7 +124,7 @@ namespace Mobile.Tests
         public void StartServiceFromTheSignInPageReachesTheFinalPage()
         {
             _app.Start();
-            _app.Do("tap " + NorthRidge);
+            _app.Do("tap UtilityItem_" + NorthRidge);
             _app.Do("tap " + Resource.Mobile_LoginPage_StartServiceMenuTitle);
             var page = _app.Do("tap " + Resource.StartStopPelvelia_Start_Service);
             page = _app.Do("tap SelectedStartServiceLocationSearch");
@@ -206,20 +206,9 @@ namespace Mobile.Tests
         /// From a fresh start: chooses the utility, signs in (skipping the first-sign-in preferences)
         /// and opens start/stop/transfer from the side menu.
         /// </summary>
-        string Open(string utility, string email, string password)
+        string Open(string utilityId, string email, string password)
         {
-            // Valde has its own branded app in the stores, so its users run the branded build.
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", utility == Valde ? "271" : null);
-            _app.Start();
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
-            var page = _app.Page;
-            if (page.Contains("== UtilitySelectPage"))
-                page = _app.Do("tap " + utility);
-            _app.Do($"type {Entries(page)[0]} {email}");
-            _app.Do($"type {Entries(page)[1]} {password}");
-            page = _app.Do("tap " + Resource.Mobile_LoginPage_Login);
-            if (page.Contains("== UserPreferencesPage"))
-                _app.Do("tap " + Resource.Mobile_UserPreferencesPage_SkipButton_Text);
+            _app.SignIn(utilityId, email, password);
             _app.Do("tap menu");
             return _app.Do("tap " + Resource.Mobile_MasterSideMenuPage_StartStopTransferMenuTitle);
         }

@@ -46,7 +46,7 @@ namespace Mobile.Tests
         // From the device's start: Jane Doe signs in to Valde's branded app and opens the usage tab.
         string OpenUsageTab()
         {
-            _app.SignInBranded("271", "jane.doe@example.com", "Sunny#2024", _server);
+            _app.SignIn("271", "jane.doe@example.com", "Sunny#2024", _server);
             return Do("tap " + Resource.Mobile_MasterPageDetail_Usage);
         }
 

@@ -53,14 +53,18 @@ namespace Mobile.Tests.Harness
         }
 
         /// <summary>
-        /// Starts the build branded for the utility against the given server (else the shared one), signs the
-        /// user in and passes the preferences prompt; returns the screen after the sign-in tap.
+        /// Starts the app as the utility's users have it, against the given server (else the shared one):
+        /// Valde (271) has its own branded app in the stores; the others run the unbranded build and tap
+        /// their utility in its list unless it is kept. Then signs the user in and passes the preferences
+        /// prompt; returns the screen after the sign-in tap. keepStorage: a restart (see Start).
         /// </summary>
-        public string SignInBranded(string utilityId, string username, string password, StubServer server = null)
+        public string SignIn(string utilityId, string username, string password, StubServer server = null, bool keepStorage = false)
         {
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", utilityId);
-            Start(server);
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", utilityId == "271" ? utilityId : null);
+            Start(server, keepStorage);
             Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
+            if (Page.Contains("== UtilitySelectPage"))
+                Do("tap UtilityItem_" + utilityId);
             var entries = Regex.Matches(Page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();
             Do($"type {entries[0]} {username}");
             Do($"type {entries[1]} {password}");
