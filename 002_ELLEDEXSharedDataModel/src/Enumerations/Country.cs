@@ -737,7 +737,7 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
         PRI,
 
         /// <summary> An enum constant representing the PRK option. </summary>
-        [Display(Name = "Korea")]
+        [Display(Name = "Democratic People's Republic of Korea")]
         PRK,
 
         /// <summary> An enum constant representing the prt option. </summary>
