@@ -323,7 +323,7 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
 
 			T attribute = field.GetCustomAttribute<T>();
 
-			if (typeof(T) == typeof(ArgumentAllowedAttribute))
+			if (attribute != null && typeof(T) == typeof(ArgumentAllowedAttribute))
 			{
 				ArgumentAllowedAttribute Attribute = (ArgumentAllowedAttribute)Convert.ChangeType(attribute, typeof(ArgumentAllowedAttribute));
 				Attribute.GetArguments(field);
