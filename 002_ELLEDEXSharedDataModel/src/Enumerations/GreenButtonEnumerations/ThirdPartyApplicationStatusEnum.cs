@@ -8,7 +8,7 @@ namespace ELLEDEX.Shared.DataModel.Enumerations.GreenButtonEnumerations
     /// </summary>
     public enum ThirdPartyApplicationStatusEnum:ushort
     {
-        [Name("Revoked",null)]Development = 1,
+        [Name("Development",null)]Development = 1,
         [Name("Review/Test",null)]ReviewTest = 2,
         [Name("Live",null)]Live = 3,
         [Name("Remove",null)]Remove = 4
