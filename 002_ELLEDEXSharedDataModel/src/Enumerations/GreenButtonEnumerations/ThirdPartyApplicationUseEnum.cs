@@ -11,6 +11,6 @@ namespace ELLEDEX.Shared.DataModel.Enumerations.GreenButtonEnumerations
         [Name("Analytical",null)]Analytical = 2,
         [Name("Governmental",null)]Governmental = 3,
         [Name("Academic",null)]Academic = 4,
-        [Name("Law Enforcement",null)]LawEnforcement = 4
+        [Name("Law Enforcement",null)]LawEnforcement = 5
     }
 }
