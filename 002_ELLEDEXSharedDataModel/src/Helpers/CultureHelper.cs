@@ -101,7 +101,7 @@ namespace ELLEDEX.Shared.DataModel.Helpers
                 {
                     // A bare two-letter tag gets a region: "en" becomes "en-US", "fr" becomes
                     // "fr-FR".
-                    languageTag = first_from_headers.ToLower() == "en" ? first_from_headers + "-US" : first_from_headers + "-" + first_from_headers.ToUpper();
+                    languageTag = first_from_headers.ToLower() == "en" ? first_from_headers + "-US" : ToSpecificTag(first_from_headers);
                 }
                 else
                 {
@@ -115,6 +115,18 @@ namespace ELLEDEX.Shared.DataModel.Helpers
         public static bool IsSupported(CultureInfo cultureInfo)
         {
             return _supportedCultures.Contains(cultureInfo);
+        }
+
+        private static string ToSpecificTag(string twoLetterTag)
+        {
+            try
+            {
+                return CultureInfo.CreateSpecificCulture(twoLetterTag).Name;
+            }
+            catch (CultureNotFoundException)
+            {
+                return twoLetterTag + "-" + twoLetterTag.ToUpper();
+            }
         }
     }
 }
