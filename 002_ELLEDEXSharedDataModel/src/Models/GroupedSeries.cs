@@ -39,7 +39,7 @@ namespace ELLEDEX.Shared.DataModel.Models
                 if (DataSet.Count == 0) return (Averages[unit] = 0);
                 // Results with no value for the unit are left out of the average, so {2, null, 4}
                 // gives 3.
-                Averages[unit] = DataSet.Select(sr => sr.GetValue(unit)).Where(val => val.HasValue).Select(val => val.Value).Average();
+                Averages[unit] = DataSet.Select(sr => sr.GetValue(unit)).Where(val => val.HasValue).Select(val => val.Value).DefaultIfEmpty().Average();
             }
 
             return Averages[unit];
