@@ -19,11 +19,11 @@ namespace ELLEDEX.Shared.DataModel.Models.OverrideSettings
 
         /// <summary>
         /// Format "name|id|user|password|contactId", contact id optional. Fewer than four parts
-        /// keeps the defaults; a null argument throws.
+        /// keeps the defaults, as does a null argument.
         /// </summary>
         private PortfolioMangerSettings(string argument)
         {
-            var split = argument.Split('|');
+            var split = argument?.Split('|') ?? new string[0];
 
             if (split.Length < 4) return;
 

@@ -19,9 +19,8 @@ namespace ELLEDEX.Shared.DataModel.Models.OverrideSettings
         /// </remarks>
         private SingleMeterGroupSettings(string argument)
         {
-            // Throws when argument is null; only the JSON binding path reaches a usable object
-            // without an argument.
-            var args = argument.Split('|');
+            // A null argument leaves every setting unset, as the default instance has them.
+            var args = argument?.Split('|') ?? new string[0];
             // WidgetText is set only when at least one pipe is present, so a bare string with no
             // separator leaves it null.
             if (args.Length > 1) WidgetText = args[0];

@@ -108,9 +108,8 @@ namespace ELLEDEX.Shared.DataModel.Models.OverrideSettings
         /// <returns><see cref="WholeBuildingSettings"/></returns>
         public WholeBuildingSettings Init(string argument)
         {
-            // Throws when argument is null; unlike the numeric fields, no fallback covers that
-            // case.
-            string[] args = argument.Split('|');
+            // A null argument gives the defaults, as an empty one does.
+            string[] args = argument?.Split('|') ?? new string[0];
             bool inclusiveEnd = args.Length > 0 && bool.TryParse(args[0], out var inclusive) ? inclusive : false;
             int tenantThreshold = args.Length > 1 && int.TryParse(args[1], out var tenant) ? tenant : 4;
             int usageThreshold = args.Length > 2 && int.TryParse(args[2], out var usage) ? usage : 50;
