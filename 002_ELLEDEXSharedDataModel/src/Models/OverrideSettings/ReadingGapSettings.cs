@@ -14,11 +14,11 @@ namespace ELLEDEX.Shared.DataModel.Models.OverrideSettings
 
         /// <summary>
         /// Format "Service,Interval,maxGap|...". Incomplete or unparsable entries are skipped, and
-        /// the first entry for a pair wins. A null argument throws.
+        /// the first entry for a pair wins. A null argument gives no entries.
         /// </summary>
         private ReadingGapSettings(string argument)
         {
-            var optionsSplit = argument.Split('|');
+            var optionsSplit = argument?.Split('|') ?? Array.Empty<string>();
             foreach (var optionString in optionsSplit)
             {
                 var valueSplit = optionString.Split(',');
