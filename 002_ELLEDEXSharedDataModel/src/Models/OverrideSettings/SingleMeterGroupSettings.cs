@@ -54,7 +54,7 @@ namespace ELLEDEX.Shared.DataModel.Models.OverrideSettings
         /// <summary>
         /// Widget Text
         /// </summary>
-        public string WidgetText { get; }
+        public string WidgetText { get; set; }
 
         /// <summary>
         /// Meter Group 1
