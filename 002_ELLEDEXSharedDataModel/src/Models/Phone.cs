@@ -60,16 +60,16 @@ namespace ELLEDEX.Shared.DataModel.Models
         }
 
         /// <summary>
-        /// Tokens {a}, {p}, {n} and {e} become the part or an empty string when it is zero. Values
-        /// are ints, so leading zeros are not printed: a line number parsed from 0123 prints as
-        /// 123.
+        /// Tokens {a}, {p}, {n} and {e} become the part or an empty string when it is zero. Prefix
+        /// and line number are padded to their full width: a line number parsed from 0123 prints as
+        /// 0123.
         /// </summary>
         public string ToString(string format)
         {
             return format
                 .Replace("{a}", AreaCode > 0 ? AreaCode.ToString() : string.Empty)
-                .Replace("{p}", Prefix > 0 ? Prefix.ToString() : string.Empty)
-                .Replace("{n}", LineNumber > 0 ? LineNumber.ToString() : string.Empty)
+                .Replace("{p}", Prefix > 0 ? Prefix.ToString("D3") : string.Empty)
+                .Replace("{n}", LineNumber > 0 ? LineNumber.ToString("D4") : string.Empty)
                 .Replace("{e}", Extension > 0 ? Extension.ToString() : string.Empty);
         }
 
