@@ -365,8 +365,8 @@ namespace ELLEDEX.Shared.DataModel.Models
                 usageContainer = new UsageContainer(date);
                 Add(usageContainer);
             }
-            usageContainer.UsageVal = usage.HasValue ? usage.Value : 0;
-            usageContainer.Usage = (Convert.ToInt32(usageContainer.Usage) + usage).ToString();
+            usageContainer.UsageVal += usage.HasValue ? usage.Value : 0;
+            usageContainer.Usage = usageContainer.UsageVal.ToString();
         }
 
         public int CompareTo(MeterBucket other)
