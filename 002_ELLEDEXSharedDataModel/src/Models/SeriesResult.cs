@@ -16,6 +16,7 @@ namespace ELLEDEX.Shared.DataModel.Models
         public SeriesResult(DataPoint point) : this()
         {
             this.Date = point.Date;
+            this.DST = point.DST;
             if (point.Value != null)
             {
                 this.Value = new SeriesPointGroup(point);
