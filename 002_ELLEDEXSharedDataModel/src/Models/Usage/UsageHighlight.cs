@@ -45,13 +45,13 @@ namespace ELLEDEX.Shared.DataModel.Models.Usage
             }
             else
             {
-                var maxes = UsageDictionary.Select(ud => ud.Value.Where(usp => usp.ReadValue.HasValue).Max(usp => usp.ReadValue.Value)).ToList();
+                var maxes = UsageDictionary.Select(ud => ud.Value.Max(usp => usp.ReadValue).GetValueOrDefault()).ToList();
                 total = (decimal)maxes.Sum();
 
                 // For non-additive types the trend value is the single highest non-gap read across
                 // all meters.
                 avgPeakDiff = (double)UsageDictionary.SelectMany(ud => ud.Value).OrderByDescending(item => item.ReadDate)
-                    .Where(item => !item.IsGapFill).Max(r => r.ReadValue).Value; 
+                    .Where(item => !item.IsGapFill).Max(r => r.ReadValue).GetValueOrDefault(); 
 
             }
 
@@ -108,7 +108,7 @@ namespace ELLEDEX.Shared.DataModel.Models.Usage
                 else
                 {
                     //Else we only add the peaks together.  
-                    var @result = dictItem.Select(ud => ud.Value.Where(usp => !usp.IsGapFill).Max(usp => usp.ReadValue.Value));
+                    var @result = dictItem.Select(ud => ud.Value.Where(usp => !usp.IsGapFill).Max(usp => usp.ReadValue).GetValueOrDefault());
                     allTotal += result.Sum();
 
                     // Keeps the largest period peak sum as the comparison value for non-additive
