@@ -24,7 +24,7 @@ namespace Mobile.Helpers
         {
             // Only the last requested group is kept. A different group id drops all earlier
             // assignments and starts again from the first palette colour.
-            if (_mgcs?.MeterGroupId != meterGroupId)
+            if (_mgcs == null || _mgcs.MeterGroupId != meterGroupId)
             {
                 _mgcs = new MeterGroupChartSeries(meterGroupId);
             }
