@@ -96,7 +96,7 @@ namespace Mobile.Helpers
         public static string GetAcountNumber()
         {
             // Null when there is no stored result, notification or additional data.
-            string retVal = _pushNotificationOpenedResult?.notification?.additionalData?["AccountNumber"]?.ToString();
+            string retVal = GetAdditionalDataValue("AccountNumber");
 
             return retVal;
         }
@@ -104,7 +104,7 @@ namespace Mobile.Helpers
         public static int? GetMeterGroupId()
         {
             // A missing or non-numeric value gives null rather than zero.
-            int? retVal = int.TryParse(_pushNotificationOpenedResult?.notification?.additionalData?["MeterGroupId"]?.ToString(), out int meterGroupIdAsInt)
+            int? retVal = int.TryParse(GetAdditionalDataValue("MeterGroupId"), out int meterGroupIdAsInt)
                 ? meterGroupIdAsInt
                 : (int?) null;
 
@@ -113,7 +113,7 @@ namespace Mobile.Helpers
 
         public static int? GetNotificationSettingId()
         {
-            int? retVal = int.TryParse(_pushNotificationOpenedResult?.notification?.additionalData?["NotificationSettingId"]?.ToString(), out int notificationSettingIdAsInt)
+            int? retVal = int.TryParse(GetAdditionalDataValue("NotificationSettingId"), out int notificationSettingIdAsInt)
                 ? notificationSettingIdAsInt
                 : (int?) null;
 
@@ -141,11 +141,18 @@ namespace Mobile.Helpers
         {
             // Enum.TryParse matches names case-sensitively. When parsing fails, the result is null
             // and every Is...Related check returns false.
-            NotificationType? retVal = Enum.TryParse(_pushNotificationOpenedResult?.notification?.additionalData?["NotificationType"]?.ToString(), out NotificationType notificationTypeAsEnum)
+            NotificationType? retVal = Enum.TryParse(GetAdditionalDataValue("NotificationType"), out NotificationType notificationTypeAsEnum)
                 ? notificationTypeAsEnum
                 : (NotificationType?) null;
 
             return retVal;
+        }
+
+        private static string GetAdditionalDataValue(string key)
+        {
+            object value = null;
+            _pushNotificationOpenedResult?.notification?.additionalData?.TryGetValue(key, out value);
+            return value?.ToString();
         }
 
         #endregion
