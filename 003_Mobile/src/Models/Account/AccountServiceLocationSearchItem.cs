@@ -67,7 +67,7 @@ namespace Mobile.Models.Account
         /// <summary>
         /// Defines the consumer account address
         /// </summary>
-        public string Address { get; }
+        public string Address { get; set; }
 
         /// <summary>
         /// These unprefixed address fields describe the consumer account. The Service-prefixed
