@@ -213,7 +213,7 @@ namespace Mobile.Models.Service
                             result.Add("image/png");
                             break;
                         case ".jpg":
-                            result.Add("image/jpg");
+                            result.Add("image/jpeg");
                             break;
                         case ".tiff":
                             result.Add("image/tiff");
