@@ -8,12 +8,13 @@ namespace Mobile.Models.Settings
     {        
         private static List<Type> _settings;
         /// <summary>
-        /// Built on first read from every concrete class in this assembly that has a public
+        /// Built on first read from every concrete subclass of BaseSetting in this assembly that has a public
         /// parameterless constructor.
         /// </summary>
         public static List<Type> Settings => _settings ??= 
             typeof(BaseSetting).Assembly.GetTypes()
             .Where(t => t.IsClass && !t.IsAbstract && t != typeof(BaseSetting) && t.GetConstructor(Type.EmptyTypes) != null)            
+            .Where(t => t.IsSubclassOf(typeof(BaseSetting)))
             .ToList();
     }
 }
