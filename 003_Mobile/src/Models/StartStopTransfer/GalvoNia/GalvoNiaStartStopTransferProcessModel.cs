@@ -435,7 +435,6 @@ namespace Mobile.Models.StartStopTransfer.GalvoNia
         /// <summary>
         ///     Apt Suite Number - used in Start &amp; Stop Search
         /// </summary>
-        [Required]
         [Display(Name = nameof(Resource.Models_PelveliaStartStopTransferPageForm_AptSuiteNumber), ResourceType = typeof(Resource))]
         public string AptSuiteNumber
         {
