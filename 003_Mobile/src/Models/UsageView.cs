@@ -350,13 +350,13 @@ namespace Mobile.Models
 			else
 			{
 				//Take the max for each day, and sum the result
-				var maxByDay = UsageDictionary.Select(ud => ud.Value.Where(usp => usp.ReadValue != null).Max(usp => usp.ReadValue.Value)).ToList();
+				var maxByDay = UsageDictionary.Select(ud => ud.Value.Where(usp => usp.ReadValue != null).Max(usp => usp.ReadValue) ?? 0).ToList();
 
 				total = (decimal)maxByDay.Sum();
 
 				// For non-additive types the sub-interval value is the single highest non-gap-fill
 				// reading.
-				average = (double)UsageDictionary.SelectMany(ud => ud.Value).Where(item => !item.IsGapFill).OrderByDescending(item => item.ReadDate).Max(r => r.ReadValue).Value;
+				average = (double)(UsageDictionary.SelectMany(ud => ud.Value).Where(item => !item.IsGapFill).OrderByDescending(item => item.ReadDate).Max(r => r.ReadValue) ?? 0);
 			}
 
 			var usages = UsageDictionary.SelectMany(ud => ud.Value).ToList();
@@ -415,7 +415,7 @@ namespace Mobile.Models
 					runningTotal += next.UsageDictionary.SelectMany(ud => ud.Value).Sum(usp => usp.ReadValue ?? 0);
 				else
 				{
-					var maxByDay = next.UsageDictionary.Select(ud => ud.Value.Where(usp => usp.IsGapFill == false).Max(usp => usp.ReadValue.Value)).ToList();
+					var maxByDay = next.UsageDictionary.Select(ud => ud.Value.Where(usp => usp.IsGapFill == false).Max(usp => usp.ReadValue) ?? 0).ToList();
 					runningTotal += maxByDay.Sum();
 					// Keeps the highest sum of daily maxima seen across the earlier periods.
 					if (maxByDay.Sum() > subIntervalAverage)
