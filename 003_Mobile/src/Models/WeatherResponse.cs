@@ -12,7 +12,7 @@ namespace Mobile.Models
         [JsonConstructor]
         public WeatherResponse(List<ELLEDEX.Shared.DataModel.Models.Weather> weather)
         {
-            Weather = new List<IWeather>(weather);
+            Weather = weather == null ? new List<IWeather>() : new List<IWeather>(weather);
         }
         
         public WeatherResponseStatus Status { get; set; }
