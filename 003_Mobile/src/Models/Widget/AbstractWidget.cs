@@ -149,8 +149,8 @@ namespace Mobile.Models.Widget
         }
 
         /// <summary>
-        /// Returns (value, unit). Above 99,999 the value is divided by 1000, or by a million if
-        /// still above 99,999, and shown with no decimals. For example, electric 250000 kWh gives
+        /// Returns (value, unit). Above 99,999 the value is divided by 1000, or for electric by a
+        /// million if still above 99,999, and shown with no decimals. For example, electric 250000 kWh gives
         /// ("250", "MWh") and 250000000 gives ("250", "GWh").
         /// </summary>
         protected static Tuple<string,string> GetDisplayValues(decimal usage, string unitOfMeasure, ServiceType serviceType)
@@ -163,7 +163,7 @@ namespace Mobile.Models.Widget
                 usage = usage / 1000;
                 if (Math.Abs(usage) > 99999)
                 {
-                    displayUsageValue = $"{Truncate(usage / 1000, 0):n0}";
+                    displayUsageValue = $"{Truncate(serviceType == Electric ? usage / 1000 : usage, 0):n0}";
                     // For electric, only "kW" becomes MW or GW. Every other unit becomes the
                     // energy form, MWh or GWh.
                     unitOfMeasure = serviceType switch
@@ -206,7 +206,7 @@ namespace Mobile.Models.Widget
                 usage /= 1000;
                 if (Math.Abs(usage) > 99999)
                 {
-                    displayUsageValue = $"{Truncate(usage / 1000, 0):n0}";
+                    displayUsageValue = $"{Truncate(serviceType == Electric ? usage / 1000 : usage, 0):n0}";
                     unitOfMeasure = serviceType switch
                     {
                         Electric => $"{string.Format(unitOfMeasure == "kW" ? "GW" : "GWh")}",
