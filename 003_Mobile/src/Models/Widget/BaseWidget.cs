@@ -75,7 +75,8 @@ namespace Mobile.Models.Widget
             var asBase = JsonConvert.DeserializeObject<BaseWidget>(serializeObject);
 
             // Widget type lookup
-            var lookupType = WidgetTypes.FirstOrDefault(wt => wt.GetCustomAttribute<WidgetTypeAttribute>()?.Type == asBase.WidgetType);
+            var lookupType = WidgetTypes.FirstOrDefault(wt => wt.GetCustomAttribute<WidgetTypeAttribute>()?.Type == asBase.WidgetType)
+                ?? typeof(BaseWidget);
 
             // Deserialize widget based off lookup type
             IWidget widget;
