@@ -723,9 +723,9 @@ namespace Mobile.Services
         #region Document Endpoints
         public async Task<Stream> GetInternalDocument(string accountNumber, DateTime billDate)
         {
-            // billDate is interpolated with DateTime's default ToString, which follows the
-            // device's current culture, so its text varies with regional settings.
-            return (await _provider.GetAsync<Stream>(BaseUrl + $"/Document/Internal?accountNumber={accountNumber}&billDate={billDate}")).HandleValue(nameof(GetInternalDocument))!;
+            // billDate uses the en-US short date pattern (M/d/yyyy) whatever the device culture
+            // is, and is URL encoded.
+            return (await _provider.GetAsync<Stream>(BaseUrl + $"/Document/Internal?accountNumber={accountNumber}&billDate={WebUtility.UrlEncode(billDate.ToString("d", CultureInfo.CreateSpecificCulture("en-US")))}")).HandleValue(nameof(GetInternalDocument))!;
         }
 
         public async Task<Stream> GetExternalDocument(
@@ -747,9 +747,9 @@ namespace Mobile.Services
                 { nameof(billIdentifier), billIdentifier },
                 { nameof(encryptedBillIdentifier), encryptedBillIdentifier },
                 { nameof(encryptedAccountNumber), encryptedAccountNumber },
-                { nameof(billDate), billDate.ToString() },
+                { nameof(billDate), billDate?.ToString("d", CultureInfo.CreateSpecificCulture("en-US")) ?? "" },
                 { nameof(pin), pin },
-                { nameof(billDueDate), billDueDate.ToString() },
+                { nameof(billDueDate), billDueDate?.ToString("d", CultureInfo.CreateSpecificCulture("en-US")) ?? "" },
                 { nameof(zipCode), zipCode },
                 { nameof(encryptedLedgerEntryType), encryptedLedgerEntryType }
             };
