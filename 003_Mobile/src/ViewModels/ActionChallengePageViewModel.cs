@@ -562,6 +562,12 @@ namespace Mobile.ViewModels
                     // Switch to CCA Tab Display
                     UpdateTabDisplay(showCommunityProgressTab: true);
 
+                    // Move the wizard on to the pending step
+                    if (WizardBarVm.CurrentKey == UNENROLLED_SURVEY_STATE)
+                    {
+                        WizardBarVm.MoveNext();
+                    }
+
                     // Refresh
                     await RefreshPage();
                 }
