@@ -171,6 +171,10 @@ namespace Mobile.ViewModels
             {
                 _alreadyRun = true;
             }
+            else
+            {
+                return;
+            }
 
             // Without a question set id there is nothing to load. Throwing hands the message to
             // the caller's alert.
