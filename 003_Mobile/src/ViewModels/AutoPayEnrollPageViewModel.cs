@@ -750,11 +750,11 @@ namespace Mobile.ViewModels
 
                 // Rebuild to setup day of month picker with statically generated values
 
-                var firstDay = _accountInfo?.AutoPayStatusInfo.FixedDate ?? 1;
-                // With no current account, both bounds fall back, giving days 1 through 28, which
-                // is 28 entries. With a current account whose FixedDate is 15, both bounds are 15
-                // and the picker offers only the 15th.
-                var lastDay = _accountInfo?.AutoPayStatusInfo.FixedDate ?? 28; // 28 was requested by the business
+                var firstDay = _accountInfo?.AutoPayStatusInfo?.FixedDate ?? 1;
+                // With no current account, or no status info, both bounds fall back, giving days 1
+                // through 28, which is 28 entries. With a current account whose FixedDate is 15,
+                // both bounds are 15 and the picker offers only the 15th.
+                var lastDay = _accountInfo?.AutoPayStatusInfo?.FixedDate ?? 28; // 28 was requested by the business
 
                 var dayPickerItems = new List<TimingScheduleDayOfMonthPickerItem>();
 
