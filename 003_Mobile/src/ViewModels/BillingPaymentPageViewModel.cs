@@ -728,11 +728,17 @@ namespace Mobile.ViewModels
                 _alreadyRun = true;
                 await EnsureAccountAndPaymentInfo();
                 OverlayIsVisible = true;
-                UpdateAccountForm(true);
-                await UpdateSourceForm(true);
-                await UpdateConfirmForm();
-                UpdateFinishForm();
-                OverlayIsVisible = false;
+                try
+                {
+                    UpdateAccountForm(true);
+                    await UpdateSourceForm(true);
+                    await UpdateConfirmForm();
+                    UpdateFinishForm();
+                }
+                finally
+                {
+                    OverlayIsVisible = false;
+                }
             }
             else
             {
