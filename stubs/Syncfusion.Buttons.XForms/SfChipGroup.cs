@@ -1,7 +1,8 @@
 // Stand-in for Syncfusion.XForms.Buttons.SfChipGroup and SfChipsType (Syncfusion Xamarin Buttons):
 // a ContentView that puts one chip per item of ItemsSource into its ChipLayout, a Button showing
 // the item's DisplayMemberPath, or the ItemTemplate's view when one is set. In a Choice group a
-// tapped chip becomes the SelectedItem; every change of SelectedItem raises SelectionChanged.
+// tapped chip becomes the SelectedItem (a Filter group picks through SelectedItems, as
+// CustomChipGroup does); every change of SelectedItem raises SelectionChanged.
 // Selected chips (SelectedItem or in SelectedItems) take SelectedChipBackgroundColor.
 using System;
 using System.Collections;
@@ -14,7 +15,8 @@ namespace Syncfusion.XForms.Buttons
     public enum SfChipsType
     {
         Input,
-        Choice
+        Choice,
+        Filter
     }
 
     public class SfChipGroup : ContentView

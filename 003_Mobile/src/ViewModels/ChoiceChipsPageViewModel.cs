@@ -124,7 +124,7 @@ namespace Mobile.ViewModels
             Title = title;
             SubTitle = subTitle;
             Instructions = instructions;
-            ChipsType = chipsType ?? SfChipsType.Choice;
+            ChipsType = chipsType ?? SfChipsType.Filter;
             // Colours passed in take precedence; the defaults check the theme once, at
             // construction.
             SelectedChipBackgroundColor = selectedChipBackgroundColor ?? ((Application.Current.RequestedTheme == OSAppTheme.Dark) ? Color.FromHex(ResourceHelper.GetResource<string>("UtilityPrimaryColor")) : Color.FromHex(ResourceHelper.GetResource<string>("UtilityPrimaryColor")));
@@ -307,9 +307,9 @@ namespace Mobile.ViewModels
             {
                 _alreadyRun = true;
 
-                // The constructor defaults ChipsType to Choice, so without a chipsType argument
+                // The constructor defaults ChipsType to Filter, so without a chipsType argument
                 // the SelectAll chip is added.
-                if (ChipsType == SfChipsType.Choice)
+                if (ChipsType == SfChipsType.Filter)
                 {
                     var selectAllItem = new ChoiceChipItemViewModel
                     {
