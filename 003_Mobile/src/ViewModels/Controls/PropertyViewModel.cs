@@ -216,8 +216,8 @@ namespace Mobile.ViewModels.Controls
             var resourceAPI = new ResourceAPI(GlobalSettings.Instance.UserToken);
 
             // A server refresh of the saved selection happens only when outage status is enabled
-            // or the saved selection already has an outage. Otherwise the cached selection is
-            // shown with no network call.
+            // or the saved selection already has an outage. Otherwise the cached selection, or the
+            // "all properties" placeholder, is shown with no network call.
             if (GlobalSettings.Instance.SelectedProperty != null)
             {
                 var utilitySettingsShowOutageStatus = GlobalSettings.Instance.UtilitySettings?.OutageSettings?.ShowOutageStatus == true;
@@ -259,7 +259,15 @@ namespace Mobile.ViewModels.Controls
                 }
                 else
                 {
-                    Property = GlobalSettings.Instance.SelectedProperty;
+                    Property = ShowAsAllProperties
+                        ? new Property()
+                        {
+                            Id = -2,
+                            Name = Resource.Mobile_PropertySelectPageViewModel_AllProperties_Name,
+                            ConsumerName = Resource.Mobile_PropertySelectPageViewModel_AllProperties_ConsumerName,
+                            Street = Resource.Mobile_PropertySelectPageViewModel_AllProperties_Street
+                        }
+                        : GlobalSettings.Instance.SelectedProperty;
                     await RefreshView();
                     return;
                 }
