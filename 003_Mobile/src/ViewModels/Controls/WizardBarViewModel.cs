@@ -53,7 +53,7 @@ namespace Mobile.ViewModels.Controls
         public Command NextButtonCommand { get { return new Command(async (item) => await _onNext?.Invoke()); } }
         public Command SubmitButtonCommand { get { return new Command(async (item) => await _onSubmit?.Invoke()); } }
 
-        public Command SelectAllAccountsChoiceSelectedCommand { get { return new Command(async (item) => await _onCustomAction?.Invoke()); } }
+        public Command SelectAllAccountsChoiceSelectedCommand { get { return new Command(async (item) => await (_onCustomAction?.Invoke() ?? Task.CompletedTask)); } }
 
         public Command CustomActionButtonCommand { get { return new Command(async (item) => await CustomActionButtonAsync()); } }
 
