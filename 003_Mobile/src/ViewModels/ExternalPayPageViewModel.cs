@@ -300,6 +300,12 @@ namespace Mobile.ViewModels
 
         private void ExternalPayWebViewNavigatingCommandAsync(WebNavigatingEventArgs args)
         {
+            // The cancel decision must be made before the event returns.
+            if (!BaseUriMatch(args.Url, _externalPaymentUrl))
+            {
+                args.Cancel = true;
+            }
+
             // Runs on the main thread because the properties set here drive bound views.
             Device.BeginInvokeOnMainThread(async () =>
             {
@@ -495,13 +501,13 @@ namespace Mobile.ViewModels
             await UpdateVisibilities();
             
             // Rebuilds on the first appearance, after a property is picked in the modal picker
-            // (forceRebuildItems), or after a PropertySelected message. Otherwise only the footer
-            // padding is refreshed and the loaded portal page is kept.
+            // (forceRebuildItems), after a PropertySelected message, or after a fetch that failed.
+            // Otherwise only the footer padding is refreshed and the loaded portal page is kept.
             if (!_alreadyRun || forceRebuildItems || _refreshNeeded)
             {
                 // Set flag 
                 _alreadyRun = true;
-                _refreshNeeded = false;
+                _refreshNeeded = true;
 
                 // Pad Footer
                 ExtraFooterPaddingIsVisible = HasNavigationBar;
@@ -542,6 +548,7 @@ namespace Mobile.ViewModels
 
                 // Route to the portal url
                 _externalPaymentUrl = externalPayInfo.ExternalPaymentUrl;
+                _refreshNeeded = false;
 
                 // Reset errors 
                 _webViewFailuresDetected = false;
