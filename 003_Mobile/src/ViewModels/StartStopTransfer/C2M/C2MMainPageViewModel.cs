@@ -2999,6 +2999,10 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     }
                 }
             }
+            else
+            {
+                _processModel.FileAttachments = null;
+            }
 
             return Task.CompletedTask;
         }
