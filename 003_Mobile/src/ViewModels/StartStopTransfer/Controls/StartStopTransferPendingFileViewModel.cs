@@ -63,7 +63,7 @@ namespace Mobile.ViewModels.StartStopTransfer.Controls
             // Without an error, the size is shown in decimal units. At 1,000,000 bytes or more it
             // is in mb with up to three decimals (2,500,000 → "2.5 mb"). Otherwise it is whole kb
             // (45,600 → "46 kb"). With an error, the message replaces the size.
-            FileStatusDisplay = string.IsNullOrWhiteSpace(errorMessage) ? (fileAttachmentData.Content?.Length >= 1000000 ? string.Format("{0:0.###} mb", Convert.ToDouble(fileAttachmentData.Content.Length) / 1000000) : string.Format("{0:0} kb", Convert.ToDouble(fileAttachmentData.Content.Length) / 1000)) : errorMessage;
+            FileStatusDisplay = string.IsNullOrWhiteSpace(errorMessage) ? (fileAttachmentData.Content?.Length >= 1000000 ? string.Format("{0:0.###} mb", Convert.ToDouble(fileAttachmentData.Content.Length) / 1000000) : string.Format("{0:0} kb", Convert.ToDouble(fileAttachmentData.Content?.Length ?? 0) / 1000)) : errorMessage;
             // Red text marks an errored file; any non-blank error message selects it.
             FileStatusTextColor = string.IsNullOrWhiteSpace(errorMessage) ? Color.Default : Color.Red;
             _onRemove = onRemove;
