@@ -2683,7 +2683,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
         /// Rebuilds FileAttachments as one group per pending file, named "Document 1", "Document 2"
         /// and so on in list order. Names follow position, so removing a file renumbers the rest:
         /// of three files, removing the second leaves "Document 1" and "Document 2".
-        /// FileAttachments is replaced only when at least one file is pending.
+        /// FileAttachments is cleared when no file is pending.
         /// </summary>
         private Task RequestSummary_UpdateProcess(GalvoNiaRequestSummaryPageViewModel vm)
         {
@@ -2712,6 +2712,10 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                         new List<FileAttachmentData> { pendingFile.FileAttachmentData }
                     );
                 }
+            }
+            else
+            {
+                _processModel.FileAttachments = null;
             }
 
 
@@ -2996,7 +3000,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                     {
                         case ".pdf": result.Add("application/pdf"); break;
                         case ".png": result.Add("image/png"); break;
-                        case ".jpg": result.Add("image/jpg"); break;
+                        case ".jpg": result.Add("image/jpeg"); break;
                         case ".tiff": result.Add("image/tiff"); break;
                         case ".psd": result.Add("image/vnd.adobe.photoshop"); break;
                         case ".eps": result.Add("image/eps"); break;
