@@ -360,7 +360,7 @@ namespace Mobile.ViewModels
                     .ToList();
 
                 this.AvailableServiceTypeOptions = new ObservableCollection<ServiceTypeComparisonOption>(availableServicesComparisonTypes);
-                SelectedServiceType = this.AvailableServiceTypeOptions.FirstOrDefault().ServiceType;
+                SelectedServiceType = this.AvailableServiceTypeOptions.FirstOrDefault()?.ServiceType ?? default;
                 var metersApiCall = _resourceApi.GetMetersForProperty(GlobalSettings.Instance.SelectedProperty.Id);
                 var meterResult = await metersApiCall;
 
@@ -443,7 +443,7 @@ namespace Mobile.ViewModels
             set
             {
                 _selectedMeter = value;
-                OnPropertyChanged("SelectedServiceType");
+                OnPropertyChanged("SelectedMeter");
             }
         }
 
