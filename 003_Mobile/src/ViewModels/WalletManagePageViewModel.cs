@@ -186,7 +186,8 @@ namespace Mobile.ViewModels
                 // Rebuilds the list after a failure. If the API call itself threw, "WalletChanged"
                 // was never sent, so the cached info is reused. If the server returned a failure
                 // status, the cache was already cleared and is refetched.
-                await RefreshPage();
+                try { await RefreshPage(); }
+                catch (Exception refreshEx) { await DisplayAlert(refreshEx); }
             }
             finally { IsBusy = false; }
         }
