@@ -134,6 +134,9 @@ namespace Mobile.Views.Alerts.Thresholds
 		{
 			var selectedServiceType = (ServiceTypeComparisonOption)e.AddedItem;
 
+			if (selectedServiceType == null)
+				return;
+
 			if(selectedServiceType != _bindingContext.SelectedServiceTypeComparisonOption)
 			{
 				_bindingContext.SelectedServiceTypeComparisonOption = selectedServiceType;
