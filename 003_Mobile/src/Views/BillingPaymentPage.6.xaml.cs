@@ -137,7 +137,7 @@ namespace Mobile.Views
         /// </summary>
         private void HideCustomDatePicker(object sender, EventArgs e)
         {
-            this.SelectedPaymentDateEntry.IsVisible =
+            this.SelectedPaymentDateEntry.IsVisible = true;
             this.GridDatePicker.IsVisible =
             this.CustomDatePicker.IsVisible = false;
         }
