@@ -50,13 +50,12 @@ namespace Mobile.Views.Controls
                     foreach (var series in newUsageView.UsageDictionary)
                     {
                         // Only reached when UsageDictionary has at least one series, so First()
-                        // always has an item. Each series adds this many columns again. For
-                        // example, 2 series of 12 points give 24 definitions, with bars in columns
-                        // 0–11.
+                        // always has an item. Columns are defined once and shared by every series.
                         for (int column = 0; column < newUsageView.UsageDictionary.First().Value.Count; column++)
                         {
                             // Equal star widths split the grid evenly across the columns.
-                            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
+                            if (grid.ColumnDefinitions.Count <= column)
+                                grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
 
                             var usageSeriesPoint = new UsageSeriesPoint
                             {
@@ -100,7 +99,8 @@ namespace Mobile.Views.Controls
                         HorizontalOptions = LayoutOptions.Center,
                         Margin = new Thickness(0, 0, 0, 6)
                     };
-                    grid.Children.Add(lblName, 1, 0);
+                    grid.Children.Add(lblName, 0, 2);
+                    Grid.SetColumnSpan(lblName, grid.ColumnDefinitions.Count > 0 ? grid.ColumnDefinitions.Count : 1);
 
                 }
 
