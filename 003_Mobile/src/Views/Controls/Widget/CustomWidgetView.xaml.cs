@@ -80,7 +80,8 @@ namespace Mobile.Views.Controls.Widget
                 base.OnBindingContextChanged();
                 if (this.BindingContext != null)
                 {
-                    var widget = ((ExplorePageWidget)this.BindingContext).LoadedWidget;
+                    var item = (ExplorePageWidget)this.BindingContext;
+                    var widget = item.LoadedWidget;
 
                     // Fetch only when the bound ExplorePageWidget holds no widget yet. The result
                     // is stored back on it, so rebinding the same item reuses it without another
@@ -91,11 +92,14 @@ namespace Mobile.Views.Controls.Widget
                         ((ExplorePageWidget)this.BindingContext).WidgetType,
                         ((ExplorePageWidget)this.BindingContext).WidgetContentId);
 
-                    ((ExplorePageWidget)this.BindingContext).LoadedWidget = widget;
+                    item.LoadedWidget = widget;
 
                     // The label, image and gesture command parameters bind to this property
                     // through x:Reference.
-                    this.LoadedWidget = widget;
+                    if (ReferenceEquals(this.BindingContext, item))
+                    {
+                        this.LoadedWidget = widget;
+                    }
                 }
             }
             catch (Exception ex)
