@@ -48,14 +48,17 @@ namespace Mobile.Views.Controls.Widget
                 base.OnBindingContextChanged();
                 if (BindingContext != null)
                 {
-                    var widget =  ((Models.Widget.ExplorePageWidget)BindingContext).LoadedWidget;
+                    var context = (Models.Widget.ExplorePageWidget)BindingContext;
+                    var widget =  context.LoadedWidget;
                     if (widget == null)
                     {
                         // Fetched only when the model has no cached widget, using the currently
                         // selected property rather than one stored on the model.
-                        widget = await _resourceApi.GetWidgetAsync(GlobalSettings.Instance.SelectedProperty.Id, ((Models.Widget.ExplorePageWidget)BindingContext).ServiceType, ((Models.Widget.ExplorePageWidget)BindingContext).WidgetType, ((Models.Widget.ExplorePageWidget)BindingContext).WidgetContentId);
+                        widget = await _resourceApi.GetWidgetAsync(GlobalSettings.Instance.SelectedProperty.Id, context.ServiceType, context.WidgetType, context.WidgetContentId);
                     }
-                    ((Models.Widget.ExplorePageWidget)BindingContext).LoadedWidget = widget;
+                    context.LoadedWidget = widget;
+                    if (!ReferenceEquals(BindingContext, context))
+                        return;
                     // The image source and the tap command parameter both bind to this property.
                     LoadedWidget = widget;
                 }
