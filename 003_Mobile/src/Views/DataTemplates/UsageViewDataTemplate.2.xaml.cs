@@ -393,13 +393,16 @@ namespace Mobile.Views.DataTemplates
 
             // The marker goes on the last series added. LabelContent.TotalValue labels the whole
             // stack's total, not that one meter's value.
-            var groupSeries = this.usageChart.Series[this.usageChart.Series.Count - 1] as StackingColumnSeries;
+            if (this.usageChart.Series.Count > 0)
+            {
+                var groupSeries = this.usageChart.Series[this.usageChart.Series.Count - 1] as StackingColumnSeries;
 
-            groupSeries.DataMarker = new ChartDataMarker { ShowMarker = true, UseSeriesPalette = true, LabelTemplate = template, MarkerColor = Color.FromHex(ResourceHelper.GetResource<string>("UtilityPrimaryColor")), LabelContent = LabelContent.TotalValue };
-            this.usageChart.Series[this.usageChart.Series.Count - 1].DataMarker.LabelStyle.LabelPosition = DataMarkerLabelPosition.Center;
+                groupSeries.DataMarker = new ChartDataMarker { ShowMarker = true, UseSeriesPalette = true, LabelTemplate = template, MarkerColor = Color.FromHex(ResourceHelper.GetResource<string>("UtilityPrimaryColor")), LabelContent = LabelContent.TotalValue };
+                this.usageChart.Series[this.usageChart.Series.Count - 1].DataMarker.LabelStyle.LabelPosition = DataMarkerLabelPosition.Center;
             
-            // Each label created from the template is passed to this handler.
-            groupSeries.DataMarkerLabelCreated += UsageViewDataTemplate_DataMarkerLabelCreated;
+                // Each label created from the template is passed to this handler.
+                groupSeries.DataMarkerLabelCreated += UsageViewDataTemplate_DataMarkerLabelCreated;
+            }
 
             foreach (var usage in allUsages)
             {

@@ -370,7 +370,8 @@ namespace Mobile.Views.DataTemplates
             ((BarSeries)TrendChart.Series[0]).CornerRadius = new ChartCornerRadius(80);
             ((BarSeries)TrendChart.Series[0]).Width = 0.05;
             ((BarSeries)TrendChart.Series[0]).Spacing = 0.5;
-            ((BarSeries)TrendChart.Series[0]).Color = usageChart.Series[0].Color;
+            if (usageChart.Series.Count > 0)
+                ((BarSeries)TrendChart.Series[0]).Color = usageChart.Series[0].Color;
         }
 
         /// <summary>
@@ -420,7 +421,8 @@ namespace Mobile.Views.DataTemplates
             ((BarSeries)ProjectionChart.Series[0]).CornerRadius = new ChartCornerRadius(80);
             ((BarSeries)ProjectionChart.Series[0]).Width = 0.05;
             ((BarSeries)ProjectionChart.Series[0]).Spacing = 0.5;
-            ((BarSeries)ProjectionChart.Series[0]).Color = usageChart.Series[0].Color;
+            if (usageChart.Series.Count > 0)
+                ((BarSeries)ProjectionChart.Series[0]).Color = usageChart.Series[0].Color;
         }
 
 
