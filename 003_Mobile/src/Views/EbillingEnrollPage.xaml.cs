@@ -55,7 +55,7 @@ namespace Mobile.Views
             FinishScrollView.SetBinding(global::Xamarin.Forms.VisualElement.IsVisibleProperty, "FinishFormIsVisible");
             FinishCompleteTitle.SetBinding(global::Xamarin.Forms.Label.TextProperty, "FinishCompleteTitleDisplay");
             DoneButton.SetBinding(global::Xamarin.Forms.Button.CommandProperty, "DoneButtonCommand");
-            container.SetBinding(global::Xamarin.Forms.ContentView.ContentProperty, "WizardBarVm");
+            container.SetBinding(global::Xamarin.Forms.BindableObject.BindingContextProperty, "WizardBarVm");
             LoadingIndicator.SetBinding(global::Xamarin.Forms.VisualElement.IsVisibleProperty, "OverlayIsVisible");
             TopToolbar.SetBinding(global::Xamarin.Forms.VisualElement.IsEnabledProperty, "IsBusy");
             TopToolbar.SetBinding(global::Xamarin.Forms.VisualElement.IsVisibleProperty, "IsBusy");
