@@ -46,6 +46,7 @@ namespace Mobile.Views.PayArrange
                 };
                 amountLabel.SetBinding(Label.TextProperty, nameof(PayArrangePaymentItemViewModel.PaymentAmountDisplay));
                 amountLabel.Style = GetLabelStyle();
+                Grid.SetColumn(amountLabel, 1);
                 grid.Children.Add(amountLabel);
 
                 return grid;
