@@ -25,8 +25,8 @@ namespace Mobile.Views
         }
 
         /// <summary>
-        /// The first load stores this page's grid as the shared instance; later loads point the
-        /// dataGrid field at that stored grid instead.
+        /// The first load stores this page's grid as the shared instance; later loads replace
+        /// that stored grid with this page's grid.
         /// </summary>
         void OnDataGridLoaded(object sender, SfDataGridLoadedEventArgs e)
         {
@@ -37,7 +37,7 @@ namespace Mobile.Views
             }
             else
             {
-                dataGrid = ProgramHistoryPageViewModel.SfDataGrid;
+                ProgramHistoryPageViewModel.SfDataGrid = dataGrid;
                 // The header colour is set again here, so the shared grid gets it on every load.
                 ProgramHistoryPageViewModel.SfDataGrid.DefaultStyle.HeaderStyle.BackgroundColor = Color.FromHex("edf5ff");
             }
