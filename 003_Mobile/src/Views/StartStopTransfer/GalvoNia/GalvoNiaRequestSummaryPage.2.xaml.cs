@@ -76,7 +76,9 @@ namespace Mobile.Views.StartStopTransfer.GalvoNia
                     nameof(Vm.ShowMobileInfo),
                     CreateLabel(nameof(Vm.IsMobileDisplay)))));
 
-            content.Children.Add(CreateSection(nameof(Vm.ShowEmailAddressInfo)));
+            content.Children.Add(CreateSection(
+                nameof(Vm.ShowEmailAddressInfo),
+                CreateLabel(nameof(Vm.NewCustomerEmailAddressDisplay))));
 
             // The ScrollView lets the summary scroll when the visible sections are taller than the
             // screen.
