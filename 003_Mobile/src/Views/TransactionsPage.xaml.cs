@@ -233,7 +233,8 @@ namespace Mobile.Views
             // The height only applies when the page's ClassId is "TransactionsPageData". For any
             // other ClassId, or a null one, the event is left unhandled and the grid keeps its own
             // row height.
-            if (TransactionsPageData != null && dict.TryGetValue(TransactionsPageData.ClassId, out double groupHeaderHeight))
+            if (TransactionsPageData != null && TransactionsPageData.ClassId != null
+                && dict.TryGetValue(TransactionsPageData.ClassId, out double groupHeaderHeight))
             {
                 e.Height = groupHeaderHeight;
                 e.Handled = true;
