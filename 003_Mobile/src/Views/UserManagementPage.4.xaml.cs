@@ -28,16 +28,16 @@ namespace Mobile.Views
                 emailLabel.SetBinding(Label.TextProperty, nameof(RegisteredUserInfo.EmailAddress));
 
                 var createdDateLabel = new Label();
-                createdDateLabel.SetBinding(Label.TextProperty, nameof(RegisteredUserInfo.CreatedDate));
+                createdDateLabel.SetBinding(Label.TextProperty, nameof(RegisteredUserInfo.CreatedDate), stringFormat: "{0:d}");
 
                 var createdTimeLabel = new Label();
-                createdTimeLabel.SetBinding(Label.TextProperty, nameof(RegisteredUserInfo.CreatedDate));
+                createdTimeLabel.SetBinding(Label.TextProperty, nameof(RegisteredUserInfo.CreatedDate), stringFormat: "{0:t}");
 
                 var lastLoginDateLabel = new Label();
-                lastLoginDateLabel.SetBinding(Label.TextProperty, nameof(RegisteredUserInfo.LastLoginDate));
+                lastLoginDateLabel.SetBinding(Label.TextProperty, nameof(RegisteredUserInfo.LastLoginDate), stringFormat: "{0:d}");
 
                 var lastLoginTimeLabel = new Label();
-                lastLoginTimeLabel.SetBinding(Label.TextProperty, nameof(RegisteredUserInfo.LastLoginDate));
+                lastLoginTimeLabel.SetBinding(Label.TextProperty, nameof(RegisteredUserInfo.LastLoginDate), stringFormat: "{0:t}");
 
                 // Child order is the vertical order shown in each row.
                 return new StackLayout
