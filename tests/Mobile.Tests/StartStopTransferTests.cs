@@ -75,6 +75,11 @@ namespace Mobile.Tests
             try
             {
                 Assert.Contains("\"lease.pdf (0 kb)\"", _app.Do("tap AttachFiles"));
+                // A removed file stays removed when the summary is shown again.
+                _app.Do("tap " + Resource.Global_Text_Remove);
+                _app.Do("tap " + Resource.Global_Button_Previous);
+                Assert.DoesNotContain("lease.pdf", _app.Do("tap Next"));
+                Assert.Contains("\"lease.pdf (0 kb)\"", _app.Do("tap AttachFiles"));
             }
             finally
             {
