@@ -78,8 +78,8 @@ namespace ELLEDEX.Shared.DataModel.Helpers
                         return validateRegEX && validMaxLength;
                     }).ToList();
 
-            // With no match the cast turns zero into the enum value.
-            return (PaymentMethod) (possibleCreditCardTypes.Any() ? possibleCreditCardTypes.First().Key : 0);
+            // With no match zero is returned as the enum value.
+            return possibleCreditCardTypes.Any() ? possibleCreditCardTypes.First().Key : 0;
         }
 
         /// <summary>

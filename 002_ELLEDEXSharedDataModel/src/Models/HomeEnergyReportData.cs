@@ -59,7 +59,7 @@ namespace ELLEDEX.Shared.DataModel.Models
 		{
 			// Rank over total, rounded to two places, so 12 of 40 gives 0.3; a missing value or a
 			// zero total gives null.
-			get {return (!this.HvacRank.HasValue || !this.HvacTotal.HasValue || this.HvacTotal.Value == 0) ? (double?)null : Math.Round((double)this.HvacRank.Value / (double)this.HvacTotal.Value, 2);}
+			get {return (!this.HvacRank.HasValue || !this.HvacTotal.HasValue || this.HvacTotal.Value == 0) ? (double?)null : Math.Round((double)this.HvacRank.Value / this.HvacTotal.Value, 2);}
 		}
 
 		[JsonProperty("accountNumber")]

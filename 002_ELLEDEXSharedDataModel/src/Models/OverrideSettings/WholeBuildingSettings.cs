@@ -122,7 +122,7 @@ namespace ELLEDEX.Shared.DataModel.Models.OverrideSettings
             bool applyPolicyAtWholeBuildingLevel = args.Length > 7 && bool.TryParse(args[7], out var applyPolicy) ? applyPolicy : false;
             // A failed parse falls back to enum value 0, which matches the default constructor
             // only if System is 0.
-            WholeBuildingLocationGroupBlockLevel locationGroupBlockLevel = (WholeBuildingLocationGroupBlockLevel)(args.Length > 8 && Enum.TryParse(args[8], out WholeBuildingLocationGroupBlockLevel level) ? level : 0);
+            WholeBuildingLocationGroupBlockLevel locationGroupBlockLevel = args.Length > 8 && Enum.TryParse(args[8], out WholeBuildingLocationGroupBlockLevel level) ? level : 0;
             bool allowBlockedSubSets = args.Length > 9 && bool.TryParse(args[9], out var subSet) ? subSet : false;
 
             // Builds a new instance; the instance this is called on stays unchanged.
