@@ -20,9 +20,8 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
 		/// </summary>
 		public static EnergyStarPropertyType EnergyPropertyTypeMapping(PropertyType propertyType)
 		{
-			// This starting value is always overwritten, because every path through the switch,
-			// including default, assigns a value.
-			EnergyStarPropertyType esPropertyType = EnergyStarPropertyType.office;
+			// Every path through the switch, including default, assigns a value.
+			EnergyStarPropertyType esPropertyType;
 
 			// Any PropertyType without a case here, such as OtherCommercial or a newly added
 			// member, falls to default and maps to "other". Add a case when adding a type that has
@@ -300,8 +299,8 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
 		/// </summary>
 		public static PropertyType ValdeToPropertyTypeMapping(EnergyStarPropertyType esPropertyType)
 		{
-			// This starting value is always replaced by the switch, including its default.
-			PropertyType propertyType = PropertyType.Office;
+			// The switch, including its default, always assigns a value.
+			PropertyType propertyType;
 
 			switch (esPropertyType)
 			{

@@ -277,13 +277,11 @@ Watch6,18 : Apple Watch Ultra
             string tag)
         {
             string deviceIdentifier;
-            string utilityId;
-            string userId;
             ParsePushTag(
                 pushNotificationType,
                 tag,
-                out utilityId,
-                out userId,
+                out _,
+                out _,
                 out deviceIdentifier);
             return deviceIdentifier;
         }
@@ -297,14 +295,12 @@ Watch6,18 : Apple Watch Ultra
             string tag)
         {
             string userId;
-            string deviceIdentifier;
-            string utilityId;
             ParsePushTag(
                 pushNotificationType,
                 tag,
-                out utilityId,
+                out _,
                 out userId,
-                out deviceIdentifier);
+                out _);
             return userId;
         }
         

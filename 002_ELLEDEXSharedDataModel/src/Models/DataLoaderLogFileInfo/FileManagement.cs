@@ -73,9 +73,7 @@ namespace ELLEDEX.Shared.DataModel.Models.DataLoaderLogFileInfo
         /// </summary>
         public string ToDbString()
         {
-            string fileInfo = string.Empty;
-            fileInfo = FileLogTag + "|" + JsonConvert.SerializeObject(this).Replace(@"\\", @"\");
-            return fileInfo;
+            return FileLogTag + "|" + JsonConvert.SerializeObject(this).Replace(@"\\", @"\");
         }
 
         public string LogDescriptionTag()
@@ -115,9 +113,7 @@ namespace ELLEDEX.Shared.DataModel.Models.DataLoaderLogFileInfo
 
         public string ToDbString()
         {
-            string fileInfo = string.Empty;
-            fileInfo = FileLogTag + "|" + JsonConvert.SerializeObject(this).Replace(@"\\", @"\");
-            return fileInfo;
+            return FileLogTag + "|" + JsonConvert.SerializeObject(this).Replace(@"\\", @"\");
         }
 
         public string LogDescriptionTag()
