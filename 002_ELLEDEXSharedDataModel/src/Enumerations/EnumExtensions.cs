@@ -391,9 +391,7 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
 		/// </summary>
 		public static T AsFlags<T>(this Enum enumeration) where T : struct
 		{
-			T result = (T)Enum.Parse(typeof(T), (1 << Convert.ToInt32(enumeration)).ToString());
-
-			return result;
+			return (T)Enum.Parse(typeof(T), (1 << Convert.ToInt32(enumeration)).ToString());
 		}
 
 		public static List<T> ToList<T>()

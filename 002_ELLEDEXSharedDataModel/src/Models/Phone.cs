@@ -200,8 +200,7 @@ namespace ELLEDEX.Shared.DataModel.Models
             {
                 if (digitsOnly.Length == 10)
                 {
-                    var formatted = "(" + digitsOnly.Substring(0, 3) + ") " + digitsOnly.Substring(3, 3) + "-" + digitsOnly.Substring(6);
-                    return formatted;
+                    return "(" + digitsOnly.Substring(0, 3) + ") " + digitsOnly.Substring(3, 3) + "-" + digitsOnly.Substring(6);
                 }
 
                 return phoneNumberWithAreaCode;

@@ -233,8 +233,7 @@ namespace ELLEDEX.Shared.DataModel.Models
         public static SortedSet<DataPoint> ToPointSet(this IEnumerable<IPointConvertible> original)
         {
             var list = original.Select(item => item.ToSeriesPoint());
-            var set = new SortedSet<DataPoint>(list);
-            return set;
+            return new SortedSet<DataPoint>(list);
         }
         /// <summary>
         /// Population standard deviation around a given average. For example, {2, 4} with average 3

@@ -309,8 +309,7 @@ namespace ELLEDEX.Shared.DataModel.Models.Usage
             int diff = 0 - weekDay.DayOfWeek;
             // Days since Sunday: DayOfWeek 3 gives diff -3 and (7 + 3) % 7 = 3.
             var day = (7 - diff) % 7;
-            DateTime thursday = weekDay.AddDays(-1 * day);
-            return thursday;
+            return weekDay.AddDays(-1 * day);
         }
     }
 }
