@@ -1,4 +1,3 @@
-using Android.App;
 using Android.Content;
 using AndroidX.Core.App;
 using AndroidX.Core.Content;
@@ -17,9 +16,9 @@ namespace ValdeTo.Droid.CustomRenderers
         public void PromptForPushPermission()
         {
             const int requestId = 1234;
-            // Casts MainActivity.Instance to Activity, so it must already be set before this is
-            // called. The answer comes back to the activity's permission callback under requestId.
-            ActivityCompat.RequestPermissions((Activity)MainActivity.Instance, new string[] { Android.Manifest.Permission.PostNotifications }, requestId);
+            // Uses MainActivity.Instance, so it must already be set before this is called. The
+            // answer comes back to the activity's permission callback under requestId.
+            ActivityCompat.RequestPermissions(MainActivity.Instance, new string[] { Android.Manifest.Permission.PostNotifications }, requestId);
         }
     }
 }
