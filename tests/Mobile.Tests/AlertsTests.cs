@@ -8,7 +8,7 @@ using Xunit;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Jobs 18 to 20: alert settings, their recipients and the history of what was sent, driven on
+    /// Alert settings, their recipients and the history of what was sent, driven on
     /// the device stand-in against the stub server's seed.json (Jane's "New bill" alert sends to her
     /// email and to a text number that waits for its confirmation).
     /// </summary>

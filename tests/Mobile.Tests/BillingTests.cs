@@ -8,7 +8,7 @@ using Xunit;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Jobs 11, 12 and 16: the billing tab's accounts and bills, paying a bill and the account's
+    /// The billing tab's accounts and bills, paying a bill and the account's
     /// transactions, driven on the device stand-in against the stub server's seed.json (Jane's Home
     /// owes its latest bill of 252.40, Lake Cabin 127.27; Home has 50.00 scheduled from checking).
     /// </summary>

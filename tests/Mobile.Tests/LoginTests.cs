@@ -6,7 +6,7 @@ using Xunit;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Jobs 3 to 6: sign in and out, create an account, reset a forgotten password, biometrics. Each
+    /// Sign in and out, create an account, reset a forgotten password, biometrics. Each
     /// starts the app against the stub server and picks North Ridge Water (seeded user
     /// lee.north@example.com, password North#2024, secret answer "ridge elementary").
     /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Jobs 7 to 9: the main screen and its side menu, the property choice and the explore widgets,
+    /// The main screen and its side menu, the property choice and the explore widgets,
     /// driven on the device stand-in against the stub server's seed.json.
     /// </summary>
     [Collection(AppCollection.Name)]

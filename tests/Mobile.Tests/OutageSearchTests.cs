@@ -8,7 +8,7 @@ using Xunit;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Jobs 23 and 26: report an outage from the outage center, and the service user's account
+    /// Report an outage from the outage center, and the service user's account
     /// search, on the device stand-in against the stub server's seed.json (Valde Power &amp; Light,
     /// which runs its branded build).
     /// </summary>

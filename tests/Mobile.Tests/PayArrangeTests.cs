@@ -8,7 +8,7 @@ using Xunit;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Job 17: payment arrangements from the billing tab's sheet, driven on the device stand-in
+    /// Payment arrangements from the billing tab's sheet, driven on the device stand-in
     /// against the stub server's seed.json (Jane's Lake Cabin owes 127.27, 58.75 of it past due;
     /// her Home has nothing past due, under Valde's 25.00 minimum).
     /// </summary>

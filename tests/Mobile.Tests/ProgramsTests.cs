@@ -9,7 +9,7 @@ using Xunit.Abstractions;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Jobs 21 (programs) and 22 (action challenges), from the start through sign-in and the side
+    /// Programs and action challenges, from the start through sign-in and the side
     /// menu, as jane.doe (enrolled in Smart Hours rebates; her Home property supports a cause).
     /// </summary>
     [Collection(AppCollection.Name)]

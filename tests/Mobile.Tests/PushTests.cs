@@ -11,7 +11,7 @@ using Xunit;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Job 32: push notifications on the device stand-in against the stub server's seed.json (Valde
+    /// Push notifications on the device stand-in against the stub server's seed.json (Valde
     /// uses push; the OneSignal stand-in gives this device the id "device-push-id").
     /// </summary>
     [Collection(AppCollection.Name)]

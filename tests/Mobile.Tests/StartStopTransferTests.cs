@@ -12,7 +12,7 @@ using Xunit;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Jobs 24 and 25: start, stop and transfer service. Valde Power &amp; Light (271) runs the C2M
+    /// Start, stop and transfer service. Valde Power &amp; Light (271) runs the C2M
     /// flow, North Ridge Water (272) the GalvoNia flow; addresses to start at come from the stub
     /// server's service calendar in seed.json, which also gives the days that can't be booked.
     /// </summary>

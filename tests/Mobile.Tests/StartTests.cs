@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Mobile.Tests
 {
-    /// <summary>Job 1: the start, from the loading page to the utility list or the store-update page.</summary>
+    /// <summary>The start, from the loading page to the utility list or the store-update page.</summary>
     [Collection(AppCollection.Name)]
     public class StartTests
     {

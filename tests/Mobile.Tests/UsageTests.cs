@@ -14,7 +14,7 @@ using Xunit.Abstractions;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Job 10: the usage tab shows the seeded meter's usage for each interval and service type, with
+    /// The usage tab shows the seeded meter's usage for each interval and service type, with
     /// its total and highlights. Expected figures are worked out here from seed.json (the meter's
     /// daily reads ending yesterday and its hourly profile).
     /// </summary>
@@ -24,7 +24,7 @@ namespace Mobile.Tests
         readonly AppFixture _app;
         readonly ITestOutputHelper _out;
 
-        // Each test on its own server: the other jobs' tests change the shared one's store.
+        // Each test on its own server: the other tests change the shared one's store.
         readonly StubServer _server = new StubServer();
 
         public UsageTests(AppFixture app, ITestOutputHelper output)

@@ -10,7 +10,7 @@ using Xunit;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Jobs 27 to 31 and 33: linked accounts, access log, user management, profile and preferences,
+    /// Linked accounts, access log, user management, profile and preferences,
     /// each opened from the side menu after signing in, and a service user's impersonation. Tests that change a user start their own stub
     /// server so the shared one keeps its seed.
     /// </summary>

@@ -9,7 +9,7 @@ using Xunit;
 namespace Mobile.Tests
 {
     /// <summary>
-    /// Jobs 13 to 15: the wallet, autopay and paperless billing, driven on the device stand-in
+    /// The wallet, autopay and paperless billing, driven on the device stand-in
     /// against the stub server's seed.json (Jane's wallet holds Everyday Visa, expiring 08/30, and
     /// Household checking; her Home account is on paper bills and not on autopay).
     /// </summary>
