@@ -15,7 +15,7 @@ namespace Mobile.Tests
     [Collection(AppCollection.Name)]
     public class AlertsTests
     {
-        const string Valde = "Valde Power & Light";
+        const string ValdeName = "Valde Power & Light";
         const string Jane = "jane.doe@example.com";
 
         readonly AppFixture _app;
@@ -164,7 +164,7 @@ namespace Mobile.Tests
             Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
             var page = _app.Page;
             if (page.Contains("== UtilitySelectPage"))
-                page = _app.Do("tap " + Valde);
+                page = _app.Do("tap " + ValdeName);
             if (page.Contains("== LoginPage"))
             {
                 var entries = Regex.Matches(page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();

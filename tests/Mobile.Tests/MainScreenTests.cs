@@ -17,8 +17,8 @@ namespace Mobile.Tests
     [Collection(AppCollection.Name)]
     public class MainScreenTests : IDisposable
     {
-        const string Valde = "271";
-        const string NorthRidge = "272";
+        const string ValdeId = "271";
+        const string NorthRidgeId = "272";
         const string Pin = "\uF08D";
 
         readonly AppFixture _app;
@@ -31,7 +31,7 @@ namespace Mobile.Tests
         [Fact]
         public void MainScreenShowsTabsAndTheMenuOpensItsPages()
         {
-            var page = SignIn(Valde, "jane.doe@example.com", "Sunny#2024");
+            var page = SignIn(ValdeId, "jane.doe@example.com", "Sunny#2024");
             foreach (var tab in new[] { "Explore", "Billing", "Usage", "Alerts", "Outage" })
                 Assert.Contains($"tab: \"{tab}\"", page);
 
@@ -43,7 +43,7 @@ namespace Mobile.Tests
         [Fact]
         public void MenuShowsOnlyTheEntriesTheUtilityAndTheRoleAllow()
         {
-            SignIn(Valde, "jane.doe@example.com", "Sunny#2024");
+            SignIn(ValdeId, "jane.doe@example.com", "Sunny#2024");
             var menu = _app.Do("tap menu");
             Assert.Contains(Resource.Mobile_MasterSideMenuPage_ProgramsMenuTitle, menu);
             Assert.Contains(Resource.Account_ActivityLogTable_Access_Log, menu);
@@ -52,7 +52,7 @@ namespace Mobile.Tests
             Assert.DoesNotContain(Resource.Mobile_MasterPageViewModel_OutageMapMenuTitle, menu); // reporting is on
 
             // A secondary user (sam holds a grant on Jane's Home) gets no owner entries.
-            var page = SignIn(Valde, "sam.helper@example.com", "Shade#2024");
+            var page = SignIn(ValdeId, "sam.helper@example.com", "Shade#2024");
             Assert.DoesNotContain("tab: \"Outage\"", page); // a grant reports no outages
             menu = _app.Do("tap menu");
             Assert.DoesNotContain(Resource.Mobile_MasterSideMenuPage_ProgramsMenuTitle, menu);
@@ -61,11 +61,11 @@ namespace Mobile.Tests
             Assert.Contains(Resource.Global_Text_Sign_Out, menu);
 
             // Back with Home kept, his tabs follow his grant from the start.
-            page = SignIn(Valde, "sam.helper@example.com", "Shade#2024", keepStorage: true);
+            page = SignIn(ValdeId, "sam.helper@example.com", "Shade#2024", keepStorage: true);
             Assert.DoesNotContain("tab: \"Outage\"", page);
 
             // North Ridge has no programs and takes no outage reports, so it links its outage map.
-            SignIn(NorthRidge, "lee.north@example.com", "North#2024");
+            SignIn(NorthRidgeId, "lee.north@example.com", "North#2024");
             menu = _app.Do("tap menu");
             Assert.DoesNotContain(Resource.Mobile_MasterSideMenuPage_ProgramsMenuTitle, menu);
             Assert.Contains(Resource.Mobile_MasterPageViewModel_OutageMapMenuTitle, menu);
@@ -74,7 +74,7 @@ namespace Mobile.Tests
         [Fact]
         public void WebsiteTabOpensTheUtilitySite()
         {
-            var page = SignIn(NorthRidge, "lee.north@example.com", "North#2024");
+            var page = SignIn(NorthRidgeId, "lee.north@example.com", "North#2024");
             Assert.DoesNotContain("tab: \"Outage\"", page);
 
             _app.Do("tap " + Resource.Mobile_MasterPageDetail_Website);
@@ -86,7 +86,7 @@ namespace Mobile.Tests
         [Fact]
         public void ChosenPropertyIsKeptPerUtilityAndUser()
         {
-            var page = SignIn(Valde, "jane.doe@example.com", "Sunny#2024");
+            var page = SignIn(ValdeId, "jane.doe@example.com", "Sunny#2024");
             Assert.Contains("\"Home\"", page);
 
             page = _app.Do("tap Home");
@@ -96,17 +96,17 @@ namespace Mobile.Tests
             Assert.Contains("\"88 Shore Rd, Petersburg, IL 62675\"", page);
 
             // Another user of the same utility keeps their own choice.
-            page = SignIn(Valde, "sam.helper@example.com", "Shade#2024", keepStorage: true);
+            page = SignIn(ValdeId, "sam.helper@example.com", "Shade#2024", keepStorage: true);
             Assert.Contains("\"12 Maple St, Springfield, IL 62701\"", page);
 
-            page = SignIn(Valde, "jane.doe@example.com", "Sunny#2024", keepStorage: true);
+            page = SignIn(ValdeId, "jane.doe@example.com", "Sunny#2024", keepStorage: true);
             Assert.Contains("\"88 Shore Rd, Petersburg, IL 62675\"", page);
         }
 
         [Fact]
         public void WidgetFiguresMatchTheSeededReadings()
         {
-            var page = SignIn(Valde, "jane.doe@example.com", "Sunny#2024");
+            var page = SignIn(ValdeId, "jane.doe@example.com", "Sunny#2024");
             var (yesterday, lastMonth) = SeededElectricUsage(501);
 
             Assert.Contains($"label: \"{yesterday:N2} kWh \"", page);
@@ -120,7 +120,7 @@ namespace Mobile.Tests
         [Fact]
         public void PinnedWidgetComesFirst()
         {
-            var page = SignIn(Valde, "jane.doe@example.com", "Sunny#2024");
+            var page = SignIn(ValdeId, "jane.doe@example.com", "Sunny#2024");
             var (_, lastMonth) = SeededElectricUsage(501);
             var month = $"label: \"{Math.Truncate(lastMonth * 10) / 10:N1} kWh \"";
             Assert.True(page.IndexOf(month) > page.IndexOf(Resource.Mobile_ExplorePage_AvailableWidgets));
@@ -130,7 +130,7 @@ namespace Mobile.Tests
             Assert.True(page.IndexOf(month) > page.IndexOf(Resource.Mobile_ExplorePage_MyCollectionTitle));
 
             // The pin is kept on the device.
-            page = SignIn(Valde, "jane.doe@example.com", "Sunny#2024", keepStorage: true);
+            page = SignIn(ValdeId, "jane.doe@example.com", "Sunny#2024", keepStorage: true);
             Assert.True(page.IndexOf(month) < page.IndexOf(Resource.Mobile_ExplorePage_AvailableWidgets));
         }
 

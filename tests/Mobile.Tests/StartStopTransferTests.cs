@@ -19,8 +19,8 @@ namespace Mobile.Tests
     [Collection(AppCollection.Name)]
     public class StartStopTransferTests
     {
-        const string Valde = "271";
-        const string NorthRidge = "272";
+        const string ValdeId = "271";
+        const string NorthRidgeId = "272";
 
         readonly AppFixture _app;
 
@@ -29,7 +29,7 @@ namespace Mobile.Tests
         [Fact]
         public void StartServiceAtAFoundAddressIsSummarisedAndKept()
         {
-            Open(Valde, "jane.doe@example.com", "Sunny#2024");
+            Open(ValdeId, "jane.doe@example.com", "Sunny#2024");
             _app.Do("tap " + Resource.StartStopPelvelia_Start_Service);
             var page = _app.Do("tap SelectedStartServiceLocationSearch");
             _app.Do($"type {Entries(page)[0]} 230");
@@ -99,7 +99,7 @@ namespace Mobile.Tests
         [Fact]
         public void StopServiceAtAPropertyIsSummarisedAndKept()
         {
-            Open(NorthRidge, "lee.north@example.com", "North#2024");
+            Open(NorthRidgeId, "lee.north@example.com", "North#2024");
             var page = _app.Do("tap " + Resource.StartStopPelvelia_Stop_Service);
             Assert.Contains("picker SelectedStopServiceLocation: \"5 Aspen Way Ridgeview 80401 - " + Resource.Global_Text_Water + "\"", page);
             page = _app.Do("pick DisconnectionDate 1");
@@ -129,7 +129,7 @@ namespace Mobile.Tests
         public void StartServiceFromTheSignInPageReachesTheFinalPage()
         {
             _app.Start();
-            _app.Do("tap UtilityItem_" + NorthRidge);
+            _app.Do("tap UtilityItem_" + NorthRidgeId);
             _app.Do("tap " + Resource.Mobile_LoginPage_StartServiceMenuTitle);
             var page = _app.Do("tap " + Resource.StartStopPelvelia_Start_Service);
             page = _app.Do("tap SelectedStartServiceLocationSearch");
@@ -181,7 +181,7 @@ namespace Mobile.Tests
         [Fact]
         public void RequiredChoiceLeftEmptyGivesItsMessage()
         {
-            Open(Valde, "jane.doe@example.com", "Sunny#2024");
+            Open(ValdeId, "jane.doe@example.com", "Sunny#2024");
             _app.Do("tap " + Resource.StartStopPelvelia_Start_Service);
 
             var page = _app.Do("tap Next");
@@ -194,7 +194,7 @@ namespace Mobile.Tests
         [Fact]
         public void DayOutsideTheServiceCalendarIsNotOffered()
         {
-            Open(NorthRidge, "lee.north@example.com", "North#2024");
+            Open(NorthRidgeId, "lee.north@example.com", "North#2024");
 
             var page = _app.Do("tap " + Resource.StartStopPelvelia_Stop_Service);
 
