@@ -123,8 +123,8 @@ namespace Mobile.Tests
         [Fact]
         public void AnUnansweredQuestionIsRefused()
         {
-            var page = OpenFromMenu(Resource.Mobile_MasterSideMenuPage_ActionsMenuTitle);
-            page = Do("tap MyActionsTab");
+            OpenFromMenu(Resource.Mobile_MasterSideMenuPage_ActionsMenuTitle);
+            var page = Do("tap MyActionsTab");
             Do($"tap {Number(page, "ActionComplete", "Tell us about your home")}");
 
             page = Do("tap ActionQuestionSetDone");

@@ -131,8 +131,8 @@ namespace Mobile.Tests
             _app.Start();
             _app.Do("tap UtilityItem_" + NorthRidgeId);
             _app.Do("tap " + Resource.Mobile_LoginPage_StartServiceMenuTitle);
-            var page = _app.Do("tap " + Resource.StartStopPelvelia_Start_Service);
-            page = _app.Do("tap SelectedStartServiceLocationSearch");
+            _app.Do("tap " + Resource.StartStopPelvelia_Start_Service);
+            var page = _app.Do("tap SelectedStartServiceLocationSearch");
             _app.Do($"type {Entries(page)[0]} 42");
             _app.Do($"type {Entries(page)[1]} 80401");
             _app.Do("tap " + Resource.Global_Text_Search);
