@@ -110,10 +110,10 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         public string SelectedStartServiceLocationAddress { get => Get<string>(); set => Set(value); }
 
         /// <summary>
-        /// The setter is given smd, so the caller's onIsMailingSameAsServiceLocationChanged handler
+        /// The setter is given IsMailingSameAsServiceLocationChangedAsync, so the caller's onIsMailingSameAsServiceLocationChanged handler
         /// runs from this property's Set.
         /// </summary>
-        public bool IsMailingSameAsServiceLocation { get => Get<bool>(); set => Set(value, smd); }
+        public bool IsMailingSameAsServiceLocation { get => Get<bool>(); set => Set(value, IsMailingSameAsServiceLocationChangedAsync); }
 
         public bool SelectedStartServiceLocationExists_IsNotPortable { get => Get<bool>(); set => Set(value); }
         #endregion
@@ -211,7 +211,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             // This page is passed as the parent, so button callbacks receive this view model.
             ButtonBarVm = new StartStopTransferButtonBarViewModel<C2MBillingAddressPageViewModel>(this, null, cancelButtonText, previousButtonText, nextButtonText, null, onCancel, onPrevious, onNext, false, showCancelButton, showPreviousButton, showNextButton);
             // The handler is stored last in the constructor. If IsMailingSameAsServiceLocation
-            // were set earlier in the constructor, smd would find no handler yet.
+            // were set earlier in the constructor, IsMailingSameAsServiceLocationChangedAsync would find no handler yet.
             _onIsMailingSameAsServiceLocationChanged = onIsMailingSameAsServiceLocationChanged;
         }
         #endregion
@@ -236,7 +236,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         /// The bool argument is ignored. The handler gets the whole view model and must read the
         /// checkbox from it.
         /// </summary>
-        async Task smd(bool valu) { await Invoke(_onIsMailingSameAsServiceLocationChanged, this); }
+        async Task IsMailingSameAsServiceLocationChangedAsync(bool value) { await Invoke(_onIsMailingSameAsServiceLocationChanged, this); }
         #endregion
 
     }

@@ -35,7 +35,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
         public string SelectedStartServiceLocationAddress { get => Get<string>(); set => Set(value); }
 
         ////  Mailing address
-        public bool IsMailingSameAsServiceLocation { get => Get<bool>(); set => Set(value, _onIsMailingSameAsServiceLocationChanged_Func); }
+        public bool IsMailingSameAsServiceLocation { get => Get<bool>(); set => Set(value, IsMailingSameAsServiceLocationChangedAsync); }
 
 
         ////  Billing address
@@ -110,6 +110,6 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
         /// Passes the new mailing-same-as-service value to the caller's callback together with this
         /// view model.
         /// </summary>
-        Task _onIsMailingSameAsServiceLocationChanged_Func(bool valu) => this.Invoke(_onIsMailingSameAsServiceLocationChanged, this, valu);
+        Task IsMailingSameAsServiceLocationChangedAsync(bool value) => this.Invoke(_onIsMailingSameAsServiceLocationChanged, this, value);
     }
 }
