@@ -83,7 +83,7 @@ namespace Mobile.ViewModels
             set => Set(value);
         }
 
-        public string BsrGroupDescription => Resource.Mobile_AlertsPage_BlockedGroupDescription;
+        public string BlockedGroupDescription => Resource.Mobile_AlertsPage_BlockedGroupDescription;
 
         /// <summary>
         /// What the device's back button does on this page; none unless given.

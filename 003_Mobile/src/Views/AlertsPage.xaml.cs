@@ -71,7 +71,7 @@ namespace Mobile.Views
                 // binding-context chain, not from the group item, so every expanded group shows
                 // the same text.
                 descriptionLabel.SetBinding(Xamarin.Forms.Label.TextProperty, new Xamarin.Forms.Binding() {
-                    Path = "BsrGroupDescription",
+                    Path = "BlockedGroupDescription",
                     Source = new Xamarin.Forms.RelativeBindingSource(Xamarin.Forms.RelativeBindingSourceMode.FindAncestorBindingContext, typeof(Mobile.ViewModels.AlertsPageViewModel))
                 });
                 descriptionLabel.Style = PlatformStyle("LabelStyle");
