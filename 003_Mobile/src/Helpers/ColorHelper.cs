@@ -16,7 +16,7 @@ namespace Mobile.Helpers
     public class ColorHelper
     {
         private List<string> _chartSeriesColors = new List<string>();
-        private MeterGroupChartSeries _mgcs = null;
+        private MeterGroupChartSeries _meterGroupChartSeries = null;
 
         public static ColorHelper Instance { get; set; } = new ColorHelper();
 
@@ -24,19 +24,19 @@ namespace Mobile.Helpers
         {
             // Only the last requested group is kept. A different group id drops all earlier
             // assignments and starts again from the first palette colour.
-            if (_mgcs == null || _mgcs.MeterGroupId != meterGroupId)
+            if (_meterGroupChartSeries == null || _meterGroupChartSeries.MeterGroupId != meterGroupId)
             {
-                _mgcs = new MeterGroupChartSeries(meterGroupId);
+                _meterGroupChartSeries = new MeterGroupChartSeries(meterGroupId);
             }
 
             // The first request for a meter number fixes its colour. Matching is by exact string.
-            if (!_mgcs.MeterNumberColors.Any(x => x.MeterNumber == meterNumber))
+            if (!_meterGroupChartSeries.MeterNumberColors.Any(x => x.MeterNumber == meterNumber))
             {
-                _mgcs.MeterNumberColors.Add(new MeterNumberColor(meterNumber, ProvisionNextMeterColor()));
+                _meterGroupChartSeries.MeterNumberColors.Add(new MeterNumberColor(meterNumber, ProvisionNextMeterColor()));
             }
 
             MeterNumberColor meterNumberColor =
-                _mgcs.MeterNumberColors.FirstOrDefault(x => x.MeterNumber == meterNumber);
+                _meterGroupChartSeries.MeterNumberColors.FirstOrDefault(x => x.MeterNumber == meterNumber);
 
             Color color = Color.FromHex(meterNumberColor?.MeterColor);
 
@@ -58,7 +58,7 @@ namespace Mobile.Helpers
             // The index is the number of meters already coloured in this group, wrapping around
             // the palette. With 12 colours, the 13th meter (count 12) gets index 0 and shares the
             // first meter's colour.
-            int index = _mgcs.MeterNumberColors.Count % _chartSeriesColors.Count;
+            int index = _meterGroupChartSeries.MeterNumberColors.Count % _chartSeriesColors.Count;
 
             string color = _chartSeriesColors[index];
 
