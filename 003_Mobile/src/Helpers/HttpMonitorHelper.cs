@@ -101,13 +101,13 @@ namespace Mobile.Helpers
         public static void WriteLogToOutput()
         {
             // Note: for logging developers verification of certificate pinning
-            var log2 = (from x in _log
-                        group x by x.ServerPublicKey into gx
-                        select gx).ToList();
+            var logByServerKey = (from x in _log
+                        group x by x.ServerPublicKey into serverGroup
+                        select serverGroup).ToList();
 
-            foreach (var gx in log2)
+            foreach (var serverGroup in logByServerKey)
             {
-                foreach (var g in gx)
+                foreach (var entry in serverGroup)
                 {
                     break;
                 }
