@@ -229,8 +229,8 @@ namespace Mobile.ViewModels
                 var usernameObj = UtilityLoginEmailAddress;
                 // Same secure storage key as the staff sign-in path. The result is null when
                 // nothing has been stored yet.
-                var emaiVal = await SecureStorage.GetAsync("UtilityLoginEmailAddress");
-                usernameObj.Value = emaiVal;
+                var savedEmail = await SecureStorage.GetAsync("UtilityLoginEmailAddress");
+                usernameObj.Value = savedEmail;
 
             } else
             {
