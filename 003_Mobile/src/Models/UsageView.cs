@@ -300,8 +300,8 @@ namespace Mobile.Models
 
 				// Reads DisplayFormatAttribute from the enum member. When it is absent the value
 				// prints with plain "{0}".
-				var uom = UsageType.GetType().GetField(UsageType.ToString()).GetCustomAttribute(typeof(DisplayFormatAttribute)) as DisplayFormatAttribute;
-				valueDisplayFormat = uom?.StringFormat ?? "{0}";
+				var displayFormat = UsageType.GetType().GetField(UsageType.ToString()).GetCustomAttribute(typeof(DisplayFormatAttribute)) as DisplayFormatAttribute;
+				valueDisplayFormat = displayFormat?.StringFormat ?? "{0}";
 				unitOfMeasure = abbrev ?? string.Empty;
 			}
 			var previousIntervals = new List<Dictionary<string, List<ELLEDEX.Shared.DataModel.Models.Usage.Usage>>>();
