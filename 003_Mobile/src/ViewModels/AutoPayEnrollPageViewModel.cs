@@ -1312,7 +1312,7 @@ namespace Mobile.ViewModels
         /// </summary>
         private async Task Submit()
         {
-            var pmfvm = PaymentMethodFormVm;
+            var paymentMethodForm = PaymentMethodFormVm;
 
             var enrollChoiceType = (EnrollChoiceType?)null;
 
@@ -1345,7 +1345,7 @@ namespace Mobile.ViewModels
 
                 if (enrollChoiceType == EnrollChoiceType.Enroll)
                 {
-                    var cardExpiration = pmfvm.GetCardExpiration();
+                    var cardExpiration = paymentMethodForm.GetCardExpiration();
 
                     var autoPayType = TimingAmountBillRadioIsChecked ? AutoPayType.BillAmount :
                                         TimingAmountFixedRadioIsChecked ? AutoPayType.FixedAmount : AutoPayType.None;
@@ -1366,21 +1366,21 @@ namespace Mobile.ViewModels
                     {
                         AccountNumbers = selectedAccountNumbers,
 
-                        AutoPayCreditCardNumber = pmfvm.CardNumber,
+                        AutoPayCreditCardNumber = paymentMethodForm.CardNumber,
                         AutoPayMonth = cardExpiration?.Month,
                         AutoPayYear = cardExpiration?.Year,
-                        AutoPaySelectedSavedMethod = pmfvm.GetSelectedSavedPaymentMethodIdentifier(),
-                        AutoPaySelectedProcessingType = pmfvm.GetSelectedProcessingType(),
-                        AutoPayCreditCardName = pmfvm.CardholderName,
-                        AutoPayBankName = pmfvm.BankName,
-                        AutoPayBankAccountHoldersName = pmfvm.BankCustomerName,
-                        AutoPayNickname = pmfvm.Nickname,
-                        AutoPaySelectedCreditCardPaymentType = pmfvm.CreditCardPaymentTypeSelectedItem?.Identifier,
-                        AutoPaySelectedBankAccountPaymentType = pmfvm.BankAccountPaymentTypeSelectedItem?.Identifier,
-                        AutoPayRoutingNumber = pmfvm.BankRoutingNumber,
-                        AutoPayBankAccountNumber = pmfvm.BankAccountNumber,
-                        AutoPaySecurityCode = pmfvm.CardCvv,
-                        AutoPayCreditCardZipCode = pmfvm.BillingAddressZipCode,
+                        AutoPaySelectedSavedMethod = paymentMethodForm.GetSelectedSavedPaymentMethodIdentifier(),
+                        AutoPaySelectedProcessingType = paymentMethodForm.GetSelectedProcessingType(),
+                        AutoPayCreditCardName = paymentMethodForm.CardholderName,
+                        AutoPayBankName = paymentMethodForm.BankName,
+                        AutoPayBankAccountHoldersName = paymentMethodForm.BankCustomerName,
+                        AutoPayNickname = paymentMethodForm.Nickname,
+                        AutoPaySelectedCreditCardPaymentType = paymentMethodForm.CreditCardPaymentTypeSelectedItem?.Identifier,
+                        AutoPaySelectedBankAccountPaymentType = paymentMethodForm.BankAccountPaymentTypeSelectedItem?.Identifier,
+                        AutoPayRoutingNumber = paymentMethodForm.BankRoutingNumber,
+                        AutoPayBankAccountNumber = paymentMethodForm.BankAccountNumber,
+                        AutoPaySecurityCode = paymentMethodForm.CardCvv,
+                        AutoPayCreditCardZipCode = paymentMethodForm.BillingAddressZipCode,
                         SelectedPaymentPlanType = null, // not used for mobile
 
                         SelectedAutoPayType = autoPayType,
@@ -1408,7 +1408,7 @@ namespace Mobile.ViewModels
                     // when a new payment method was marked to be saved.
                     MessagingCenter.Send(this, "AutoPayEnrollmentChanged"); 
 
-                    if (pmfvm.SaveNewPaymentMethodIsToggled)
+                    if (paymentMethodForm.SaveNewPaymentMethodIsToggled)
                     {
                         MessagingCenter.Send(this, "WalletChanged");
                     }
@@ -1419,7 +1419,7 @@ namespace Mobile.ViewModels
                 }
                 else if (enrollChoiceType == EnrollChoiceType.Update)
                 {
-                    var cardExpiration = pmfvm.GetCardExpiration();
+                    var cardExpiration = paymentMethodForm.GetCardExpiration();
 
                     // The update request carries only payment method fields. The Update steps have
                     // no timing step, and its confirm summary shows amount and schedule as
@@ -1428,26 +1428,26 @@ namespace Mobile.ViewModels
                     {
                         AccountNumbers = selectedAccountNumbers,
 
-                        AutoPaySelectedSavedMethod = pmfvm.GetSelectedSavedPaymentMethodIdentifier(),
-                        AutoPaySelectedProcessingType = pmfvm.GetSelectedProcessingType(),
-                        AutoPaySelectedCreditCardPaymentType = pmfvm.CreditCardPaymentTypeSelectedItem?.Identifier,
-                        AutoPayCreditCardName = pmfvm.CardholderName,
+                        AutoPaySelectedSavedMethod = paymentMethodForm.GetSelectedSavedPaymentMethodIdentifier(),
+                        AutoPaySelectedProcessingType = paymentMethodForm.GetSelectedProcessingType(),
+                        AutoPaySelectedCreditCardPaymentType = paymentMethodForm.CreditCardPaymentTypeSelectedItem?.Identifier,
+                        AutoPayCreditCardName = paymentMethodForm.CardholderName,
 
-                        AutoPayCreditCardNumber = pmfvm.CardNumber,
+                        AutoPayCreditCardNumber = paymentMethodForm.CardNumber,
                         AutoPayMonth = cardExpiration?.Month,
                         AutoPayYear = cardExpiration?.Year,
 
-                        AutoPaySecurityCode = pmfvm.CardCvv,
-                        AutoPayCreditCardZipCode = pmfvm.BillingAddressZipCode,
+                        AutoPaySecurityCode = paymentMethodForm.CardCvv,
+                        AutoPayCreditCardZipCode = paymentMethodForm.BillingAddressZipCode,
 
-                        AutoPaySelectedBankAccountPaymentType = pmfvm.BankAccountPaymentTypeSelectedItem?.Identifier,
-                        AutoPayBankName = pmfvm.BankName,
-                        AutoPayBankAccountHoldersName = pmfvm.BankCustomerName,
+                        AutoPaySelectedBankAccountPaymentType = paymentMethodForm.BankAccountPaymentTypeSelectedItem?.Identifier,
+                        AutoPayBankName = paymentMethodForm.BankName,
+                        AutoPayBankAccountHoldersName = paymentMethodForm.BankCustomerName,
 
-                        AutoPayBankAccountNumber = pmfvm.BankAccountNumber,
-                        AutoPayRoutingNumber = pmfvm.BankRoutingNumber,
+                        AutoPayBankAccountNumber = paymentMethodForm.BankAccountNumber,
+                        AutoPayRoutingNumber = paymentMethodForm.BankRoutingNumber,
 
-                        AutoPayNickname = pmfvm.Nickname,
+                        AutoPayNickname = paymentMethodForm.Nickname,
                     };
 
                     var response = await _resourceApi.UpdateAutoPay(request);
@@ -1456,7 +1456,7 @@ namespace Mobile.ViewModels
 
                     MessagingCenter.Send(this, "AutoPayEnrollmentChanged");
 
-                    if (pmfvm.SaveNewPaymentMethodIsToggled)
+                    if (paymentMethodForm.SaveNewPaymentMethodIsToggled)
                     {
                         MessagingCenter.Send(this, "WalletChanged");
                     }
@@ -1477,7 +1477,7 @@ namespace Mobile.ViewModels
 
                     MessagingCenter.Send(this, "AutoPayEnrollmentChanged");
 
-                    if (pmfvm.SaveNewPaymentMethodIsToggled)
+                    if (paymentMethodForm.SaveNewPaymentMethodIsToggled)
                     {
                         MessagingCenter.Send(this, "WalletChanged");
                     }
