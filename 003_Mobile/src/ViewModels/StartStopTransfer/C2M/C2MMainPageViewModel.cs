@@ -765,21 +765,21 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         /// Checks only the fields shown for the chosen option. Stop location and disconnection date
         /// apply for Stop or Transfer; the rest apply for Start or Transfer. Business type is
         /// needed only for COM, a start location only for RES or COM, and a connection date on this
-        /// page only for Transfer. The step passes only when vrs ends up empty.
+        /// page only for Transfer. The step passes only when validations ends up empty.
         /// </summary>
         private bool ServiceInfo_Validate(C2MServiceInfoPageViewModel vm)
         {
-            List<ValidationResult> vrs = new List<ValidationResult>();
+            List<ValidationResult> validations = new List<ValidationResult>();
 
             if (vm.ServiceOption_IsDisconnectOrTransfer)
             {
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.SelectedStopServiceLocationSelectedItem,
                     vm, nameof(vm.SelectedStopServiceLocationSelectedItem),
                     ServiceInfo_GetSelectedStopServiceLocationNumber(vm),
                     _processModel, nameof(_processModel.SelectedStopServiceLocationNumber),
                     vm, nameof(vm.SelectedStopServiceLocationSelectedItemValidation));
-                ValidationHelper.Validate(vrs, 
+                ValidationHelper.Validate(validations, 
                     vm.DisconnectionDateSelectedItem,                   
                     vm, nameof(vm.DisconnectionDateSelectedItem),
                     ServiceInfo_GetDisconnectionDate(vm),
@@ -788,7 +788,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             }
             if (vm.ServiceOption_IsStartOrTransfer)
             {
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.CustomerClassSelectedItem,
                     vm, nameof(vm.CustomerClassSelectedItem),
                     ServiceInfo_GetCustomerClass(vm),
@@ -796,7 +796,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     vm, nameof(vm.CustomerClassSelectedItemValidation));
                 if (vm.CustomerClass_IsCom)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.BusinessTypeSelectedItem,
                         vm, nameof(vm.BusinessTypeSelectedItem),
                         ServiceInfo_GetBusinessType(vm),
@@ -805,7 +805,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 }
                 if (vm.CustomerClass_IsResOrCom)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.SelectedStartServiceLocationItem,
                         vm, nameof(vm.SelectedStartServiceLocationItem),
                         ServiceInfo_GetSelectedStartServiceLocationNumber(vm),
@@ -814,39 +814,39 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 }
                 if (vm.ServiceOption_IsTransfer)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.ConnectionDateSelectedItem,
                         vm, nameof(vm.ConnectionDateSelectedItem),
                         ServiceInfo_GetConnectionDate(vm),
                         _processModel, nameof(_processModel.ConnectionDate),
                         vm, nameof(vm.ConnectionDateSelectedItemValidation));
                 }
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.OwnPropertySelectedItem,
                     vm, nameof(vm.OwnPropertySelectedItem),
                     ServiceInfo_GetOwnProperty(vm),
                     _processModel, nameof(_processModel.OwnProperty),
                     vm, nameof(vm.OwnPropertySelectedItemValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.DogsAtAddressSelectedItem,
                     vm, nameof(vm.DogsAtAddressSelectedItem),
                     ServiceInfo_GetDogsAtAddress(vm),
                     _processModel, nameof(_processModel.DogsAtAddress),
                     vm, nameof(vm.DogsAtAddressSelectedItemValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.PaperlessBillingSelectedItem,
                     vm, nameof(vm.PaperlessBillingSelectedItem),
                     ServiceInfo_GetPaperlessBilling(vm),
                     _processModel, nameof(_processModel.PaperlessBilling),
                     vm, nameof(vm.PaperlessBillingSelectedItemValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.MeterAccessInformation, 
                     vm, nameof(vm.MeterAccessInformation),
                     _processModel, nameof(_processModel.MeterAccessInformation),
                     vm, nameof(vm.MeterAccessInformationValidation));
             }
 
-            return !vrs.Any();
+            return !validations.Any();
         }
 
         /// <summary>
@@ -1205,20 +1205,20 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
 
         private bool ServiceInfoSearch_Validate(C2MServiceInfoSearchPageViewModel vm)
         {
-            List<ValidationResult> vrs = new List<ValidationResult>();
+            List<ValidationResult> validations = new List<ValidationResult>();
 
-            ValidationHelper.Validate(vrs,
+            ValidationHelper.Validate(validations,
                 vm.StreetNumber,
                 vm, nameof(vm.StreetNumber),
                 _processModel, nameof(_processModel.StreetNumber),
                 vm, nameof(vm.StreetNumberValidation));
-            ValidationHelper.Validate(vrs,
+            ValidationHelper.Validate(validations,
                 vm.ZipCode,
                 vm, nameof(vm.ZipCode),
                 _processModel, nameof(_processModel.ZipCode),
                 vm, nameof(vm.ZipCodeValidation));
 
-            return !vrs.Any();
+            return !validations.Any();
         }
 
         private void ServiceInfoSearch_UpdateProcess(C2MServiceInfoSearchPageViewModel vm)
@@ -1360,11 +1360,11 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         /// </summary>
         private bool ServiceDate_Validate(C2MServiceDatePageViewModel vm)
         {
-            List<ValidationResult> vrs = new List<ValidationResult>();
+            List<ValidationResult> validations = new List<ValidationResult>();
 
             if (vm.ServiceOption_IsDisconnectOrTransfer)
             {
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.DisconnectionDateSelectedItem,
                     vm, nameof(vm.DisconnectionDateSelectedItem),
                     ServiceDate_GetDisconnectionDate(vm),
@@ -1373,7 +1373,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             }
             if (vm.ServiceOption_IsStartOrTransfer)
             {
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.ConnectionDateSelectedItem,
                     vm, nameof(vm.ConnectionDateSelectedItem),
                     ServiceDate_GetConnectionDate(vm),
@@ -1381,7 +1381,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     vm, nameof(vm.ConnectionDateSelectedItemValidation));
             }
 
-            return !vrs.Any();
+            return !validations.Any();
         }
 
         /// <summary>
@@ -1591,34 +1591,34 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         /// </summary>
         private bool BillingAddress_Validate(C2MBillingAddressPageViewModel vm)
         {
-            List<ValidationResult> vrs = new List<ValidationResult>();
+            List<ValidationResult> validations = new List<ValidationResult>();
 
             if (_processModel.SelectedServiceOption == ELLEDEX.Shared.DataModel.Enumerations.ServiceOption.Disconnect)
             {
                 if (_processModel.EnableCountry)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.StopBillingCountrySelectedItem,
                         vm, nameof(vm.StopBillingCountrySelectedItem),
                         BillingAddress_GetStopBillingCountry(vm),
                         _processModel, nameof(_processModel.BillingCountry),
                         vm, nameof(vm.StopBillingCountrySelectedItemValidation));
                 }
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.StopBillingAddressOne,
                     _processModel, nameof(_processModel.BillingAddressOne),
                     vm, nameof(vm.StopBillingAddressOneValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.StopBillingCity,
                     _processModel, nameof(_processModel.BillingCity),
                     vm, nameof(vm.StopBillingCityValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.StopBillingStateSelectedItem,
                     vm, nameof(vm.StopBillingStateSelectedItem),
                     BillingAddress_GetStopBillingState(vm),
                     _processModel, nameof(_processModel.BillingState),
                     vm, nameof(vm.StopBillingStateSelectedItemValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.StopBillingZip,
                     _processModel, nameof(_processModel.BillingZip),
                     vm, nameof(vm.StopBillingZipValidation));
@@ -1628,46 +1628,46 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             {
                 if (!vm.SelectedStartServiceLocationExists_IsMailingSameAsServiceLocation_IsNotPortable)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.StartBillingAddressOne,
                         _processModel, nameof(_processModel.BillingAddressOne),
                         vm, nameof(vm.StartBillingAddressOneValidation));
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.StartBillingCity,
                         _processModel, nameof(_processModel.BillingCity),
                         vm, nameof(vm.StartBillingCityValidation));
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.StartBillingStateSelectedItem,
                         vm, nameof(vm.StartBillingStateSelectedItem),
                         BillingAddress_GetStartBillingState(vm),
                         _processModel, nameof(_processModel.BillingState),
                         vm, nameof(vm.StartBillingStateSelectedItemValidation));
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.StartBillingZip,
                         _processModel, nameof(_processModel.BillingZip),
                         vm, nameof(vm.StartBillingZipValidation));
                 }
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.CurrentAddressOne,
                     _processModel, nameof(_processModel.CurrentAddressOne),
                     vm, nameof(vm.CurrentAddressOneValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.CurrentCity,
                     _processModel, nameof(_processModel.CurrentCity),
                     vm, nameof(vm.CurrentCityValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.CurrentStateSelectedItem,
                     vm, nameof(vm.CurrentStateSelectedItem),
                     BillingAddress_GetCurrentState(vm),
                     _processModel, nameof(_processModel.CurrentState),
                     vm, nameof(vm.CurrentStateSelectedItemValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.CurrentZip,
                     _processModel, nameof(_processModel.CurrentZip),
                     vm, nameof(vm.CurrentZipValidation));
             }
 
-            return !vrs.Any();
+            return !validations.Any();
         }
 
         /// <summary>
@@ -1899,9 +1899,9 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         /// </summary>
         private bool AddressDateConfirm_Validate(C2MAddressDateConfirmPageViewModel vm)
         {
-            List<ValidationResult> vrs = new List<ValidationResult>();
+            List<ValidationResult> validations = new List<ValidationResult>();
 
-            return !vrs.Any();
+            return !validations.Any();
         }
 
         private Task AddressDateConfirm_UpdateProcess(C2MAddressDateConfirmPageViewModel vm)
@@ -2126,25 +2126,25 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         /// </summary>
         private bool CustomerInfo_Validate(C2MCustomerInfoPageViewModel vm)
         {
-            List<ValidationResult> vrs = new List<ValidationResult>();
+            List<ValidationResult> validations = new List<ValidationResult>();
 
             if (vm.IsNewOrTransfer_And_IsCommercialOrPortable)
             {
-                ValidationHelper.Validate(vrs, vm.CompanyName, vm, nameof(vm.CompanyName), _processModel, nameof(_processModel.CompanyName), vm, nameof(vm.CompanyNameValidation));
-                ValidationHelper.Validate(vrs, vm.CompanyPhone, vm, nameof(vm.CompanyPhone), _processModel, nameof(_processModel.CompanyPhone), vm, nameof(vm.CompanyPhoneValidation));
-                ValidationHelper.Validate(vrs, vm.DBA, vm, nameof(vm.DBA), _processModel, nameof(_processModel.DBA), vm, nameof(vm.DBAValidation));
-                ValidationHelper.Validate(vrs, vm.CompanyFax, vm, nameof(vm.CompanyFax), _processModel, nameof(_processModel.CompanyFax), vm, nameof(vm.CompanyFaxValidation));
-                ValidationHelper.Validate(vrs, vm.NaicsCode, vm, nameof(vm.NaicsCode), _processModel, nameof(_processModel.NaicsCode), vm, nameof(vm.NaicsCodeValidation));
-                ValidationHelper.Validate(vrs, vm.Tin, vm, nameof(vm.Tin), _processModel, nameof(_processModel.Tin), vm, nameof(vm.TinValidation));
+                ValidationHelper.Validate(validations, vm.CompanyName, vm, nameof(vm.CompanyName), _processModel, nameof(_processModel.CompanyName), vm, nameof(vm.CompanyNameValidation));
+                ValidationHelper.Validate(validations, vm.CompanyPhone, vm, nameof(vm.CompanyPhone), _processModel, nameof(_processModel.CompanyPhone), vm, nameof(vm.CompanyPhoneValidation));
+                ValidationHelper.Validate(validations, vm.DBA, vm, nameof(vm.DBA), _processModel, nameof(_processModel.DBA), vm, nameof(vm.DBAValidation));
+                ValidationHelper.Validate(validations, vm.CompanyFax, vm, nameof(vm.CompanyFax), _processModel, nameof(_processModel.CompanyFax), vm, nameof(vm.CompanyFaxValidation));
+                ValidationHelper.Validate(validations, vm.NaicsCode, vm, nameof(vm.NaicsCode), _processModel, nameof(_processModel.NaicsCode), vm, nameof(vm.NaicsCodeValidation));
+                ValidationHelper.Validate(validations, vm.Tin, vm, nameof(vm.Tin), _processModel, nameof(_processModel.Tin), vm, nameof(vm.TinValidation));
             }
             if (vm.IsPortable)
             {
-                ValidationHelper.Validate(vrs, vm.FireHydrantId, vm, nameof(vm.FireHydrantId), _processModel, nameof(_processModel.FireHydrantId), vm, nameof(vm.FireHydrantIdValidation));
-                ValidationHelper.Validate(vrs, vm.FireHydrantAddress, vm, nameof(vm.FireHydrantAddress), _processModel, nameof(_processModel.FireHydrantAddress), vm, nameof(vm.FireHydrantAddressValidation));
-                ValidationHelper.Validate(vrs, vm.FireHydrantZip, vm, nameof(vm.FireHydrantZip), _processModel, nameof(_processModel.FireHydrantZip), vm, nameof(vm.FireHydrantZipValidation));
+                ValidationHelper.Validate(validations, vm.FireHydrantId, vm, nameof(vm.FireHydrantId), _processModel, nameof(_processModel.FireHydrantId), vm, nameof(vm.FireHydrantIdValidation));
+                ValidationHelper.Validate(validations, vm.FireHydrantAddress, vm, nameof(vm.FireHydrantAddress), _processModel, nameof(_processModel.FireHydrantAddress), vm, nameof(vm.FireHydrantAddressValidation));
+                ValidationHelper.Validate(validations, vm.FireHydrantZip, vm, nameof(vm.FireHydrantZip), _processModel, nameof(_processModel.FireHydrantZip), vm, nameof(vm.FireHydrantZipValidation));
                 if (vm.DifferentPersonMeterPickup)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.DifferentPersonMeterPickupFirstName,
                         vm, nameof(vm.DifferentPersonMeterPickupFirstName),
                         _processModel, nameof(_processModel.DifferentPersonMeterPickupFirstName),
@@ -2152,7 +2152,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     // The number is tested only when the pickup id type is SSN and a number was
                     // entered. It must then be nine digits, or groups of 3, 2 and 4 digits split
                     // by a dash or whitespace, as in 123-45-6789.
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         new List<ExpressionValidation>()
                         {
                             new ExpressionValidation(
@@ -2168,28 +2168,28 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             }
             if (vm.IsNewOrDisconnect)
             {
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.NewCustomerFirstName,
                     vm, nameof(vm.NewCustomerFirstName),
                     _processModel, nameof(_processModel.NewCustomerFirstName),
                     vm, nameof(vm.NewCustomerFirstNameValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.NewCustomerLastName,
                     vm, nameof(vm.NewCustomerLastName),
                     _processModel, nameof(_processModel.NewCustomerLastName),
                     vm, nameof(vm.NewCustomerLastNameValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.DateOfBirth,
                     vm, nameof(vm.DateOfBirth),
                     CustomerInfo_GetDateOfBirth(vm),
                     _processModel, nameof(_processModel.DateOfBirth),
                     vm, nameof(vm.DateOfBirthValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.SocialSecurityNumber,
                     vm, nameof(vm.SocialSecurityNumber),
                     _processModel, nameof(_processModel.SocialSecurityNumber),
                     vm, nameof(vm.SocialSecurityNumberValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.ResIdTypeSelectedItem,
                     vm, nameof(vm.ResIdTypeSelectedItem),
                     CustomerInfo_GetResIdType(vm),
@@ -2197,7 +2197,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     vm, nameof(vm.ResIdTypeSelectedItemValidation));
                 if (vm.ResIdType_IsDLOrNotSet)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.DriversLicenseNumber,
                         vm, nameof(vm.DriversLicenseNumber),
                         _processModel, nameof(_processModel.DriversLicenseNumber),
@@ -2205,7 +2205,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 }
                 if (vm.ResIdType_IsMilitary)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.MilitaryId,
                         vm, nameof(vm.MilitaryId),
                         _processModel, nameof(_processModel.MilitaryId),
@@ -2213,7 +2213,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 }
                 if (vm.ResIdType_IsPassport)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.PassportNumber,
                         vm, nameof(vm.PassportNumber),
                         _processModel, nameof(_processModel.PassportNumber),
@@ -2221,20 +2221,20 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 }
                 if (vm.ResIdType_IsDLOrNotSet)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.DriversLicenseStateSelectedItem,
                         vm, nameof(vm.DriversLicenseStateSelectedItem),
                         CustomerInfo_GetDriversLicenseState(vm),
                         _processModel, nameof(_processModel.DriversLicenseState),
                         vm, nameof(vm.DriversLicenseStateSelectedItemValidation));
                 }
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.Employer, vm, nameof(vm.Employer),
                     _processModel, nameof(_processModel.Employer),
                     vm, nameof(vm.EmployerValidation));
                 if (vm.IsCommercial)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.AuthorizedRelationshipSelectedItem,
                         vm, nameof(vm.AuthorizedRelationshipSelectedItem),
                         CustomerInfo_GetAuthorizedRelationship(vm),
@@ -2246,39 +2246,39 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             {
                 if (vm.AddAuthorizedUser)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.AuthorizedFirstName,
                         vm, nameof(vm.AuthorizedFirstName),
                         _processModel, nameof(_processModel.AuthorizedFirstName),
                         vm, nameof(vm.AuthorizedFirstNameValidation));
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.AuthorizedLastName,
                         vm, nameof(vm.AuthorizedLastName),
                         _processModel, nameof(_processModel.AuthorizedLastName),
                         vm, nameof(vm.AuthorizedLastNameValidation));
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.AuthorizedDateOfBirth,
                         vm, nameof(vm.AuthorizedDateOfBirth),
                         CustomerInfo_GetAuthorizedDateOfBirth(vm),
                         _processModel, nameof(_processModel.AuthorizedDateOfBirth),
                         vm, nameof(vm.AuthorizedDateOfBirthValidation));
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.AuthorizedPhoneNumber,
                         vm, nameof(vm.AuthorizedPhoneNumber),
                         _processModel, nameof(_processModel.AuthorizedPhoneNumber),
                         vm, nameof(vm.AuthorizedPhoneNumberValidation));
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.AuthorizedRelationshipSelectedItem,
                         vm, nameof(vm.AuthorizedRelationshipSelectedItem),
                         CustomerInfo_GetAuthorizedRelationship(vm),
                         _processModel, nameof(_processModel.AuthorizedRelationship),
                         vm, nameof(vm.AuthorizedRelationshipSelectedItemValidation));
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.AuthorizedSocialSecurityNumber,
                         vm, nameof(vm.AuthorizedSocialSecurityNumber),
                         _processModel, nameof(_processModel.AuthorizedSocialSecurityNumber),
                         vm, nameof(vm.AuthorizedSocialSecurityNumberValidation));
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.AuthIdTypeSelectedItem,
                         vm, nameof(vm.AuthIdTypeSelectedItem),
                         CustomerInfo_GetAuthIdType(vm),
@@ -2286,7 +2286,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                         vm, nameof(vm.AuthIdTypeSelectedItemValidation));
                     if (vm.AuthIdType_IsDLOrNotSet)
                     {
-                        ValidationHelper.Validate(vrs,
+                        ValidationHelper.Validate(validations,
                             vm.AuthorizedDriversLicenseNumber,
                             vm, nameof(vm.AuthorizedDriversLicenseNumber),
                             _processModel, nameof(_processModel.AuthorizedDriversLicenseNumber),
@@ -2294,7 +2294,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     }
                     if (vm.AuthIdType_IsMilitary)
                     {
-                        ValidationHelper.Validate(vrs,
+                        ValidationHelper.Validate(validations,
                             vm.AuthorizedMilitaryId,
                             vm, nameof(vm.AuthorizedMilitaryId),
                             _processModel, nameof(_processModel.AuthorizedMilitaryId),
@@ -2302,7 +2302,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     }
                     if (vm.AuthIdType_IsPassport)
                     {
-                        ValidationHelper.Validate(vrs,
+                        ValidationHelper.Validate(validations,
                             vm.AuthorizedPassportNumber,
                             vm, nameof(vm.AuthorizedPassportNumber),
                             _processModel, nameof(_processModel.AuthorizedPassportNumber),
@@ -2310,19 +2310,19 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     }
                     if (vm.AuthIdType_IsDLOrNotSet)
                     {
-                        ValidationHelper.Validate(vrs,
+                        ValidationHelper.Validate(validations,
                             vm.AuthorizedDriversLicenseStateSelectedItem,
                             vm, nameof(vm.AuthorizedDriversLicenseStateSelectedItem),
                             CustomerInfo_GetAuthorizedDriversLicenseState(vm),
                             _processModel, nameof(_processModel.AuthorizedDriversLicenseState),
                             vm, nameof(vm.AuthorizedDriversLicenseStateSelectedItemValidation));
                     }
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.AuthorizedEmployer,
                         vm, nameof(vm.AuthorizedEmployer),
                         _processModel, nameof(_processModel.AuthorizedEmployer),
                         vm, nameof(vm.AuthorizedEmployerValidation));
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.AuthorizedAddress,
                         vm, nameof(vm.AuthorizedAddress),
                         _processModel, nameof(_processModel.AuthorizedAddress),
@@ -2331,12 +2331,12 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             }
             if (vm.IsNewOrDisconnect)
             {
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.PrimaryPhoneNumber,
                     vm, nameof(vm.PrimaryPhoneNumber),
                     _processModel, nameof(_processModel.PrimaryPhoneNumber),
                     vm, nameof(vm.PrimaryPhoneNumberValidation));
-                ValidationHelper.Validate(vrs,
+                ValidationHelper.Validate(validations,
                     vm.IsMobileSelectedItem,
                     vm, nameof(vm.IsMobileSelectedItem),
                     CustomerInfo_GetIsMobile(vm),
@@ -2344,14 +2344,14 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     vm, nameof(vm.IsMobileSelectedItemValidation));
                 if (vm.IsNew_And_IsExternalStartRequest)
                 {
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.NewCustomerEmailAddress,
                         vm, nameof(vm.NewCustomerEmailAddress),
                         _processModel, nameof(_processModel.NewCustomerEmailAddress),
                         vm, nameof(vm.NewCustomerEmailAddressValidation));
                     // The confirmation must be non-blank and exactly equal to the address, case
                     // included.
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         new List<ExpressionValidation>()
                         {
                             new ExpressionValidation(
@@ -2369,7 +2369,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     // pattern and message. The length rule needs fewer than 56 characters, and the
                     // shared message has 50 replaced by 56 to match. A null password fails that
                     // rule too, since a null length never compares below 56.
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         new List<ExpressionValidation>()
                         {
                             new ExpressionValidation(
@@ -2388,7 +2388,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                         vm,
                         nameof(vm.NewCustomerPasswordValidation));
                     // The confirmation must be non-blank and exactly equal to the password.
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         new List<ExpressionValidation>()
                         {
                             new ExpressionValidation(
@@ -2402,13 +2402,13 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                         },
                         vm,
                         nameof(vm.ConfirmNewCustomerPasswordValidation));
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.SecretQuestionSelectedItem,
                         vm, nameof(vm.SecretQuestionSelectedItem),
                         CustomerInfo_GetSecretQuestion(vm),
                         _processModel, nameof(_processModel.SecretQuestion),
                         vm, nameof(vm.SecretQuestionSelectedItemValidation));
-                    ValidationHelper.Validate(vrs,
+                    ValidationHelper.Validate(validations,
                         vm.SecretAnswer,
                         vm, nameof(vm.SecretAnswer),
                         _processModel, nameof(_processModel.SecretAnswer),
@@ -2416,7 +2416,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 }
             }
 
-            return !vrs.Any();
+            return !validations.Any();
         }
 
         /// <summary>
@@ -2962,11 +2962,11 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         /// </summary>
         private bool Summary_Validate(C2MSummaryPageViewModel vm)
         {
-            List<ValidationResult> vrs = new List<ValidationResult>();
+            List<ValidationResult> validations = new List<ValidationResult>();
 
             if (_processModel.FileAttachmentsRequired)
             {
-                ValidationHelper.Validate(vrs, new List<ExpressionValidation>()
+                ValidationHelper.Validate(validations, new List<ExpressionValidation>()
                 {
                     new ExpressionValidation(
                         vm.PendingFileItemsSource?.Any() == true,
@@ -2975,7 +2975,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                 }, vm, nameof(vm.FileAttachmentsValidation));
             }
 
-            return !vrs.Any();
+            return !validations.Any();
         }
 
         /// <summary>
@@ -3108,9 +3108,9 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
 
         private bool Final_Validate(C2MFinalPageViewModel vm)
         {
-            List<ValidationResult> vrs = new List<ValidationResult>();
+            List<ValidationResult> validations = new List<ValidationResult>();
 
-            return !vrs.Any();
+            return !validations.Any();
         }
 
         private void Final_UpdateProcess(C2MFinalPageViewModel vm)
