@@ -2737,10 +2737,10 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
 
                 await Summary_UpdateProcess(vm);
 
-                Mobile.Models.Service.DocumentAttachmentsProcessModel dapm = (Mobile.Models.Service.DocumentAttachmentsProcessModel)(object)_processModel.DocumentAttachmentsProcessModel;
+                Mobile.Models.Service.DocumentAttachmentsProcessModel documentAttachments = (Mobile.Models.Service.DocumentAttachmentsProcessModel)(object)_processModel.DocumentAttachmentsProcessModel;
                 // Each file, accepted or rejected, is handed to Summary_AddPendingFile as it
                 // arrives.
-                Mobile.Models.Service.AttachFileResult[] attachFileResults = await dapm.PromptToAttachFiles(vm, async (vvm, afr) => await Summary_AddPendingFile(vvm, afr));
+                Mobile.Models.Service.AttachFileResult[] attachFileResults = await documentAttachments.PromptToAttachFiles(vm, async (summaryVm, attachFileResult) => await Summary_AddPendingFile(summaryVm, attachFileResult));
 
                 // Display remove files message for any that had errors
                 if (attachFileResults.Any(x => x.ErrorMessage != null))
@@ -2941,11 +2941,11 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             {
                 foreach (var kvp in _processModel.FileAttachments)
                 {
-                    foreach (var fad in kvp.Value)
+                    foreach (var fileAttachment in kvp.Value)
                     {
                         pendingFiles.Add(new StartStopTransferPendingFileViewModel<C2MSummaryPageViewModel>(
                             parentVm: vm,
-                            fileAttachmentData: fad,
+                            fileAttachmentData: fileAttachment,
                             errorMessage: null,
                             Summary_OnRemovePendingFile
                         ));
