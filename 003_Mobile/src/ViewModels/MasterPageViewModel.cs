@@ -70,13 +70,13 @@ namespace Mobile.ViewModels
 
                 // When the page is not hosted in a FlyoutPage, nothing is subscribed and the menu
                 // is never built.
-                if (parent is Page page && page is FlyoutPage mdp)
+                if (parent is Page page && page is FlyoutPage flyout)
                 {
                     // On iOS tablets no IsPresentedChanged handler is attached. The menu is
                     // rebuilt only if the flyout is already presented when the page appears.
                     if (Device.RuntimePlatform == Device.iOS && Device.Idiom == TargetIdiom.Tablet)
                     {
-                        if (mdp.IsPresented)
+                        if (flyout.IsPresented)
                         {
                             await RefreshPage();
                         }
@@ -86,8 +86,8 @@ namespace Mobile.ViewModels
                         // Removing the handler before adding it keeps repeated OnAppearing calls
                         // from stacking subscriptions, which would run RefreshPage several times
                         // per opening.
-                        mdp.IsPresentedChanged -= Mdp_IsPresentedChanged;
-                        mdp.IsPresentedChanged += Mdp_IsPresentedChanged;
+                        flyout.IsPresentedChanged -= Flyout_IsPresentedChanged;
+                        flyout.IsPresentedChanged += Flyout_IsPresentedChanged;
                     }
                 }
             }
@@ -104,16 +104,16 @@ namespace Mobile.ViewModels
         /// <summary>
         /// This is an async void event handler, so all failures are caught and shown as alerts.
         /// </summary>
-        private async void Mdp_IsPresentedChanged(object sender, EventArgs e)
+        private async void Flyout_IsPresentedChanged(object sender, EventArgs e)
         {
             try
             {
                 IsBusy = true;
 
-                if (sender is FlyoutPage mdp)
+                if (sender is FlyoutPage flyout)
                 {
                     // Rebuild only when the flyout opens. Closing it does not trigger a refresh.
-                    if (mdp.IsPresented)
+                    if (flyout.IsPresented)
                     {
                         await RefreshPage();
                     }
@@ -508,9 +508,9 @@ namespace Mobile.ViewModels
                 {
                     // just switch to the outage tab...
                     var parent = CurrentPage?.Parent;
-                    if (parent is MasterTitlePage mdp)
+                    if (parent is MasterTitlePage flyout)
                     {
-                        mdp.IsPresented = false;
+                        flyout.IsPresented = false;
                     }
                     MessagingCenter.Send(this, "SwitchToReportOutage");
                 }
