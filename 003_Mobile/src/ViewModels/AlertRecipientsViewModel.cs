@@ -182,20 +182,20 @@ public class AlertRecipientsViewModel : ViewModelBase
                 // give 6 settings. Each takes the bill option's NotificationType, while the
                 // account-managed check uses the page's type. All share AlertToEditId and the same
                 // recipients array. Both selections must be non-null.
-                foreach ( var bao in SelectedBillTypeOptions )
+                foreach ( var billTypeOption in SelectedBillTypeOptions )
                 {
 
-                    foreach ( var aso in SelectedAccountSelectOptions )
+                    foreach ( var accountOption in SelectedAccountSelectOptions )
                     {
 
                         var setting = new CommunicationSetting
                         {
                             Id = AlertToEditId ?? default,
                             MeterGroupId = NotificationType.GetAttribute<NotificationConfigurationAttribute>().AccountManaged ? default : GlobalSettings.Instance.SelectedProperty.Id,
-                            AccountNumber = NotificationType.GetAttribute<NotificationConfigurationAttribute>().AccountManaged ? aso.AccountNumber : null,
+                            AccountNumber = NotificationType.GetAttribute<NotificationConfigurationAttribute>().AccountManaged ? accountOption.AccountNumber : null,
                             Enabled = true,
                             Recipients = existingRecipients,
-                            NotificationType = bao.NotificationType,
+                            NotificationType = billTypeOption.NotificationType,
                             Details = null,
                             UserId = SelectedAlert?.UserId
                         };
@@ -266,14 +266,14 @@ public class AlertRecipientsViewModel : ViewModelBase
 
                 // One setting is built per selected account, all reusing the alert's details and
                 // custom type.
-                foreach ( var saso in SelectedAccountSelectOptions )
+                foreach ( var accountOption in SelectedAccountSelectOptions )
                 {
 
                     var setting = new CommunicationSetting
                     {
                         Id = AlertToEditId ?? default,
                         MeterGroupId = NotificationType.GetAttribute<NotificationConfigurationAttribute>().AccountManaged ? default : GlobalSettings.Instance.SelectedProperty.Id,
-                        AccountNumber = NotificationType.GetAttribute<NotificationConfigurationAttribute>().AccountManaged ? saso.AccountNumber : null,
+                        AccountNumber = NotificationType.GetAttribute<NotificationConfigurationAttribute>().AccountManaged ? accountOption.AccountNumber : null,
                         Enabled = true,
                         Recipients = existingRecipients,
                         NotificationType = NotificationType,
