@@ -668,7 +668,7 @@ namespace Mobile.ViewModels
                 // The most recently created cause record is treated as the household's current
                 // enrollment.
                 _activeMeterGroupActionChallengeCauseItem = meterGroupActionChallengeCauseResponse.MeterGroupActionChallengeCauseItems?
-                    .OrderByDescending(mgacc => mgacc.CreatedDate)
+                    .OrderByDescending(causeRecord => causeRecord.CreatedDate)
                     .FirstOrDefault();
             }
 
