@@ -314,7 +314,7 @@ namespace Mobile.Models
 				previous = previous?.Previous;
 			}
 
-			var ush = new UsageHighlight
+			var usageHighlight = new UsageHighlight
 			{
 				UsageDictionary = UsageDictionary,
 				UsageType = UsageType,
@@ -323,9 +323,9 @@ namespace Mobile.Models
 				PreviousFour = previousIntervals
 			};
 
-			AverageHighlight = (Mobile.Models.Usage.Highlight)ush.GetAverageHighlight(valueDisplayFormat, unitOfMeasure);
-			TotalHighlight = (Mobile.Models.Usage.Highlight)ush.GetTotalHighlight(valueDisplayFormat, unitOfMeasure);
-			TrendingHighlight = (Mobile.Models.Usage.Highlight)ush.GetTrendingHighlight(valueDisplayFormat, unitOfMeasure);
+			AverageHighlight = (Mobile.Models.Usage.Highlight)usageHighlight.GetAverageHighlight(valueDisplayFormat, unitOfMeasure);
+			TotalHighlight = (Mobile.Models.Usage.Highlight)usageHighlight.GetTotalHighlight(valueDisplayFormat, unitOfMeasure);
+			TrendingHighlight = (Mobile.Models.Usage.Highlight)usageHighlight.GetTrendingHighlight(valueDisplayFormat, unitOfMeasure);
 		}
 
 		private Mobile.Models.Usage.Highlight GetTotalHighlight(string valueDisplayFormat = "{0}", string unitOfMeasure = "")
