@@ -892,15 +892,15 @@ namespace Mobile.ViewModels
                 if (response.PaymentResponseItems?.Length > 0)
                 {
                     SubmitResponseItemsSource = response.PaymentResponseItems
-                        .Select(pri => new SubmitResponseItemViewModel()
+                        .Select(responseItem => new SubmitResponseItemViewModel()
                         {
-                            AccountNumber = pri.AccountNumber,
-                            ErrorMessage = pri.ErrorMessage,
-                            ScheduledPaymentDate = pri.ScheduledPaymentDate,
-                            ServiceCharge = pri.ServiceCharge,
-                            Success = pri.Success,
-                            TransactionAmount = pri.Amount,
-                            TransactionIdentifier = pri.TransactionIdentifier
+                            AccountNumber = responseItem.AccountNumber,
+                            ErrorMessage = responseItem.ErrorMessage,
+                            ScheduledPaymentDate = responseItem.ScheduledPaymentDate,
+                            ServiceCharge = responseItem.ServiceCharge,
+                            Success = responseItem.Success,
+                            TransactionAmount = responseItem.Amount,
+                            TransactionIdentifier = responseItem.TransactionIdentifier
                         }).ToList();
                     MessagingCenter.Send(this, "PaymentSubmitted");
                     // WalletChanged is sent only when the save toggle is on, whether the method
