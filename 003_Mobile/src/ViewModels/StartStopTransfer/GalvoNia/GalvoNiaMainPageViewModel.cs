@@ -1151,7 +1151,7 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
             items
                 .AddRange(
                     (
-                        from sl in _processModel.ServiceLocationList ?? new List<IServiceLocation>()
+                        from location in _processModel.ServiceLocationList ?? new List<IServiceLocation>()
                         select new ChoiceChipItemViewModel
                         {
                             // The description codes are replaced with localized service names,
@@ -1159,12 +1159,12 @@ namespace Mobile.ViewModels.StartStopTransfer.GalvoNia
                             // "Town", "12345" with description "E,W", the text is "1 Main St Town
                             // 12345 - " followed by the electric and water texts joined by ", ".
                             // An empty description adds nothing.
-                            Key = sl.ServiceLocationNumber,
+                            Key = location.ServiceLocationNumber,
 
-                            DisplayText = sl.Street + " " + sl.City + " " + sl.Zip + (!string.IsNullOrEmpty(sl.Description) ?
-                              " - " + string.Join(", ", sl.Description.Replace("E", Resource.Global_Text_Electric).Replace("W", Resource.Global_Text_Water).Replace("R", Resource.Global_Text_Refuse).Split(',')) : null),
+                            DisplayText = location.Street + " " + location.City + " " + location.Zip + (!string.IsNullOrEmpty(location.Description) ?
+                              " - " + string.Join(", ", location.Description.Replace("E", Resource.Global_Text_Electric).Replace("W", Resource.Global_Text_Water).Replace("R", Resource.Global_Text_Refuse).Split(',')) : null),
 
-                            PreSelected = sl.ServiceLocationNumber == serviceLocationNumber
+                            PreSelected = location.ServiceLocationNumber == serviceLocationNumber
                         }
                     )
                     .ToList()
