@@ -340,9 +340,9 @@ namespace Mobile.ViewModels
                         // is dropped and the user has to sign in again.
                         if (UseBioMetrics)
                         {
-                            var touchresult = await BioMetricHelper.ValidateIdentityOnFirstLogin();
+                            var bioMetricResult = await BioMetricHelper.ValidateIdentityOnFirstLogin();
 
-                            if (touchresult.Authenticated)
+                            if (bioMetricResult.Authenticated)
                             {
                                 await GlobalSettings.Instance.SetUseBioMetrics(true);
                                 await GlobalSettings.Instance.SetUserToken(result.Value);
@@ -353,8 +353,8 @@ namespace Mobile.ViewModels
                                 // A cancel by the user is recognised by comparing the message with
                                 // the Cancel button text, ignoring case, and no alert is shown for
                                 // it.
-                                if (touchresult.ErrorMessage.ToLower() != Resource.Global_Button_Cancel.ToLower()) // Do not give an alert if they cancel out of this themselves
-                                    await Application.Current.MainPage.DisplayAlert(Resource.Mobile_LoginViewModel_BiometricError, touchresult.ErrorMessage, Resource.Global_Button_Ok);
+                                if (bioMetricResult.ErrorMessage.ToLower() != Resource.Global_Button_Cancel.ToLower()) // Do not give an alert if they cancel out of this themselves
+                                    await Application.Current.MainPage.DisplayAlert(Resource.Mobile_LoginViewModel_BiometricError, bioMetricResult.ErrorMessage, Resource.Global_Button_Ok);
                             }
                         }
                         else
@@ -495,9 +495,9 @@ namespace Mobile.ViewModels
                 // visible afterwards.
                 RetryButtonIsVisible = true;
 
-                var touchresult = await BioMetricHelper.ValidateBioMetricsAsync();
+                var bioMetricResult = await BioMetricHelper.ValidateBioMetricsAsync();
 
-                if (touchresult.Authenticated)
+                if (bioMetricResult.Authenticated)
                 {
                     // Ensure access token is not expired.
                     // Services will not exception if authentication values are expired for Outage reports outside the app.
@@ -524,8 +524,8 @@ namespace Mobile.ViewModels
                 }
                 else
                 {
-                    if (touchresult.ErrorMessage.ToLower() != Resource.Global_Button_Cancel.ToLower())
-                        await Application.Current.MainPage.DisplayAlert(Resource.Mobile_LoginViewModel_BiometricError, touchresult.ErrorMessage, Resource.Global_Button_Ok);
+                    if (bioMetricResult.ErrorMessage.ToLower() != Resource.Global_Button_Cancel.ToLower())
+                        await Application.Current.MainPage.DisplayAlert(Resource.Mobile_LoginViewModel_BiometricError, bioMetricResult.ErrorMessage, Resource.Global_Button_Ok);
                 }
             }
             catch (Exception ex)
