@@ -25,14 +25,14 @@ namespace Mobile.Helpers
 			// The generic biometrics label stays when the device reports neither face nor
 			// fingerprint.
 			var BioType = Resource.Mobile_Biometrics;
-			var authtype = await CrossFingerprint.Current.GetAuthenticationTypeAsync();
-			if (authtype == AuthenticationType.Face)
+			var authenticationType = await CrossFingerprint.Current.GetAuthenticationTypeAsync();
+			if (authenticationType == AuthenticationType.Face)
 			{
 				// iOS uses its own names for face and fingerprint login, and the other platforms
 				// get generic wording.
 				BioType = Device.RuntimePlatform == "iOS" ? Resource.Mobile_Biometric_FaceId : Resource.Mobile_Biometric_FaceUnlock;
 			}
-			else if (authtype == AuthenticationType.Fingerprint)
+			else if (authenticationType == AuthenticationType.Fingerprint)
 			{
 				BioType = Device.RuntimePlatform == "iOS" ? Resource.Mobile_Biometric_TouchId : Resource.Mobile_Biometric_Fingerprint;
 			}
@@ -42,8 +42,8 @@ namespace Mobile.Helpers
 		public static async Task<string> GetAuthenticationTypeIconAsync()
 		{
 			var BioType = "\uF577"; // fingerprint icon
-			var authtype = await CrossFingerprint.Current.GetAuthenticationTypeAsync();
-			if (authtype == AuthenticationType.Face)
+			var authenticationType = await CrossFingerprint.Current.GetAuthenticationTypeAsync();
+			if (authenticationType == AuthenticationType.Face)
 			{
 				BioType = "\uF5B8"; // face icon
 			}
