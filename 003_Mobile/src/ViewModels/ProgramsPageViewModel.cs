@@ -268,7 +268,7 @@ namespace Mobile.ViewModels
                         : null;
                     // With no existing setting, a new Programs alert is built whose Details carry
                     // this program's id. AlertRecipientsEnrollTappedAsync reads that id back.
-                    var alerttype = firstFoundProgramCommunicationSetting ??
+                    var programAlert = firstFoundProgramCommunicationSetting ??
                                     new CommunicationSetting(null, null)
                                     {
                                         NotificationType = NotificationType.ProgramEventNotification,
@@ -290,11 +290,11 @@ namespace Mobile.ViewModels
                         new AlertRecipientsPage(
                             new AlertNavigationProperties
                             {
-                                NotificationType = alerttype.NotificationType,
+                                NotificationType = programAlert.NotificationType,
                                 AccountSelectOptions = accountSelectOptions,
                                 CurrentSettings = currentSettings,
-                                AlertToEditId = alerttype.Id,
-                                SelectedAlert = alerttype,
+                                AlertToEditId = programAlert.Id,
+                                SelectedAlert = programAlert,
                                 SubmitButtonTitle = Resource.Mobile_AlertRecipientsViewModel_SubmitButtonTitleForProgramSignUp,
                                 OnSubmitTapped = AlertRecipientsEnrollTappedAsync
                             }));
@@ -381,7 +381,7 @@ namespace Mobile.ViewModels
                         ProgramId = itemVm.Program.Id
                     }
                     : null;
-                var alerttype = firstFoundProgramCommunicationSetting ?? new CommunicationSetting(null, null)
+                var programAlert = firstFoundProgramCommunicationSetting ?? new CommunicationSetting(null, null)
                 {
                     NotificationType = NotificationType.ProgramEventNotification,
                     Details = JsonConvert.SerializeObject(details),
@@ -399,11 +399,11 @@ namespace Mobile.ViewModels
                     new AlertRecipientsPage(
                         new AlertNavigationProperties
                         {
-                            NotificationType = alerttype.NotificationType,
+                            NotificationType = programAlert.NotificationType,
                             AccountSelectOptions = accountSelectOptions,
                             CurrentSettings = currentSettings,
-                            AlertToEditId = alerttype.Id,
-                            SelectedAlert = alerttype,
+                            AlertToEditId = programAlert.Id,
+                            SelectedAlert = programAlert,
                             SubmitButtonTitle = Resource.Mobile_AlertRecipientsViewModel_SubmitButtonTitleForProgramManage,
                             OnSubmitTapped = AlertRecipientsSaveTappedAsync
                         }));
