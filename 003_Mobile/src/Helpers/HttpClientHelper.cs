@@ -75,9 +75,9 @@ namespace Mobile.Helpers
 
                 return validCertPinning;
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {
-                Crashes.TrackError(exc, CrashHelper.CaptureUserInformation());
+                Crashes.TrackError(ex, CrashHelper.CaptureUserInformation());
             }
 
             // Reached only after an exception, so a failure while checking rejects the connection.
