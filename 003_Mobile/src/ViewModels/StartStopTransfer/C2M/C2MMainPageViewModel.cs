@@ -2726,8 +2726,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         }
 
         /// <summary>
-        /// The current list is saved first so the model matches it before files are added. The cast
-        /// goes through object so it compiles whatever the property's declared type.
+        /// The current list is saved first so the model matches it before files are added.
         /// </summary>
         private async Task Summary_OnAttachFiles(C2MSummaryPageViewModel vm)
         {
@@ -2737,7 +2736,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
 
                 await Summary_UpdateProcess(vm);
 
-                Mobile.Models.Service.DocumentAttachmentsProcessModel documentAttachments = (Mobile.Models.Service.DocumentAttachmentsProcessModel)(object)_processModel.DocumentAttachmentsProcessModel;
+                Mobile.Models.Service.DocumentAttachmentsProcessModel documentAttachments = (Mobile.Models.Service.DocumentAttachmentsProcessModel)_processModel.DocumentAttachmentsProcessModel;
                 // Each file, accepted or rejected, is handed to Summary_AddPendingFile as it
                 // arrives.
                 Mobile.Models.Service.AttachFileResult[] attachFileResults = await documentAttachments.PromptToAttachFiles(vm, async (summaryVm, attachFileResult) => await Summary_AddPendingFile(summaryVm, attachFileResult));
@@ -2755,7 +2754,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
                     sb.AppendLine(errorMessagesAsString);
                     int maxLength = 300;
                     var promptMessage = sb.Length > maxLength ? sb.ToString().Substring(0, maxLength) + "..." : sb.ToString();
-                    await ((ViewModelBase)vm).DisplayAlert((string)null, promptMessage, Resource.Global_Button_OK_Uppercase);
+                    await vm.DisplayAlert(null, promptMessage, Resource.Global_Button_OK_Uppercase);
                 }
             }
             catch (Exception ex)
@@ -3214,7 +3213,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
             var states = new List<ChoiceChipItemViewModel>() {
                 new ChoiceChipItemViewModel() { Key = null, DisplayText = string.Empty, PreSelected = state == null }
             };
-            states.AddRange((from e in ((IEnumerable<string>)Enum.GetNames(typeof(ELLEDEX.Shared.DataModel.Enumerations.State))).Where(e => countryCode == null || ((ELLEDEX.Shared.DataModel.Enumerations.State)Enum.Parse(typeof(ELLEDEX.Shared.DataModel.Enumerations.State), e)).GetAttribute<CountryAttribute>().Code == countryCode)
+            states.AddRange((from e in Enum.GetNames(typeof(ELLEDEX.Shared.DataModel.Enumerations.State)).Where(e => countryCode == null || ((ELLEDEX.Shared.DataModel.Enumerations.State)Enum.Parse(typeof(ELLEDEX.Shared.DataModel.Enumerations.State), e)).GetAttribute<CountryAttribute>().Code == countryCode)
                              select new ChoiceChipItemViewModel()
                              { Key = e,
                                  DisplayText = ((ELLEDEX.Shared.DataModel.Enumerations.State)Enum.Parse(typeof(ELLEDEX.Shared.DataModel.Enumerations.State), e)).GetName() + " (" + ((ELLEDEX.Shared.DataModel.Enumerations.State)Enum.Parse(typeof(ELLEDEX.Shared.DataModel.Enumerations.State), e)).GetAttribute<CountryAttribute>().Code + ")",
@@ -3246,7 +3245,7 @@ namespace Mobile.ViewModels.StartStopTransfer.C2M
         /// </summary>
         private string GetStateAbbreviation(string state)
         {
-            var abbreviation = ((IEnumerable<string>)Enum.GetNames(typeof(ELLEDEX.Shared.DataModel.Enumerations.State))).Where(x => x.ToString() == state).FirstOrDefault();
+            var abbreviation = Enum.GetNames(typeof(ELLEDEX.Shared.DataModel.Enumerations.State)).Where(x => x.ToString() == state).FirstOrDefault();
             return abbreviation;
         }
         #endregion
