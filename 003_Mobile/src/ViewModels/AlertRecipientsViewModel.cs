@@ -1598,8 +1598,8 @@ public class AlertRecipientsViewModel : ViewModelBase
 
 
         csr.RecipientChipSelectedBackgroundColor = Application.Current.RequestedTheme == OSAppTheme.Dark ?
-            Color.FromHex((string)ResourceHelper.GetResource<string>("UtilityPrimaryColor")) :
-            Color.FromHex((string)ResourceHelper.GetResource<string>("UtilityPrimaryColor"));
+            Color.FromHex(ResourceHelper.GetResource<string>("UtilityPrimaryColor")) :
+            Color.FromHex(ResourceHelper.GetResource<string>("UtilityPrimaryColor"));
         if (csr.Enabled)
         {
             csr.RecipientChipSelectedTextColor = Application.Current.RequestedTheme == OSAppTheme.Dark ?

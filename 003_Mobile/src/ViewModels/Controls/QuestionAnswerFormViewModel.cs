@@ -135,7 +135,7 @@ namespace Mobile.ViewModels.Controls
             // A null choice list leaves only the empty placeholder. The as cast turns any choice
             // that is not a QuestionAnswerChoiceItem into a null entry.
             var answers = QuestionItem.QuestionAnswerChoices?.Select(x => x as QuestionAnswerChoiceItem).ToList() ?? new List<QuestionAnswerChoiceItem>();
-            var groupAnswers = new List<QuestionAnswerChoiceItem>() as List<QuestionAnswerChoiceItem>;
+            var groupAnswers = new List<QuestionAnswerChoiceItem>();
 
             // The leading null gives the picker an empty first choice, which is what gets selected
             // when there is no previous answer.
