@@ -912,9 +912,9 @@ namespace Mobile.ViewModels
                 // A missing rate counts one point as one dollar.
                 var pointsPerDollar = actionChallengeItem.PointsPerDollar ?? 1;
 
-                var causeTotalDonations = (double)caseTotalPoints / (double)pointsPerDollar;
+                var causeTotalDonations = caseTotalPoints / (double)pointsPerDollar;
                 
-                var maxPotentialDonations = (double)actionChallengeItem.TotalMaximumPoints / (double)pointsPerDollar;
+                var maxPotentialDonations = actionChallengeItem.TotalMaximumPoints / (double)pointsPerDollar;
 
                 CauseLeaderboardData = new ObservableCollection<ChartDataPoint>();
 
