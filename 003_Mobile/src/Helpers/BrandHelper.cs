@@ -16,7 +16,6 @@ namespace Mobile.Helpers
             // Asserts that VersionTracking.CurrentVersion and the build number in the Assembly versions numbers match.
             // This will help with testing in the future.
             var xamarinAppVersion = VersionTracking.CurrentVersion;    // eg. 3.5.1.0
-            var xamarinBuildVersion = VersionTracking.CurrentBuild;
             var oldbuildNumber = xamarinAppVersion.Replace(".", string.Empty); // eg. 3510, this is for comparison, we never really want the old one
 
             var utilitysOldAppVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName()
@@ -24,14 +23,11 @@ namespace Mobile.Helpers
 
             var appRelease = string.Format("{0}", utilitysOldAppVersion.Major);
             var appFeature = string.Format("{0}", utilitysOldAppVersion.Minor);
-            var appBuild = string.Format("{0:00}", utilitysOldAppVersion.Build);
-            var appRevision = string.Format("{0:00}", utilitysOldAppVersion.Revision);
 
-            // Build and revision are always overwritten with "01". The result therefore depends
+            // Build and revision are always "01". The result therefore depends
             // only on Major and Minor: assembly 3.5.x.y gives "350101".
-            appBuild = "01";
-            appRevision = "01";
-            var appVersion = appRelease + "." + appFeature + "." + appBuild + appRevision; // eg. 3.5.0101
+            var appBuild = "01";
+            var appRevision = "01";
             var appBuildNumber = appRelease + appFeature + appBuild + appRevision; // eg. 350101
 
             // A mismatch is reported to App Center without throwing, and the value is still
