@@ -27,8 +27,6 @@ namespace Mobile.Models.Usage
         {
             get
             {
-                var settings = GlobalSettings.Instance.UtilitySettings;
-
                 if (this.UnitOfMeasure != null && this.UnitOfMeasure.Length > 0)
                     return "<font color=\"" + ResourceHelper.GetResource<string>("UtilityTextHighlightsColor") +  "\">" + this.ValueLabel + "</font><font size=\"20%\" color=\"Gray\"> " + this.UnitOfMeasure + "</font>";
                 else
@@ -40,8 +38,6 @@ namespace Mobile.Models.Usage
         {
             get
             {
-                var settings = GlobalSettings.Instance.UtilitySettings;
-
                 // The colour is read from the UtilityTextHighlightsColor resource on every get, so
                 // a changed resource shows next time.
                 return "<font color=\"" + ResourceHelper.GetResource<string>("UtilityTextHighlightsColor") + "\">" + this.ValueLabel + "</font>";

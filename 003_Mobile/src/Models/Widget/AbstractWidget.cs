@@ -197,7 +197,6 @@ namespace Mobile.Models.Widget
         /// </summary>
         protected static string GetHtmlDisplayValues(decimal usage, string unitOfMeasure, ServiceType serviceType)
         {
-            var globalSettings = GlobalSettings.Instance.UtilitySettings;
             var decimalPlaces = Math.Abs(usage) >= 1000 ? 0 : Math.Abs(usage) >= 100 ? 1 : 2;
             var displayUsageValue = Truncate(usage, decimalPlaces).ToString($"N{decimalPlaces}");
 
