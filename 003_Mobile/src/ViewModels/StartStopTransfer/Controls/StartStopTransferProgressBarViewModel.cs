@@ -28,7 +28,6 @@ namespace Mobile.ViewModels.StartStopTransfer.Controls
 
             // Step counter text, for example step 2 of 5 gives "2 of 5".
             ProgressDisplayText = string.Format("{0} of {1}", processModel.ProgressBarStep, processModel.ProgressBarTotalSteps);
-            var progressValue = Math.Round(((double)processModel.ProgressBarStep / (double)(processModel.ProgressBarTotalSteps == 0 ? 1 : processModel.ProgressBarTotalSteps)) * 100) + "%";
         }
         #endregion
     }
