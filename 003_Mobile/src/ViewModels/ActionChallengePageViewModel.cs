@@ -850,7 +850,7 @@ namespace Mobile.ViewModels
                 // build leaves nothing stale bound.
                 SurveyUrl = null;
                 
-                string surveyUrl = null;
+                string surveyUrl;
 
                 var req = new
                 {
