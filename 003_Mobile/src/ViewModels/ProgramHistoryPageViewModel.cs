@@ -214,7 +214,7 @@ namespace Mobile.ViewModels
     /// </summary>
     string BuildDateDisplay(IEnrolledProgramEvent x)
     {
-      if (x.ProgramEvent is IProgramEvent pe)
+      if (x.ProgramEvent is IProgramEvent)
       {
         DateTime? start = x.ProgramEvent?.StartDate;
         DateTime? end = x.ProgramEvent?.EndDate;
