@@ -42,9 +42,7 @@ namespace Mobile.Helpers
         {
             NotificationCategoryType? notificationCategoryType = GetNotificationCategoryType();
 
-            bool retVal = notificationCategoryType == NotificationCategoryType.Billing;
-
-            return retVal;
+            return notificationCategoryType == NotificationCategoryType.Billing;
         }
 
         /// <summary>
@@ -55,37 +53,29 @@ namespace Mobile.Helpers
         {
             NotificationType? notificationType = GetNotificationType();
 
-            bool retVal = notificationType == NotificationType.BillPaymentReminderNotification ||
+            return notificationType == NotificationType.BillPaymentReminderNotification ||
                           notificationType == NotificationType.BillPaymentOverdueNotification;
-
-            return retVal;
         }
 
         public static bool IsUsageRelated()
         {
             NotificationCategoryType? notificationCategoryType = GetNotificationCategoryType();
 
-            bool retVal = notificationCategoryType == NotificationCategoryType.Usage;
-
-            return retVal;
+            return notificationCategoryType == NotificationCategoryType.Usage;
         }
 
         public static bool IsProgramsRelated()
         {
             NotificationCategoryType? notificationCategoryType = GetNotificationCategoryType();
 
-            bool retVal = notificationCategoryType == NotificationCategoryType.Programs;
-
-            return retVal;
+            return notificationCategoryType == NotificationCategoryType.Programs;
         }
 
         public static bool IsChallengeRelated()
         {
             NotificationCategoryType? notificationCategoryType = GetNotificationCategoryType();
 
-            bool retVal = notificationCategoryType == NotificationCategoryType.Challenge;
-
-            return retVal;
+            return notificationCategoryType == NotificationCategoryType.Challenge;
         }
 
         public static void MarkAsProcessed()
@@ -96,28 +86,22 @@ namespace Mobile.Helpers
         public static string GetAcountNumber()
         {
             // Null when there is no stored result, notification or additional data.
-            string retVal = GetAdditionalDataValue("AccountNumber");
-
-            return retVal;
+            return GetAdditionalDataValue("AccountNumber");
         }
 
         public static int? GetMeterGroupId()
         {
             // A missing or non-numeric value gives null rather than zero.
-            int? retVal = int.TryParse(GetAdditionalDataValue("MeterGroupId"), out int meterGroupIdAsInt)
+            return int.TryParse(GetAdditionalDataValue("MeterGroupId"), out int meterGroupIdAsInt)
                 ? meterGroupIdAsInt
                 : (int?) null;
-
-            return retVal;
         }
 
         public static int? GetNotificationSettingId()
         {
-            int? retVal = int.TryParse(GetAdditionalDataValue("NotificationSettingId"), out int notificationSettingIdAsInt)
+            return int.TryParse(GetAdditionalDataValue("NotificationSettingId"), out int notificationSettingIdAsInt)
                 ? notificationSettingIdAsInt
                 : (int?) null;
-
-            return retVal;
         }
 
         /// <summary>
@@ -125,27 +109,21 @@ namespace Mobile.Helpers
         /// </summary>
         public static NotificationCategoryType? GetNotificationCategoryType()
         {
-            NotificationCategoryType? retVal;
-
             NotificationType? notificationType = GetNotificationType();
 
-            retVal = notificationType == null
+            return notificationType == null
                 ? (NotificationCategoryType?) null
                 : notificationType.Value.GetAttribute<NotificationCategoryTypeAttribute>()
                     .NotificationCategoryType;
-
-            return retVal;
         }
 
         public static NotificationType? GetNotificationType()
         {
             // Enum.TryParse matches names case-sensitively. When parsing fails, the result is null
             // and every Is...Related check returns false.
-            NotificationType? retVal = Enum.TryParse(GetAdditionalDataValue("NotificationType"), out NotificationType notificationTypeAsEnum)
+            return Enum.TryParse(GetAdditionalDataValue("NotificationType"), out NotificationType notificationTypeAsEnum)
                 ? notificationTypeAsEnum
                 : (NotificationType?) null;
-
-            return retVal;
         }
 
         private static string GetAdditionalDataValue(string key)
