@@ -9,10 +9,9 @@ namespace Mobile.Helpers
         /// </summary>
         public static DateTime? FromYearMonthDay(DateTime? dateTime)
         {
-            DateTime? retVal = dateTime == null
+            return dateTime == null
                 ? null
                 : new DateTime(dateTime.Value.Year, dateTime.Value.Month, dateTime.Value.Day);
-            return retVal;
         }
 
         /// <summary>
@@ -22,20 +21,16 @@ namespace Mobile.Helpers
         {
             DateTime dt = dateTime ?? defaultValue;
 
-            DateTime retVal = new DateTime(dt.Year, dt.Month, dt.Day);
-
-            return retVal;
+            return new DateTime(dt.Year, dt.Month, dt.Day);
         }
 
         public static DateTime? FromYearMonthDay(DateTime? dateTime, DateTime? defaultValue)
         {
             DateTime? dt = dateTime ?? defaultValue;
 
-            DateTime? retVal = dt == null
+            return dt == null
                 ? null
                 : new DateTime(dt.Value.Year, dt.Value.Month, dt.Value.Day);
-
-            return retVal;
         }
 
         /// <summary>
@@ -67,15 +62,11 @@ namespace Mobile.Helpers
                 DateTimeOffset? firstDateTimeOffset = firstDateTime.Value;
                 DateTimeOffset? secondDateTimeOffset = secondDateTime.Value;
 
-                DateTime? retVal = firstDateTimeOffset.Value > secondDateTimeOffset.Value ? firstDateTime : secondDateTime;
-
-                return retVal;
+                return firstDateTimeOffset.Value > secondDateTimeOffset.Value ? firstDateTime : secondDateTime;
             }
             else
             {
-                DateTime? retVal = firstDateTime.Value > secondDateTime.Value ? firstDateTime : secondDateTime;
-
-                return retVal;
+                return firstDateTime.Value > secondDateTime.Value ? firstDateTime : secondDateTime;
             }
         }
     }
