@@ -38,9 +38,7 @@ namespace Mobile.Helpers
             MeterNumberColor meterNumberColor =
                 _meterGroupChartSeries.MeterNumberColors.FirstOrDefault(x => x.MeterNumber == meterNumber);
 
-            Color color = Color.FromHex(meterNumberColor?.MeterColor);
-
-            return color;
+            return Color.FromHex(meterNumberColor?.MeterColor);
         }
 
         private string ProvisionNextMeterColor()
@@ -60,9 +58,7 @@ namespace Mobile.Helpers
             // first meter's colour.
             int index = _meterGroupChartSeries.MeterNumberColors.Count % _chartSeriesColors.Count;
 
-            string color = _chartSeriesColors[index];
-
-            return color;
+            return _chartSeriesColors[index];
         }
 
         /// <summary>

@@ -308,8 +308,7 @@ namespace Mobile.ViewModels
                         card.CardType,
                         card.Nickname,
                         card.FormattedCardNumber);
-                var result = new WalletItemViewModel(walletItemVm, "\uF09D", longDescription);
-                return result;
+                return new WalletItemViewModel(walletItemVm, "\uF09D", longDescription);
             }).ToList();
 
             var savedBankAccountMethods = (_paymentInfo.BankAccounts ?? new List<BankAccount>()).Select(bankAccount =>
@@ -329,8 +328,7 @@ namespace Mobile.ViewModels
                         bankAccount.AccountType,
                         bankAccount.Nickname,
                         bankAccount.FormattedBankAccountNumber);
-                var result = new WalletItemViewModel(walletItemVm, "\uF872", longDescription);
-                return result;
+                return new WalletItemViewModel(walletItemVm, "\uF872", longDescription);
             }).ToList();
 
             // Bank accounts are always listed before cards, whatever order the server returns.

@@ -142,10 +142,7 @@ namespace Mobile.Models.Widget
         protected static string GetDisplayUsage(decimal usage)
         {
             var decimalPlaces = Math.Abs(usage) >= 1000 ? 0 : Math.Abs(usage) >= 100 ? 1 : 2;
-            var displayUsageValue = Truncate(usage, decimalPlaces).ToString($"N{decimalPlaces}");
-
-
-            return displayUsageValue;
+            return Truncate(usage, decimalPlaces).ToString($"N{decimalPlaces}");
         }
 
         /// <summary>
@@ -275,8 +272,7 @@ namespace Mobile.Models.Widget
                 if (splDisFormat.Length > 2 && !string.IsNullOrWhiteSpace(splDisFormat[2]))
                     return string.Format(splDisFormat[2], value); // show pastDue display format
             }
-            var pastDue = "(" + Math.Abs(value).ToString("C") + " " + $"{ ELLEDEX.Globalization.Resources.Resource.Infrastructure_Bill_BalanceDisplayHelper_Past_Due}" + ")";
-            return pastDue;
+            return "(" + Math.Abs(value).ToString("C") + " " + $"{ ELLEDEX.Globalization.Resources.Resource.Infrastructure_Bill_BalanceDisplayHelper_Past_Due}" + ")";
         }
         #endregion // END - Static Methods
 
