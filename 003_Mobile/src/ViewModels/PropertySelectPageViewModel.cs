@@ -115,7 +115,7 @@ namespace Mobile.ViewModels
                 {
                     var AllProperties = new Property()
                     {
-                        Id = -2,
+                        Id = Constants.AllPropertiesSpecialId,
                         Name = ELLEDEX.Globalization.Resources.Resource.Mobile_PropertySelectPageViewModel_AllProperties_Name,
                         ConsumerName = ELLEDEX.Globalization.Resources.Resource.Mobile_PropertySelectPageViewModel_AllProperties_ConsumerName,
                         Street = ELLEDEX.Globalization.Resources.Resource.Mobile_PropertySelectPageViewModel_AllProperties_Street
@@ -135,7 +135,7 @@ namespace Mobile.ViewModels
                     {
                         Property = p,
                         PropertyIsSelected = p.Id == GlobalSettings.Instance.SelectedProperty?.Id,
-                        ShowAsAllProperties = p.Id == -2
+                        ShowAsAllProperties = p.Id == Constants.AllPropertiesSpecialId
                     };
                     return propertyVm;
                 }).ToList();

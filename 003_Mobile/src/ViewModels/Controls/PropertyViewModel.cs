@@ -231,7 +231,7 @@ namespace Mobile.ViewModels.Controls
                     if (ShowAsAllProperties)
                         property = new Property()
                         {
-                            Id = -2,
+                            Id = Constants.AllPropertiesSpecialId,
                             Name = Resource.Mobile_PropertySelectPageViewModel_AllProperties_Name,
                             ConsumerName = Resource.Mobile_PropertySelectPageViewModel_AllProperties_ConsumerName,
                             Street = Resource.Mobile_PropertySelectPageViewModel_AllProperties_Street
@@ -262,7 +262,7 @@ namespace Mobile.ViewModels.Controls
                     Property = ShowAsAllProperties
                         ? new Property()
                         {
-                            Id = -2,
+                            Id = Constants.AllPropertiesSpecialId,
                             Name = Resource.Mobile_PropertySelectPageViewModel_AllProperties_Name,
                             ConsumerName = Resource.Mobile_PropertySelectPageViewModel_AllProperties_ConsumerName,
                             Street = Resource.Mobile_PropertySelectPageViewModel_AllProperties_Street
