@@ -63,7 +63,7 @@ namespace Mobile.ViewModels.Controls
             {
                 // Counts from 1 to match CurrentStep. If CurrentStep is outside the step range, no
                 // custom action runs.
-                int loopIndex = 1;
+                int loopIndex = STEP_STARTING_INDEX;
 
                 foreach (var vm in WizardStepItemsSource)
 
