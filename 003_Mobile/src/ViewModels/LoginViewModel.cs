@@ -371,7 +371,7 @@ namespace Mobile.ViewModels
                             await OneSignalHelper.RegisterDevice();
                         }
                     }
-                    else if (result?.Error?.Status == 280) // 2FA Required
+                    else if (result?.Error?.Status == (int)UnofficialHttpStatusCode.VerificationCodeRequired) // 2FA Required
                     {
                         ShowVerificationCode = true;
                     }
