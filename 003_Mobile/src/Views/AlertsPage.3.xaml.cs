@@ -22,10 +22,10 @@ namespace Mobile.Views
 			vm.BindToPage(this);
 
 			CommunicationSettingsList.GroupHeaderTemplate = new DataTemplate(CreateGroupHeaderCell);
-			CommunicationSettingsList.ItemTemplate = new DataTemplate(new bq { parentValues = new object[] { this } }.LoadDataTemplate);
+			CommunicationSettingsList.ItemTemplate = new DataTemplate(new AlertRowTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
 			CommunicationSettingsList.RightSwipeTemplate = new DataTemplate(DataTemplate);
 			PendingSmsRecipientsList.GroupHeaderTemplate = new DataTemplate(LoadDataTemplate);
-			BlockedSmsRecipientsList.GroupHeaderTemplate = new DataTemplate(new bi { parentValues = new object[] { this } }.LoadDataTemplate);
+			BlockedSmsRecipientsList.GroupHeaderTemplate = new DataTemplate(new BlockedGroupHeaderTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
 		}
 
 		protected override bool OnBackButtonPressed()

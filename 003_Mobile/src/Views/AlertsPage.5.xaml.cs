@@ -8,7 +8,7 @@ namespace Mobile.Views
 
    public partial class AlertsPage
    {
-      private sealed partial class bq
+      private sealed partial class AlertRowTemplate
       {
          internal object[] parentValues;
 

@@ -6,7 +6,7 @@ namespace Mobile.Views
 {
     public partial class AlertsPage : ContentPage
     {
-        private sealed partial class bi
+        private sealed partial class BlockedGroupHeaderTemplate
         {
             internal object[] parentValues;
 

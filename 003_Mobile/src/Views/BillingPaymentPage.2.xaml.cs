@@ -43,7 +43,7 @@ namespace Mobile.Views {
 			sourceForm.SetBinding(VisualElement.IsVisibleProperty, nameof(BillingPaymentPageViewModel.SourceFormIsVisible));
 
 			// Step 3: confirmation
-			var selectedAccountsList = new ListView { HasUnevenRows = true, ItemTemplate = new DataTemplate(() => new ViewCell { View = (View)new bv().LoadDataTemplate() }) };
+			var selectedAccountsList = new ListView { HasUnevenRows = true, ItemTemplate = new DataTemplate(() => new ViewCell { View = (View)new SelectedAccountTemplate().LoadDataTemplate() }) };
 			selectedAccountsList.SetBinding(ListView.ItemsSourceProperty, nameof(BillingPaymentPageViewModel.AccountSelectorItemsSelectedSource));
 
 			var confirmTotalLabel = new Label();

@@ -4,7 +4,7 @@ namespace Mobile.Views
 {
 	public partial class BillingPaymentPage : ContentPage
 	{
-		private sealed partial class bv
+		private sealed partial class SelectedAccountTemplate
 		{
 			/// <summary>
 			/// Builds a fresh tree on every call, so each templated item gets its own labels and

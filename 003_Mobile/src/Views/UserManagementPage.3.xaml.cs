@@ -4,7 +4,7 @@ namespace Mobile.Views {
 
     public partial class UserManagementPage : global::Xamarin.Forms.ContentPage {
 
-        private sealed partial class dh {
+        private sealed partial class RegisteredUserTemplate {
             /// <summary>
             /// Builds one user row: the e-mail fills the first column across both rows, and the
             /// next two columns show a date above a time.

@@ -11,7 +11,7 @@ namespace Mobile.Views
 		public UserManagementPage(UserManagementViewModel vm)
 		{
 			InitializeComponent();
-			BindableLayout.SetItemTemplate(RegisteredUsersList, new DataTemplate(new dh().LoadDataTemplate));
+			BindableLayout.SetItemTemplate(RegisteredUsersList, new DataTemplate(new RegisteredUserTemplate().LoadDataTemplate));
 
 			// Runs after InitializeComponent, so the view model receives a page whose layout is
 			// already built.
