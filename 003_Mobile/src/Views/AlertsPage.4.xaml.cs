@@ -21,148 +21,148 @@ namespace Mobile.Views
         /// HasOnlyDelete. The flags are expected to be mutually exclusive, since any two that are
         /// true at once would draw on top of each other.
         /// </summary>
-        Func<object> DataTemplate = () =>
+        Func<object> CreateSwipeActions = () =>
         {
             Grid RootGrid = new Grid();
 
-            Grid EditDeleteAlertGrid = new Grid();
+            Grid SystemNotificationGrid = new Grid();
             // This grid appears only for default system notifications, which get a toggle instead
             // of edit and delete actions.
-            EditDeleteAlertGrid.SetBinding(Grid.IsVisibleProperty, new Binding("IsDefaultSystemNotification"));
-            EditDeleteAlertGrid.VerticalOptions = LayoutOptions.Fill;
-            EditDeleteAlertGrid.HorizontalOptions = LayoutOptions.Fill;
-            Grid.SetColumn(EditDeleteAlertGrid, 0);
+            SystemNotificationGrid.SetBinding(Grid.IsVisibleProperty, new Binding("IsDefaultSystemNotification"));
+            SystemNotificationGrid.VerticalOptions = LayoutOptions.Fill;
+            SystemNotificationGrid.HorizontalOptions = LayoutOptions.Fill;
+            Grid.SetColumn(SystemNotificationGrid, 0);
 
             Grid SwitchGrid = new Grid();
             SwitchGrid.VerticalOptions = LayoutOptions.Center;
             SwitchGrid.HorizontalOptions = LayoutOptions.Center;
 
-            Switch switch1 = new Switch();
+            Switch systemMessagingSwitch = new Switch();
             // The toggle reflects the item's SystemMessagingEnabled value.
-            switch1.SetBinding(Switch.IsToggledProperty, new Binding(path: "SystemMessagingEnabled"));
-            SwitchGrid.Children.Add(switch1);
+            systemMessagingSwitch.SetBinding(Switch.IsToggledProperty, new Binding(path: "SystemMessagingEnabled"));
+            SwitchGrid.Children.Add(systemMessagingSwitch);
 
-            EventToCommandBehavior switch1EventToCommandBehavior = new EventToCommandBehavior();
+            EventToCommandBehavior systemMessagingToggledBehavior = new EventToCommandBehavior();
             // Toggled is forwarded to a command on the item itself, not on the page view model, so
             // each setting handles its own change.
-            switch1EventToCommandBehavior.SetBinding(EventToCommandBehavior.CommandProperty, new Binding(path: "SystemMessagingEnabledToggledCommand"));
-            switch1EventToCommandBehavior.EventName = "Toggled";
-            switch1.Behaviors.Add(switch1EventToCommandBehavior);
-            EditDeleteAlertGrid.Children.Add(SwitchGrid);
-            RootGrid.Children.Add(EditDeleteAlertGrid);
+            systemMessagingToggledBehavior.SetBinding(EventToCommandBehavior.CommandProperty, new Binding(path: "SystemMessagingEnabledToggledCommand"));
+            systemMessagingToggledBehavior.EventName = "Toggled";
+            systemMessagingSwitch.Behaviors.Add(systemMessagingToggledBehavior);
+            SystemNotificationGrid.Children.Add(SwitchGrid);
+            RootGrid.Children.Add(SystemNotificationGrid);
 
-            Grid EditAlertGrid = new Grid();
-            EditAlertGrid.SetBinding(Grid.IsVisibleProperty, new Binding("HasEditAndDelete"));
-            EditAlertGrid.ColumnSpacing = 2;
+            Grid EditAndDeleteGrid = new Grid();
+            EditAndDeleteGrid.SetBinding(Grid.IsVisibleProperty, new Binding("HasEditAndDelete"));
+            EditAndDeleteGrid.ColumnSpacing = 2;
             // Two equal star columns split the width in half, with the edit action on the left and
             // the delete action on the right, separated by 2 units of spacing.
-            EditAlertGrid.ColumnDefinitions.Add(new ColumnDefinition()
+            EditAndDeleteGrid.ColumnDefinitions.Add(new ColumnDefinition()
             {
                 Width = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("*"),
             });
-            EditAlertGrid.ColumnDefinitions.Add(new ColumnDefinition()
+            EditAndDeleteGrid.ColumnDefinitions.Add(new ColumnDefinition()
             {
                 Width = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("*"),
             });
-            Grid grid3 = new Grid();
-            // Orange marks edit here and in grid5; red (#C33C3C) marks delete in grid4 and grid7.
-            grid3.BackgroundColor = (Color)new ColorTypeConverter().ConvertFromInvariantString("#E69500");
-            grid3.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
-            grid3.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
-            Grid.SetColumn(grid3, 0);
-            TapGestureRecognizer gestureRecognizer1 = new TapGestureRecognizer();
+            Grid editButton = new Grid();
+            // Orange marks edit here and in editOnlyButton; red (#C33C3C) marks delete in deleteButton and deleteOnlyButton.
+            editButton.BackgroundColor = (Color)new ColorTypeConverter().ConvertFromInvariantString("#E69500");
+            editButton.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
+            editButton.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
+            Grid.SetColumn(editButton, 0);
+            TapGestureRecognizer editTap = new TapGestureRecognizer();
             // The tap command is looked up on the nearest ancestor whose BindingContext is an
             // AlertsPageViewModel, because this view's own BindingContext is the list item. If no
             // such ancestor exists, the binding stays unresolved and tapping does nothing.
-            gestureRecognizer1.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("EditOptionCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(AlertsPageViewModel))));
+            editTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("EditOptionCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(AlertsPageViewModel))));
             // "." passes the whole item as the parameter, so the command knows which setting to
             // edit.
-            gestureRecognizer1.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
-            grid3.GestureRecognizers.Add((IGestureRecognizer)gestureRecognizer1);
-            Label label1 = new Label();
+            editTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+            editButton.GestureRecognizers.Add((IGestureRecognizer)editTap);
+            Label editIcon = new Label();
             // The resources IconFontFamilySolid and LargeSize must exist in
             // Application.Current.Resources and hold a string and a double. Otherwise the indexer
             // or the cast throws when a row is built.
-            label1.FontFamily = (string)Application.Current.Resources["IconFontFamilySolid"];
-            label1.TextColor = (Color)Color.White;
+            editIcon.FontFamily = (string)Application.Current.Resources["IconFontFamilySolid"];
+            editIcon.TextColor = (Color)Color.White;
             // The icon glyph comes from the IconFontFamilySolid resource font. The same code point
             // repeats for every edit label, and another repeats for every delete label.
-            label1.Text = (string)"\uF044";
-            label1.FontSize = (double)Application.Current.Resources["LargeSize"];
-            label1.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
-            label1.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
-            label1.HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
-            label1.VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
-            grid3.Children.Add((View)label1);
-            EditAlertGrid.Children.Add((View)grid3);
-            Grid grid4 = new Grid();
-            grid4.BackgroundColor = (Color)new ColorTypeConverter().ConvertFromInvariantString("#C33C3C");
-            grid4.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
-            grid4.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
-            Grid.SetColumn(grid4, 1);
-            TapGestureRecognizer gestureRecognizer2 = new TapGestureRecognizer();
+            editIcon.Text = (string)"\uF044";
+            editIcon.FontSize = (double)Application.Current.Resources["LargeSize"];
+            editIcon.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
+            editIcon.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
+            editIcon.HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
+            editIcon.VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
+            editButton.Children.Add((View)editIcon);
+            EditAndDeleteGrid.Children.Add((View)editButton);
+            Grid deleteButton = new Grid();
+            deleteButton.BackgroundColor = (Color)new ColorTypeConverter().ConvertFromInvariantString("#C33C3C");
+            deleteButton.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
+            deleteButton.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
+            Grid.SetColumn(deleteButton, 1);
+            TapGestureRecognizer deleteTap = new TapGestureRecognizer();
             // This resolves the same way as the edit action, but binds DeleteOptionCommand, and
             // the tapped item again travels as the parameter.
-            gestureRecognizer2.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("DeleteOptionCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(AlertsPageViewModel))));
-            gestureRecognizer2.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
-            grid4.GestureRecognizers.Add((IGestureRecognizer)gestureRecognizer2);
-            Label label2 = new Label();
-            label2.FontFamily = (string)Application.Current.Resources["IconFontFamilySolid"];
-            label2.TextColor = (Color)Color.White;
-            label2.Text = (string)"\uF2ED";
-            label2.FontSize = (double)Application.Current.Resources["LargeSize"];
-            label2.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
-            label2.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
-            label2.HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
-            label2.VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
-            grid4.Children.Add((View)label2);
-            EditAlertGrid.Children.Add((View)grid4);
-            RootGrid.Children.Add((View)EditAlertGrid);
+            deleteTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("DeleteOptionCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(AlertsPageViewModel))));
+            deleteTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+            deleteButton.GestureRecognizers.Add((IGestureRecognizer)deleteTap);
+            Label deleteIcon = new Label();
+            deleteIcon.FontFamily = (string)Application.Current.Resources["IconFontFamilySolid"];
+            deleteIcon.TextColor = (Color)Color.White;
+            deleteIcon.Text = (string)"\uF2ED";
+            deleteIcon.FontSize = (double)Application.Current.Resources["LargeSize"];
+            deleteIcon.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
+            deleteIcon.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
+            deleteIcon.HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
+            deleteIcon.VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
+            deleteButton.Children.Add((View)deleteIcon);
+            EditAndDeleteGrid.Children.Add((View)deleteButton);
+            RootGrid.Children.Add((View)EditAndDeleteGrid);
             // The edit-only variant is a single full-width action shown when HasOnlyEdit is true.
-            Grid grid5 = new Grid();
-            grid5.BackgroundColor = (Color)new ColorTypeConverter().ConvertFromInvariantString("#E69500");
-            grid5.SetBinding(Grid.IsVisibleProperty, new Binding("HasOnlyEdit"));
-            grid5.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
-            grid5.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
-            Grid.SetColumn(grid5, 0);
-            TapGestureRecognizer gestureRecognizer3 = new TapGestureRecognizer();
-            gestureRecognizer3.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("EditOptionCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(AlertsPageViewModel))));
-            gestureRecognizer3.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
-            grid5.GestureRecognizers.Add((IGestureRecognizer)gestureRecognizer3);
-            Label label3 = new Label();
-            label3.FontFamily = (string)Application.Current.Resources["IconFontFamilySolid"];
-            label3.TextColor = (Color)Color.White;
-            label3.Text = (string)"\uF044";
-            label3.FontSize = (double)Application.Current.Resources["LargeSize"];
-            label3.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
-            label3.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
-            label3.HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
-            label3.VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
-            grid5.Children.Add((View)label3);
-            RootGrid.Children.Add((View)grid5);
+            Grid editOnlyButton = new Grid();
+            editOnlyButton.BackgroundColor = (Color)new ColorTypeConverter().ConvertFromInvariantString("#E69500");
+            editOnlyButton.SetBinding(Grid.IsVisibleProperty, new Binding("HasOnlyEdit"));
+            editOnlyButton.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
+            editOnlyButton.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
+            Grid.SetColumn(editOnlyButton, 0);
+            TapGestureRecognizer editOnlyTap = new TapGestureRecognizer();
+            editOnlyTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("EditOptionCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(AlertsPageViewModel))));
+            editOnlyTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+            editOnlyButton.GestureRecognizers.Add((IGestureRecognizer)editOnlyTap);
+            Label editOnlyIcon = new Label();
+            editOnlyIcon.FontFamily = (string)Application.Current.Resources["IconFontFamilySolid"];
+            editOnlyIcon.TextColor = (Color)Color.White;
+            editOnlyIcon.Text = (string)"\uF044";
+            editOnlyIcon.FontSize = (double)Application.Current.Resources["LargeSize"];
+            editOnlyIcon.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
+            editOnlyIcon.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
+            editOnlyIcon.HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
+            editOnlyIcon.VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
+            editOnlyButton.Children.Add((View)editOnlyIcon);
+            RootGrid.Children.Add((View)editOnlyButton);
             // The delete-only variant is a single full-width action shown when HasOnlyDelete is
             // true.
-            Grid grid7 = new Grid();
-            grid7.BackgroundColor = (Color)new ColorTypeConverter().ConvertFromInvariantString("#C33C3C");
-            grid7.SetBinding(Grid.IsVisibleProperty, new Binding("HasOnlyDelete"));
-            grid7.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
-            grid7.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
-            Grid.SetColumn(grid7, 0);
-            TapGestureRecognizer gestureRecognizer7 = new TapGestureRecognizer();
-            gestureRecognizer7.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("DeleteOptionCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(AlertsPageViewModel))));
-            gestureRecognizer7.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
-            grid7.GestureRecognizers.Add((IGestureRecognizer)gestureRecognizer7);
-            Label label5 = new Label();
-            label5.FontFamily = (string)Application.Current.Resources["IconFontFamilySolid"];
-            label5.TextColor = (Color)Color.White;
-            label5.Text = (string)"\uF2ED";
-            label5.FontSize = (double)Application.Current.Resources["LargeSize"];
-            label5.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
-            label5.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
-            label5.HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
-            label5.VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
-            grid7.Children.Add((View)label5);
-            RootGrid.Children.Add((View)grid7);
+            Grid deleteOnlyButton = new Grid();
+            deleteOnlyButton.BackgroundColor = (Color)new ColorTypeConverter().ConvertFromInvariantString("#C33C3C");
+            deleteOnlyButton.SetBinding(Grid.IsVisibleProperty, new Binding("HasOnlyDelete"));
+            deleteOnlyButton.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
+            deleteOnlyButton.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
+            Grid.SetColumn(deleteOnlyButton, 0);
+            TapGestureRecognizer deleteOnlyTap = new TapGestureRecognizer();
+            deleteOnlyTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("DeleteOptionCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(AlertsPageViewModel))));
+            deleteOnlyTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+            deleteOnlyButton.GestureRecognizers.Add((IGestureRecognizer)deleteOnlyTap);
+            Label deleteOnlyIcon = new Label();
+            deleteOnlyIcon.FontFamily = (string)Application.Current.Resources["IconFontFamilySolid"];
+            deleteOnlyIcon.TextColor = (Color)Color.White;
+            deleteOnlyIcon.Text = (string)"\uF2ED";
+            deleteOnlyIcon.FontSize = (double)Application.Current.Resources["LargeSize"];
+            deleteOnlyIcon.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
+            deleteOnlyIcon.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
+            deleteOnlyIcon.HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
+            deleteOnlyIcon.VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
+            deleteOnlyButton.Children.Add((View)deleteOnlyIcon);
+            RootGrid.Children.Add((View)deleteOnlyButton);
             return RootGrid;
         };
 
