@@ -24,7 +24,7 @@ namespace Mobile.Views
 			CommunicationSettingsList.GroupHeaderTemplate = new DataTemplate(CreateGroupHeaderCell);
 			CommunicationSettingsList.ItemTemplate = new DataTemplate(new AlertRowTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
 			CommunicationSettingsList.RightSwipeTemplate = new DataTemplate(CreateSwipeActions);
-			PendingSmsRecipientsList.GroupHeaderTemplate = new DataTemplate(LoadDataTemplate);
+			PendingSmsRecipientsList.GroupHeaderTemplate = new DataTemplate(CreatePendingGroupHeaderCell);
 			BlockedSmsRecipientsList.GroupHeaderTemplate = new DataTemplate(new BlockedGroupHeaderTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
 		}
 
