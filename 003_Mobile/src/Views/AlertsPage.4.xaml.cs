@@ -78,23 +78,23 @@ namespace Mobile.Views
             // "." passes the whole item as the parameter, so the command knows which setting to
             // edit.
             editTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
-            editButton.GestureRecognizers.Add((IGestureRecognizer)editTap);
+            editButton.GestureRecognizers.Add(editTap);
             Label editIcon = new Label();
             // The resources IconFontFamilySolid and LargeSize must exist in
             // Application.Current.Resources and hold a string and a double. Otherwise the indexer
             // or the cast throws when a row is built.
             editIcon.FontFamily = (string)Application.Current.Resources["IconFontFamilySolid"];
-            editIcon.TextColor = (Color)Color.White;
+            editIcon.TextColor = Color.White;
             // The icon glyph comes from the IconFontFamilySolid resource font. The same code point
             // repeats for every edit label, and another repeats for every delete label.
-            editIcon.Text = (string)"\uF044";
+            editIcon.Text = "\uF044";
             editIcon.FontSize = (double)Application.Current.Resources["LargeSize"];
             editIcon.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
             editIcon.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
             editIcon.HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
             editIcon.VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
-            editButton.Children.Add((View)editIcon);
-            EditAndDeleteGrid.Children.Add((View)editButton);
+            editButton.Children.Add(editIcon);
+            EditAndDeleteGrid.Children.Add(editButton);
             Grid deleteButton = new Grid();
             deleteButton.BackgroundColor = (Color)new ColorTypeConverter().ConvertFromInvariantString("#C33C3C");
             deleteButton.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("Fill");
@@ -105,19 +105,19 @@ namespace Mobile.Views
             // the tapped item again travels as the parameter.
             deleteTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("DeleteOptionCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(AlertsPageViewModel))));
             deleteTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
-            deleteButton.GestureRecognizers.Add((IGestureRecognizer)deleteTap);
+            deleteButton.GestureRecognizers.Add(deleteTap);
             Label deleteIcon = new Label();
             deleteIcon.FontFamily = (string)Application.Current.Resources["IconFontFamilySolid"];
-            deleteIcon.TextColor = (Color)Color.White;
-            deleteIcon.Text = (string)"\uF2ED";
+            deleteIcon.TextColor = Color.White;
+            deleteIcon.Text = "\uF2ED";
             deleteIcon.FontSize = (double)Application.Current.Resources["LargeSize"];
             deleteIcon.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
             deleteIcon.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
             deleteIcon.HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
             deleteIcon.VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
-            deleteButton.Children.Add((View)deleteIcon);
-            EditAndDeleteGrid.Children.Add((View)deleteButton);
-            RootGrid.Children.Add((View)EditAndDeleteGrid);
+            deleteButton.Children.Add(deleteIcon);
+            EditAndDeleteGrid.Children.Add(deleteButton);
+            RootGrid.Children.Add(EditAndDeleteGrid);
             // The edit-only variant is a single full-width action shown when HasOnlyEdit is true.
             Grid editOnlyButton = new Grid();
             editOnlyButton.BackgroundColor = (Color)new ColorTypeConverter().ConvertFromInvariantString("#E69500");
@@ -128,18 +128,18 @@ namespace Mobile.Views
             TapGestureRecognizer editOnlyTap = new TapGestureRecognizer();
             editOnlyTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("EditOptionCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(AlertsPageViewModel))));
             editOnlyTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
-            editOnlyButton.GestureRecognizers.Add((IGestureRecognizer)editOnlyTap);
+            editOnlyButton.GestureRecognizers.Add(editOnlyTap);
             Label editOnlyIcon = new Label();
             editOnlyIcon.FontFamily = (string)Application.Current.Resources["IconFontFamilySolid"];
-            editOnlyIcon.TextColor = (Color)Color.White;
-            editOnlyIcon.Text = (string)"\uF044";
+            editOnlyIcon.TextColor = Color.White;
+            editOnlyIcon.Text = "\uF044";
             editOnlyIcon.FontSize = (double)Application.Current.Resources["LargeSize"];
             editOnlyIcon.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
             editOnlyIcon.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
             editOnlyIcon.HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
             editOnlyIcon.VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
-            editOnlyButton.Children.Add((View)editOnlyIcon);
-            RootGrid.Children.Add((View)editOnlyButton);
+            editOnlyButton.Children.Add(editOnlyIcon);
+            RootGrid.Children.Add(editOnlyButton);
             // The delete-only variant is a single full-width action shown when HasOnlyDelete is
             // true.
             Grid deleteOnlyButton = new Grid();
@@ -151,18 +151,18 @@ namespace Mobile.Views
             TapGestureRecognizer deleteOnlyTap = new TapGestureRecognizer();
             deleteOnlyTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("DeleteOptionCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(AlertsPageViewModel))));
             deleteOnlyTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
-            deleteOnlyButton.GestureRecognizers.Add((IGestureRecognizer)deleteOnlyTap);
+            deleteOnlyButton.GestureRecognizers.Add(deleteOnlyTap);
             Label deleteOnlyIcon = new Label();
             deleteOnlyIcon.FontFamily = (string)Application.Current.Resources["IconFontFamilySolid"];
-            deleteOnlyIcon.TextColor = (Color)Color.White;
-            deleteOnlyIcon.Text = (string)"\uF2ED";
+            deleteOnlyIcon.TextColor = Color.White;
+            deleteOnlyIcon.Text = "\uF2ED";
             deleteOnlyIcon.FontSize = (double)Application.Current.Resources["LargeSize"];
             deleteOnlyIcon.HorizontalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
             deleteOnlyIcon.VerticalOptions = (LayoutOptions)new LayoutOptionsConverter().ConvertFromInvariantString("FillAndExpand");
             deleteOnlyIcon.HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
             deleteOnlyIcon.VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center");
-            deleteOnlyButton.Children.Add((View)deleteOnlyIcon);
-            RootGrid.Children.Add((View)deleteOnlyButton);
+            deleteOnlyButton.Children.Add(deleteOnlyIcon);
+            RootGrid.Children.Add(deleteOnlyButton);
             return RootGrid;
         };
 

@@ -25,7 +25,7 @@ namespace Mobile.Views.StartStopTransfer.GalvoNia
             // A null item leaves the scroll position unchanged.
             if (item != null)
             {
-                ListView.ScrollTo((object)item, ScrollToPosition.MakeVisible, false);
+                ListView.ScrollTo(item, ScrollToPosition.MakeVisible, false);
             }
             // The scroll is not animated, so there is nothing to await.
             return Task.CompletedTask;
