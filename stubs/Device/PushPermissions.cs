@@ -1,4 +1,4 @@
-// Stand-in for the Android head's PushPermissions (004_ValdeToDroid CustomRenderers/PushPermissions.cs),
+// Stand-in for the Android head's PushPermissions (ValdeTo.Droid CustomRenderers/PushPermissions.cs),
 // registered in DependencyService the same way: there is no permission dialog here, so the prompt
 // is only noted; OneSignal's stand-in already counts this device as subscribed.
 using Mobile.Interfaces;
