@@ -229,13 +229,7 @@ namespace Mobile.ViewModels.Controls
                     // The "all properties" card is a local placeholder with Id -2. It is never
                     // fetched, and it is never stored as the selected property.
                     if (ShowAsAllProperties)
-                        property = new Property()
-                        {
-                            Id = Constants.AllPropertiesSpecialId,
-                            Name = Resource.Mobile_PropertySelectPageViewModel_AllProperties_Name,
-                            ConsumerName = Resource.Mobile_PropertySelectPageViewModel_AllProperties_ConsumerName,
-                            Street = Resource.Mobile_PropertySelectPageViewModel_AllProperties_Street
-                        };
+                        property = AllPropertiesPlaceholder();
                     else
                     {
                         property = await resourceAPI.GetProperty(GlobalSettings.Instance.SelectedProperty.Id);
@@ -259,15 +253,7 @@ namespace Mobile.ViewModels.Controls
                 }
                 else
                 {
-                    Property = ShowAsAllProperties
-                        ? new Property()
-                        {
-                            Id = Constants.AllPropertiesSpecialId,
-                            Name = Resource.Mobile_PropertySelectPageViewModel_AllProperties_Name,
-                            ConsumerName = Resource.Mobile_PropertySelectPageViewModel_AllProperties_ConsumerName,
-                            Street = Resource.Mobile_PropertySelectPageViewModel_AllProperties_Street
-                        }
-                        : GlobalSettings.Instance.SelectedProperty;
+                    Property = ShowAsAllProperties ? AllPropertiesPlaceholder() : GlobalSettings.Instance.SelectedProperty;
                     await RefreshView();
                     return;
                 }
@@ -299,6 +285,14 @@ namespace Mobile.ViewModels.Controls
                 await RefreshView();
             }
         }
+
+        static Property AllPropertiesPlaceholder() => new Property()
+        {
+            Id = Constants.AllPropertiesSpecialId,
+            Name = Resource.Mobile_PropertySelectPageViewModel_AllProperties_Name,
+            ConsumerName = Resource.Mobile_PropertySelectPageViewModel_AllProperties_ConsumerName,
+            Street = Resource.Mobile_PropertySelectPageViewModel_AllProperties_Street
+        };
 
         /// <summary>
         /// All bound fields are derived from Property, so this must be called after every change to
