@@ -301,7 +301,8 @@ namespace Mobile.ViewModels
         private void ExternalPayWebViewNavigatingCommandAsync(WebNavigatingEventArgs args)
         {
             // The cancel decision must be made before the event returns.
-            if (!BaseUriMatch(args.Url, _externalPaymentUrl))
+            var onPortalHost = BaseUriMatch(args.Url, _externalPaymentUrl);
+            if (!onPortalHost)
             {
                 args.Cancel = true;
             }
@@ -314,13 +315,9 @@ namespace Mobile.ViewModels
                     IsBusy = true;
 
                     // Monitor the browser navigation here, perhaps for use in showing/hiding views but we have to allow it 
-                    if (BaseUriMatch(args.Url, _externalPaymentUrl)) 
+                    if (onPortalHost) 
                     {
                         await UpdateVisibilities(true);
-                    }
-                    else
-                    {
-                        args.Cancel = true;
                     }
                     
                     // Add 3 second delay to update after navigation completes
