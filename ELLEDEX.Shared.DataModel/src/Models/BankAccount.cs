@@ -82,8 +82,9 @@ namespace ELLEDEX.Shared.DataModel.Models
         {
             get
             {
-                var stringValue = new string('*', Math.Max((this.BankAccountNumber ?? "").Length - 4, 0));
-                stringValue += (this.BankAccountNumber ?? "").Substring(Math.Max((this.BankAccountNumber ?? "").Length - 4, 0));
+                var number = this.BankAccountNumber ?? "";
+                var stringValue = new string('*', Math.Max(number.Length - 4, 0));
+                stringValue += number.Substring(Math.Max(number.Length - 4, 0));
                 if (!string.IsNullOrWhiteSpace(Nickname))
                 {
                     return $"{Nickname} ({stringValue})";

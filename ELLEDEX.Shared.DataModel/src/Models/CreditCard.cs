@@ -72,8 +72,9 @@ namespace ELLEDEX.Shared.DataModel.Models
 			get {
 				// Unlike FormattedCardNumber, this masks exactly as many characters as it hides; a
 				// null CardNumber gives an empty mask.
-				var cardNumber = new string('*', Math.Max((this.CardNumber ?? "").Length - 4, 0));
-                		cardNumber += (this.CardNumber ?? "").Substring(Math.Max((this.CardNumber ?? "").Length - 4, 0));
+				var number = this.CardNumber ?? "";
+				var cardNumber = new string('*', Math.Max(number.Length - 4, 0));
+                		cardNumber += number.Substring(Math.Max(number.Length - 4, 0));
 				if (!string.IsNullOrWhiteSpace(this.Nickname)) {
 					return $"{this.Nickname} ({cardNumber})";
 				} else {
