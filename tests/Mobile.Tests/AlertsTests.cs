@@ -159,9 +159,7 @@ namespace Mobile.Tests
         /// <summary>Signs Jane in (Valde runs its branded build) and opens the Alerts tab.</summary>
         string OpenAlerts(StubServer server = null, bool keepStorage = false)
         {
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
-            _app.Start(server, keepStorage);
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
+            _app.Start(server, keepStorage, "271");
             var page = _app.Page;
             if (page.Contains("== UtilitySelectPage"))
                 page = _app.Do("tap " + ValdeName);

@@ -153,9 +153,7 @@ namespace Mobile.Tests
 
             // The C2M flow (Valde's branded build) goes on from its service step too, and its final
             // page's Cancel returns to sign-in.
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", ValdeId);
-            _app.Start();
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
+            _app.Start(brandUtilityId: ValdeId);
             _app.Do("tap " + Resource.Mobile_LoginPage_StartServiceMenuTitle);
             _app.Do("tap " + Resource.StartStopPelvelia_Start_Service);
             page = _app.Do("tap SelectedStartServiceLocationSearch");

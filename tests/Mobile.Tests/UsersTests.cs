@@ -203,15 +203,7 @@ namespace Mobile.Tests
         /// <summary>Valde Power &amp; Light has its own branded app: its device starts at its sign-in page.</summary>
         void StartValde()
         {
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", "271");
-            try
-            {
-                _app.Start();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
-            }
+            _app.Start(brandUtilityId: "271");
         }
 
         void StartNorthRidge(StubServer server)

@@ -38,10 +38,12 @@ namespace Mobile.Tests.Harness
         /// <summary>
         /// Starts a new Mobile.App against the given server (else the shared one) and waits for it to
         /// settle; returns the first screen. A fresh device storage unless keepStorage (a restart).
+        /// brandUtilityId starts that utility's branded build; without it, the unbranded build.
         /// </summary>
-        public string Start(StubServer server = null, bool keepStorage = false)
+        public string Start(StubServer server = null, bool keepStorage = false, string brandUtilityId = null)
         {
             Environment.SetEnvironmentVariable("MOBILE_API_URI", (server ?? Server).ApiUri);
+            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", brandUtilityId);
             if (!keepStorage)
                 Environment.SetEnvironmentVariable("DEVICE_STORAGE_DIR", Path.Combine(_storage, Guid.NewGuid().ToString("N")));
             MobileDevice.Program.ApplySettings();
@@ -60,9 +62,7 @@ namespace Mobile.Tests.Harness
         /// </summary>
         public string SignIn(string utilityId, string username, string password, StubServer server = null, bool keepStorage = false)
         {
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", utilityId == "271" ? utilityId : null);
-            Start(server, keepStorage);
-            Environment.SetEnvironmentVariable("MOBILE_BRAND_UTILITY_ID", null);
+            Start(server, keepStorage, utilityId == "271" ? utilityId : null);
             if (Page.Contains("== UtilitySelectPage"))
                 Do("tap UtilityItem_" + utilityId);
             var entries = Regex.Matches(Page, @"\[(\d+)\] entry").Select(m => m.Groups[1].Value).ToList();
