@@ -198,7 +198,7 @@ namespace ELLEDEX.Shared.DataModel.Enumerations
         /// the stored number.
         /// </summary>
         [FontAwesomeIcon("\uf2bb"), Name("Enum_Activity_Update_Mailing_Address", typeof(Resource))]
-        UpdateMailingAddress = 48,
+        UpdateMailingAddress = 70,
 
         [FontAwesomeIcon("\uf733"), Name("Enum_Activity_Added_Meter_Realtime_Device", typeof(Resource))]
         AddMeterRealtimeDevice = 58,

@@ -15,6 +15,7 @@ namespace Mobile.Tests.SharedDataModel
             Assert.False(string.IsNullOrEmpty(Resource.Enum_AutoPayType_Bill_Amount));
             Assert.Equal(Resource.Enum_AutoPayType_Bill_Amount, AutoPayType.BillAmount.GetName());
             Assert.Equal("Alabama", State.AL.GetName());
+            Assert.Equal(Resource.Enum_Activity_Update_Mailing_Address, Activity.UpdateMailingAddress.GetName());
             Assert.Equal("Whole bill", AutoPayType.BillAmount.GetName(new Dictionary<string, string> { { "Enum_AutoPayType_Bill_Amount", "Whole bill" } }));
             Assert.Equal("None", AutoPayType.None.GetName());
             Assert.Equal("BillAmount, FixedAmount", (AutoPayType.BillAmount | AutoPayType.FixedAmount).GetName());
