@@ -640,6 +640,12 @@ namespace Mobile.Services
         )
         {
             var uri = $"/Transaction?accountNumber={accountNumber}";
+            if (ledgerEntryType != LedgerEntryType.None)
+                uri += $"&ledgerEntryType={ledgerEntryType}";
+            if (startDate != null)
+                uri += $"&startdate={WebUtility.UrlEncode($"{startDate:yyyy-MM-dd}")}";
+            if (endDate != null)
+                uri += $"&enddate={WebUtility.UrlEncode($"{endDate:yyyy-MM-dd}")}";
             var trans = (await _provider.GetAsync<List<TransactionInfo>>(BaseUrl + uri)).HandleValue(nameof(GetAccountTransactions))!;
             return trans;
         }
