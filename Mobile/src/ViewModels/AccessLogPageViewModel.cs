@@ -137,8 +137,9 @@ namespace Mobile.ViewModels
         /// <returns>Task.</returns>
         private async Task RefreshPage()
         {
-            // Only the first call fetches. The flag is set before the await, so a second call
-            // arriving while the fetch is pending returns at once rather than starting another.
+            // Only the first call fetches until a pull to refresh clears the flag. The flag is set
+            // before the await, so a second call arriving while the fetch is pending returns at
+            // once rather than starting another.
             if (!_alreadyRun)
             {
                 _alreadyRun = true;
@@ -157,6 +158,7 @@ namespace Mobile.ViewModels
         {
             try
             {
+                _alreadyRun = false;
                 await RefreshPage();
             }
             catch (Exception ex)
