@@ -74,6 +74,7 @@ namespace Mobile.Views
                 // BindableLayout adds one child per element of the bound collection and rebuilds
                 // them when the collection changes.
                 periods.SetBinding(BindableLayout.ItemsSourceProperty, nameof(ProgramHistoryYearItemViewModel.PeriodItemsSource));
+                BindableLayout.SetItemTemplate(periods, new DataTemplate(LoadProgramHistoryItemTemplate));
 
                 // Child order fixes the vertical order: year, savings, headers, then periods.
                 return new StackLayout

@@ -37,6 +37,7 @@ namespace Mobile.Views
 			searchResultLabel.SetBinding(Label.TextProperty, nameof(SearchPageViewModel.SearchResultDisplay));
 
 			var searchList = new CollectionView { SelectionMode = SelectionMode.Single };
+			searchList.ItemTemplate = CreateSearchItemTemplate();
 			searchList.SetBinding(ItemsView.ItemsSourceProperty, nameof(SearchPageViewModel.SearchItemsSource));
 			searchList.SetBinding(SelectableItemsView.SelectedItemProperty, nameof(SearchPageViewModel.SearchItemSelected), BindingMode.TwoWay);
 			searchList.SetBinding(SelectableItemsView.SelectionChangedCommandProperty, nameof(SearchPageViewModel.SearchItemTappedCommand));
